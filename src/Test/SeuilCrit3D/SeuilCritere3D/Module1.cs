@@ -1,0 +1,1110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Media.Imaging;
+
+
+internal unsafe partial class Module1
+{
+    public static void SauvegardeForceDotCUR(string fn, double val, bool notnew)
+    {
+        StreamWriter sw;
+        sw = new StreamWriter(fn, notnew);
+        System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.CreateSpecificCulture("en-EN");
+        sw.WriteLine(val.ToString(ci));
+        sw.Close();
+    }
+
+    public static void SauvegardeForceDotCUR(StreamWriter sw, double val)
+    {
+        System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.CreateSpecificCulture("en-EN");
+        sw.WriteLine(val.ToString(ci));
+    }
+    public static double distribution(double m1, double v1, double g1, double x1)
+    {
+        double xm1;
+        xm1 = (x1 + 1 - m1);
+        return g1 / Math.Sqrt(v1 * 6.2832) * Math.Exp(xm1 * xm1 * -0.5 / v1);
+    }
+
+    public static unsafe int GetFormat(DoubleBuffer* A)
+    {
+        return 100;
+    }
+
+    public static unsafe int GetFormat(ByteBuffer* A)
+    {
+        return 101;
+    }
+
+    public static unsafe int GetFormat(IntBuffer* A)
+    {
+        return 102;
+    }
+
+    public static unsafe int GetFormat(ShortBuffer* A)
+    {
+        return 103;
+    }
+
+    public static float DoubletoFloat(double dValue)
+    {
+        if (float.IsPositiveInfinity(Convert.ToSingle(dValue)))
+        {
+            return float.MaxValue;
+        }
+        if (float.IsNegativeInfinity(Convert.ToSingle(dValue)))
+        {
+            return float.MinValue;
+        }
+        return Convert.ToSingle(dValue);
+    }
+
+    public static unsafe int GetFormat(FloatBuffer* A)
+    {
+        return 200;
+    }
+
+    public static unsafe int GetFormat(IntBufferView* A)
+    {
+        return 201;
+    }
+
+    public static unsafe int GetFormat(FileOpenOptionsA* A)
+    {
+        return 202;
+    }
+
+    public static unsafe int GetFormat(DoubleBufferView* A)
+    {
+        return 203;
+    }
+
+    public static unsafe int GetFormat(CompXBuffer* A)
+    {
+        return 204;
+    }
+
+    public static bool returnpossuperF3DT(long _u, int* pos, long* u)
+    {
+        *pos = (int)(_u >> 28);
+        *u = superF3DTmodulus & _u;
+        return true;
+    }
+
+    public static unsafe int GetFormat(ByteStream* A)
+    {
+        return 330;
+    }
+
+    public static unsafe int GetFormat(ShortStream* A)
+    {
+        return 331;
+    }
+
+    public static unsafe int GetFormat(IntStream* A)
+    {
+        return 332;
+    }
+
+    public static unsafe int GetFormat(LongStream* A)
+    {
+        return 333;
+    }
+
+    public static unsafe int GetFormat(FloatStream* A)
+    {
+        return 334;
+    }
+
+    public static unsafe int GetFormat(ByteBufferHandle* A)
+    {
+        return 300;
+    }
+
+    public static unsafe int GetFormat(FileOpenOptionsD* A)
+    {
+        return 301;
+    }
+
+    public static unsafe int GetFormat(FileOpenOptionsE* A)
+    {
+        return 302;
+    }
+
+    public static unsafe int GetFormat(DoubleBufferHandle* A)
+    {
+        return 303;
+    }
+
+    public static unsafe int GetFormat(CompXBufferHandle* A)
+    {
+        return 304;
+    }
+
+    public static bool ParalaxeXY(int x, int y, int* xf, int* yf, int W, int H, int x0, int x1, int x2, int x3, int y0, int y1, int y2, int y3)
+    {
+        int yy0;
+        int yy1;
+        int xx0;
+        int xx1;
+
+        xx0 = ((x2 - x0) * y) / H + x0;
+        xx1 = ((x3 - x1) * y) / H + x1;
+        yy0 = ((y2 - y0) * x) / W + y0;
+        yy1 = ((y3 - y1) * x) / W + y1;
+        if (xx1 != xx0)
+        {
+            *xf = ((x - xx0) * W) / (xx1 - xx0);
+        }
+        else
+        {
+            *xf = xx0;
+        }
+        if (yy1 != yy0)
+        {
+            *yf = ((y - yy0) * H) / (yy1 - yy0);
+        }
+        else
+        {
+            *yf = yy0;
+        }
+
+        return true;
+    }
+
+    public static double LerpLinear(double a0, double a1, double x)
+    {
+        return (a1 - a0) * x + a0;
+    }
+
+    public static bool RGBNVGConvert(byte IR, byte IG, byte IB, byte* L, double* FR, double* FG, double* FB)
+    {
+        double tv;
+
+        tv = (IR + IG + IB) / 3.0;
+        if (tv == 0)
+        {
+            *L = 0;
+            *FR = 1;
+            *FG = 1;
+            *FB = 1;
+            return true;
+        }
+        if (tv == 255)
+        {
+            *L = 255;
+            *FR = 1;
+            *FG = 1;
+            *FB = 1;
+            return true;
+        }
+        *L = (byte)tv;
+        double a;
+        a = tv * tv;
+        double b;
+        b = tv * 256.0 - a;
+        double R;
+        double R2;
+        double R3;
+        R = ((double)IR * 256.0 - a) / b;
+        *FR = R;
+        if (R < 0) *FR = 0;
+        R2 = ((double)IG * 256.0 - a) / b;
+        *FG = R2;
+        if (R2 < 0) *FG = 0;
+        R3 = ((double)IB * 256.0 - a) / b;
+        *FB = R3;
+        if (R3 < 0) *FB = 0;
+        return true;
+    }
+
+    public static void NVGRGBConvert(byte L, double FR, double FG, double FB, byte* IR, byte* IG, byte* IB)
+    {
+        int i, j, k;
+        double l = (double)L;
+        double m;
+        m = l * l / 256.0;
+
+
+        k = (int)(l * FR - (FR - 1) * m);
+        if (k > 255) k = 255;
+        *IR = (byte)k;
+        j = (int)(l * FG - (FG - 1) * m);
+        if (j > 255) j = 255;
+        *IG = (byte)j;
+        i = (int)(l * FB - (FB - 1) * m);
+        if (i > 255) i = 255;
+        *IB = (byte)i;
+
+    }
+
+    public static double LIPScale(double val, double L)
+    {
+        if (val == 0)
+            val = .1;
+        else if (val == 255)
+            val = 254.9;
+        return 255.0 - Math.Exp(Math.Log(1.0 - (val / 255.0)) * L) * 255.0;
+    }
+
+    public static double LIPAdd(double val, double val2)
+    {
+        return (val + val2 - val * val2 / 255.0);
+    }
+
+    public static double LIPSub(double val, double val2)
+    {
+        if (val2 > val) return 0.0;
+        return ((val - val2) * 255.0) / (255.0 - val2);
+    }
+
+
+    public static bool MinMaxNormalisation(FloatBuffer* I, FloatBuffer* R, int power, int tv)
+    {
+        return MinMaxNormalisation(I, R, power, tv, tv);
+    }
+
+    public static bool MinMaxNormalisation(FloatBuffer* I, FloatBuffer* R, int tv)
+    {
+        return MinMaxNormalisation(I, R, 6, tv, tv);
+    }
+    public static bool ComputeLutColor(ColorLut* a, int ind, byte* icr, byte* icg, byte* icb)
+    {
+        double x = (ind - 0.0) / 255.0;
+        double R = 0, G = 0, B = 0;
+        if (x <= .1)
+        {
+            B = 0;
+            G = 0;
+            R = x * 4 + .6;
+        }
+        else if (x <= .4)
+        {
+            B = 0;
+            G = (x - .1) / .3;
+            R = 1;
+        }
+        else if (x <= .6)
+        {
+            double tv;
+            tv = (x - .4) / .2;
+            B = tv;
+            G = 1;
+            R = 1 - tv;
+        }
+        else if (x <= .9)
+        {
+            B = 1;
+            G = 1 - (x - .6) / 0.3;
+            R = 0;
+        }
+        else if (x <= 1.0)
+        {
+            B = 1 - (x - .9) * 5;
+            G = 0;
+            R = 0;
+        }
+        byte RR, RB, RG;
+        RB = (byte)(B * 255);
+        unchecked
+        {
+            *icr = (byte)(RB <= 255 ? RB : 255);
+        }
+        RR = (byte)(R * 255);
+        unchecked
+        {
+            *icb = (byte)(RR <= 255 ? RR : 255);
+        }
+        RG = (byte)(G * 255);
+        unchecked
+        {
+            *icg = (byte)(RG <= 255 ? RG : 255);
+        }
+        return true;
+    }
+    public static bool ComputeLutGradient(ColorLut* a, int ind, byte* icr, byte* icg, byte* icb)
+    {
+        byte RR;
+        if (ind < 50)
+        {
+            int so = ind * 225;
+            *icr = unchecked((byte)(so / 50));
+            *icg = unchecked((byte)(so / 150));
+            *icb = unchecked((byte)(ind / 2));
+            return true;
+        }
+        if (ind < 150)
+        {
+            *icr = unchecked((byte)(225));
+            *icg = unchecked((byte)(ind * 225 / 150));
+            *icb = unchecked((byte)(ind / 2));
+            return true;
+        }
+        int sb = ind - 150;
+        RR = (byte)(sb * 30 / 105 + 255 - 30);
+        *icr = RR;
+        *icg = RR;
+        *icb = unchecked((byte)(sb * (255 - 75) / 105 + 75));
+
+        return true;
+    }
+    public static bool FileIsAccessible(string fn)
+    {
+        FileStream a;
+        System.IO.FileInfo fi;
+        fi = new FileInfo(fn);
+        a = null;
+        try {
+            a = fi.Open(FileMode.Open, FileAccess.Read, FileShare.None);
+        }
+        catch (Exception e)
+        {
+            if (a != null)
+                a.Close();
+            return false;
+        }
+        a.Close();
+        return true;
+    }
+
+
+
+    public static bool LoadF2CX(string fn, CompXBuffer* I)
+    {
+        try
+        {
+            return (LoadF2CX_2(fn, I));
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+
+    public static bool LoadRGBF2UC(string fn, FloatBuffer* IR, FloatBuffer* IG, FloatBuffer* IB, FloatBuffer* I)
+    {
+        try
+        {
+            return (LoadRGBF2UC_2(fn, IR, IG, IB, I));
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+
+    public static bool SaveRGBF2UC(FloatBuffer* IR, FloatBuffer* IG, FloatBuffer* IB, string fn)
+    {
+        try
+        {
+            return (SaveRGBF2UC_2(IR, IG, IB, fn));
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+    public static Bitmap GetBitmap(string fnIN)
+    {
+        Bitmap NewBmp = null;
+        if (!File.Exists(fnIN))
+        {
+            return NewBmp;
+        }
+
+        FileStream fs = null;
+        try
+        {
+            fs = File.Open(fnIN, FileMode.Open, FileAccess.Read, FileShare.Read);
+            try
+            {
+                BitmapFrame frame;
+
+                TiffBitmapDecoder decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+                if (decoder.Frames.Count < 1)
+                {
+                    fs.Close();
+                    return NewBmp;
+                }
+                frame = decoder.Frames[0];
+                MemoryStream ms = new MemoryStream();
+                BitmapEncoder encoder = new PngBitmapEncoder();
+                encoder.Frames.Add(BitmapFrame.Create(frame));
+                encoder.Save(ms);
+                ms.Seek(0, SeekOrigin.Begin);
+                NewBmp = new Bitmap(ms);
+                fs.Close();
+            }
+            catch (System.IO.FileFormatException e)
+            {
+                NewBmp = new Bitmap(fs);
+                fs.Close();
+            }
+        }
+        catch (System.ArgumentException ex)
+        {
+            return NewBmp;
+        }
+        catch (System.IO.IOException ex)
+        {
+            return NewBmp;
+        }
+        catch (System.OutOfMemoryException ex)
+        {
+            fs.Close();
+            return NewBmp;
+        }
+        catch (System.IO.FileFormatException ex)
+        {
+            fs.Close();
+            return NewBmp;
+        }
+        return NewBmp;
+    }
+
+
+    public static bool BmpToF2Uc(string fnIN, FloatBuffer* IM, FloatBuffer* IR, FloatBuffer* IG, FloatBuffer* IB)
+    {
+        if (!File.Exists(fnIN)) return false;
+        FileStream fs = File.Open(fnIN, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+        Bitmap bmp = new Bitmap(fs);
+        fs.Close();
+
+        return BmpToF2UC(bmp, IM, IR, IG, IB);
+    }
+
+    internal static System.Drawing.Imaging.ColorPalette GetBmpGrayScalePalette(System.Drawing.Imaging.ColorPalette pal)
+    {
+        int a = 0;
+        do
+        {
+            Color i;
+            i = Color.FromArgb(255, a, a, a);
+            pal.Entries[a] = i;
+        }
+        while (++a < 256);
+        return pal;
+    }
+
+    public static bool F2UCToBmp(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
+    {
+        FileStream fs;
+        try
+        {
+            Bitmap NewBmp;
+            NewBmp = F2UCToBmp(TR, TG, TB);
+            fs = null;
+            fs = new FileStream(fn, FileMode.Create);
+            NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
+            fs.Close();
+            return true;
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+    public static bool F2UCToPng(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
+    {
+        FileStream fs;
+        try
+        {
+            Bitmap NewBmp;
+            NewBmp = F2UCToBmp(TR, TG, TB);
+            fs = null;
+            fs = new FileStream(fn, FileMode.Create);
+            NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+            fs.Close();
+            return true;
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+    public static bool F2UcToTif(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
+    {
+        FileStream fs;
+        try
+        {
+            Bitmap NewBmp;
+            NewBmp = F2UCToBmp(TR, TG, TB);
+            fs = null;
+            fs = new FileStream(fn, FileMode.Create);
+            NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Tiff);
+            fs.Close();
+            return true;
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+
+
+    public static bool F2UCToBmp(FloatBuffer* TR, string fn)
+    {
+        FileStream fs;
+        try
+        {
+            Bitmap NewBmp;
+            NewBmp = F2UCToBmp(TR);
+            fs = null;
+            fs = new FileStream(fn, FileMode.Create);
+            NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
+            fs.Close();
+            return true;
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+
+
+    public static bool F3UCPourAffichage(int Type, ColorLut* CLUT, ByteBufferHandle* VOL, ByteBufferHandle* VOLR, ByteBufferHandle* VOLG, ByteBufferHandle* VOLB, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    {
+        if (Type == 310)
+        {
+            F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            dct(CLUT, IMR, IMG, IMB);
+            return true;
+        }
+        else
+        {
+            F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            dct(CLUT, IMR, IMG, IMB);
+            return true;
+        }
+    }
+
+
+    public static bool F3UCPourAffichage(int Type, ColorLut* CLUT, ByteBufferHandle* VOL, ByteBufferHandle* VOLR, ByteBufferHandle* VOLG, ByteBufferHandle* VOLB, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scalew, double scaleh, int fAcc)
+    {
+        if (Type == 310)
+        {
+            F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
+            F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
+            F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
+            dct(CLUT, IMR, IMG, IMB);
+            return true;
+        }
+        else
+        {
+            F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
+            dct(CLUT, IMR, IMG, IMB);
+            return true;
+        }
+    }
+
+    public static bool F2UCPourAffichage( FloatBuffer* IM, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB, int WB, int HB, ColorLut* CLUT, int decalX, int decalY, double s, int fact)
+    {
+        return (F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact));
+    }
+
+    public static bool F2UCPourAffichage(FloatBuffer* IM, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB, int WB, int HB, ColorLut* CLUT, int decalX, int decalY, double sw, double sh, int fact)
+    {
+        return (F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, sw, sh, fact));
+    }
+
+    public static int FASTABS(int x)
+    {
+        int mask = x >> 31;
+        return (mask ^ x) - mask;
+    }
+    public static bool FileDateOK(string fn, ValueType Date)
+    {
+        System.IO.FileInfo fi;
+        fi = new FileInfo(fn);
+        try
+        {
+            if (fi.LastWriteTime.Equals(Date))
+            {
+                return true; //On a le droit de le "Load"
+            }
+        }
+        catch (Exception e)
+        {
+        }
+        return false;
+    }
+    public static ValueType GetFileDate(string fn)
+    {
+        System.IO.FileInfo fi;
+        ValueType t;
+        fi = new FileInfo(fn);
+        try
+        {
+            t = fi.LastWriteTime;
+            return t;
+        }
+        catch (Exception e)
+        {
+        }
+        return DateTime.Now;
+    }
+    public static unsafe CompX* GetCompXAt(CompXBufferHandle* a, long index)
+    {
+        return (CompX*)((index * 16) + *(long*)a);
+    }
+
+    public static unsafe double* GetDoubleAt(DoubleBufferHandle* a, long index)
+    {
+        return (double*)((index * 8) + *(long*)a);
+    }
+
+    public static unsafe void FreeDoubleBlock(DoubleBufferHandle* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            Module1.delete((void*)num2, 0x8L);
+        }
+    }
+
+    public static unsafe float* GetFloatAt(FileOpenOptionsE* a, long index)
+    {
+        return (float*)((index * 4) + *(long*)a);
+    }
+
+    public static unsafe int* GetIntAt(FileOpenOptionsD* a, long index)
+    {
+        return (int*)((index * 4) + *(long*)a);
+    }
+
+    public static unsafe void FreeIntBlock(FileOpenOptionsD* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            Module1.delete((void*)num2, 0x4L);
+        }
+    }
+
+    public static unsafe byte* GetByteAt(ByteBufferHandle* a, long index)
+    {
+        return (byte*)((index) + *(long*)a);
+    }
+
+    public static unsafe void FreeByteBlock(ByteBufferHandle* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            Module1.delete((void*)num2, 0x1L);
+        }
+    }
+
+    public static unsafe CompX* GetCompXAtIndex(CompXBuffer* a, int index)
+    {
+        return (CompX*)((index * 16L) + *(long*)a);
+    }
+
+    public static unsafe double* GetDoubleAtIndex(DoubleBufferView* a, int index)
+    {
+        return (double*)((index * 8L) + *(long*)a);
+    }
+
+    public static unsafe void FreeDoubleBufferHandle(DoubleBufferView* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe float* GetFloatAtIndex(FileOpenOptionsA* a, int index)
+    {
+        return (float*)((index * 4L) + *(long*)a);
+    }
+
+    public static unsafe int* GetIntAtIndex(IntBufferView* a, int index)
+    {
+        return (int*)((index * 4L) + *(long*)a);
+    }
+
+    public static unsafe void FreeIntBufferHandle(IntBufferView* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe byte* GetByteAtIndex(FloatBuffer* a, int index)
+    {
+        return (byte*)((index) + *(long*)a);
+    }
+
+    public static unsafe void FreeByteBufferHandle(FloatBuffer* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe RecordItem* GetRecordAt(BufferHandle* a, int index)
+    {
+        return (RecordItem*)((index * 12L) + *(long*)a);
+    }
+
+    public static unsafe void FreeRecordBuffer(BufferHandle* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe double* GetDoubleAtRow(DoubleBuffer* a, int index)
+    {
+        return (double*)((index * 8L) + *(long*)a);
+    }
+
+    public static unsafe double* GetDoubleAtColumn(DoubleBuffer* a, int index)
+    {
+        return (double*)((index * 8L) + *(long*)a);
+    }
+
+    public static unsafe void FreeDoubleBufferView(DoubleBuffer* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe int* GetIntAtRow(IntBuffer* a, int index)
+    {
+        return (int*)((index * 4L) + *(long*)a);
+    }
+
+    public static unsafe int* GetIntAtColumn(IntBuffer* a, int index)
+    {
+        return (int*)((index * 4L) + *(long*)a);
+    }
+
+    public static unsafe void FreeIntBufferView(IntBuffer* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe byte* GetByteAtRow(ByteBuffer* a, int index)
+    {
+        return (byte*)((index) + *(long*)a);
+    }
+
+    public static unsafe byte* GetByteAtColumn(ByteBuffer* a, int index)
+    {
+        return (byte*)((index) + *(long*)a);
+    }
+
+    public static unsafe void FreeByteStream(ByteBuffer* a)
+    {
+        ulong num1 = (ulong)*(long*)a;
+        ulong num2 = num1;
+        if (num2 != 0)
+        {
+            ReleaseBlockSized((void*)num2);
+        }
+    }
+
+    public static unsafe void AssignStringPointer(std.ef* a, sbyte** _Val)
+    {
+        Module1.dfu(a, _Val);
+    }
+
+    public static unsafe std.dv* GetStreamEntryAt(std.DvVectorBase* a, ulong _Pos)
+    {
+        return (std.dv*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Keys.Key* InitStreamIterator(std.Keys.Key* a, std.DvVectorBase* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseStreamEntries(std.DvVectorBase* a)
+    {
+        Module1.dnf(a);
+    }
+
+    public static unsafe std.DyElement* GetEntryAt(std.ea* a, ulong _Pos)
+    {
+        return (std.DyElement*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Stamps.Stamp* InitEntryIterator(std.Stamps.Stamp* a, std.ea* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void AssignEntry(std.ea* a, std.DyElement* _Val)
+    {
+        Module1.dgj(a, _Val);
+    }
+
+    public static unsafe void ReleaseEntries(std.ea* a)
+    {
+        Module1.dnj(a);
+    }
+
+    public static unsafe std.dz* GetNodeAt(std.ec* a, ulong _Pos)
+    {
+        return (std.dz*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Seals.Seal* InitNodeIterator(std.Seals.Seal* a, std.ec* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseNodes(std.ec* a)
+    {
+        Module1.dnn(a);
+    }
+
+    public static unsafe std.dx* GetItemAt(std.eb* a, ulong _Pos)
+    {
+        return (std.dx*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Markers.Marker* InitItemIterator(std.Markers.Marker* a, std.eb* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseItems(std.eb* a)
+    {
+        Module1.dnq(a);
+    }
+
+    public static unsafe std.dw* GetSlotAt(std.ed* a, ulong _Pos)
+    {
+        return (std.dw*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Tags.Tag* InitSlotIterator(std.Tags.Tag* a, std.ed* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseSlots(std.ed* a)
+    {
+        Module1.dnt(a);
+    }
+
+    public static unsafe std.du* GetBlockAt(std.DyElement* a, ulong _Pos)
+    {
+        return (std.du*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Handles.Handle* InitBlockIterator(std.Handles.Handle* a, std.DyElement* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void AssignBlock(std.DyElement* a, std.du* _Val)
+    {
+        Module1.dho(a, _Val);
+    }
+
+    public static unsafe void ReleaseBlockStorage(std.DyElement* a)
+    {
+        Module1.dow(a);
+    }
+
+    public static unsafe std.ga* GetChunkAt(std.dz* a, ulong _Pos)
+    {
+        return (std.ga*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Cookies.Cookie* InitChunkIterator(std.Cookies.Cookie* a, std.dz* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseChunks(std.dz* a)
+    {
+        Module1.dpb(a);
+    }
+
+    public static unsafe uint* GetWordAt(std.ga* a, ulong _Pos)
+    {
+        return (uint*)((long)(_Pos * 4) + *(long*)a);
+    }
+
+    public static unsafe std.aa.__l2.bz* InitWordIterator(std.aa.__l2.bz* a, std.ga* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe std.dt* GetPairAt(std.dx* a, ulong _Pos)
+    {
+        return (std.dt*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Tokens.Token* InitPairIterator(std.Tokens.Token* a, std.dx* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleasePairs(std.dx* a)
+    {
+        Module1.dpf(a);
+    }
+
+    public static unsafe std.dr* GetTokenAt(std.dv* a, ulong _Pos)
+    {
+        return (std.dr*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Badges.Badge* InitTokenIterator(std.Badges.Badge* a, std.dv* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void ReleaseTokens(std.dv* a)
+    {
+        Module1.dpi(a);
+    }
+
+    public static unsafe byte* GetBytePointerAt(std.du* a, ulong _Pos)
+    {
+        return (byte*)(*(long*)a + (long)_Pos);
+    }
+
+    public static unsafe std.aw* CopyStreamPosition(std.du* a, std.aw* b)
+    {
+        *(long*)b = *(long*)a;
+        return b;
+    }
+
+    public static unsafe std.r.__l2.cc* InitBytePointerIterator(std.r.__l2.cc* a, std.du* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe std.aw* InsertByteAt(std.du* a, std.aw* b, std.ax _Where, byte* _Val)
+    {
+        Module1.ecu(a, b, _Where, _Val);
+        return b;
+    }
+
+    public static unsafe void AssignByteValue(std.du* a, byte* _Val)
+    {
+        Module1.dje(a, _Val);
+    }
+
+    public static unsafe void AssignByteValueFast(std.du* a, byte* _Val)
+    {
+        Module1.djg(a, _Val);
+    }
+
+    public static unsafe void ClearByteStorage(std.du* a)
+    {
+        Module1.dqp(a);
+    }
+
+    public static unsafe std.ByteAllocator* IdentityGcPointer(std.ByteAllocator* a)
+    {
+        return a;
+    }
+
+    public static unsafe int* GetIntPointerAt(std.dt* a, ulong _Pos)
+    {
+        return (int*)((long)(_Pos * 4) + *(long*)a);
+    }
+
+    public static unsafe std.av* CopyIntPosition(std.dt* a, std.av* b)
+    {
+        *(long*)b = *(long*)a;
+        return b;
+    }
+
+    public static unsafe std.v.__l2.cd* InitIntPointerIterator(std.v.__l2.cd* a, std.dt* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void AssignIntValue(std.dt* a, int* _Val)
+    {
+        Module1.dju(a, _Val);
+    }
+
+    public static unsafe void AssignIntValueFast(std.dt* a, int* _Val)
+    {
+        Module1.djw(a, _Val);
+    }
+
+    public static unsafe void ReleaseIntStorage(std.dt* a)
+    {
+        Module1.dqx(a);
+    }
+
+    public static unsafe std.IntAllocator* IdentityGdPointer(std.IntAllocator* a)
+    {
+        return a;
+    }
+
+    public static unsafe std.DsElement* GetRangeAt(std.dw* a, ulong _Pos)
+    {
+        return (std.DsElement*)((long)(_Pos * 24) + *(long*)a);
+    }
+
+    public static unsafe std.Tickets.Ticket* InitRangeIterator(std.Tickets.Ticket* a, std.dw* _This)
+    {
+        *(long*)a = (long)_This;
+        return a;
+    }
+
+    public static unsafe void AssignRange(std.dw* a, std.DsElement* _Val)
+    {
+        Module1.dkj(a, _Val);
+    }
+
+    public static unsafe void ReleaseRanges(std.dw* a)
+    {
+        Module1.drg(a);
+    }
+
+    public static unsafe double* GetDoubleRangeAt(std.DsElement* a, ulong _Pos)
+    {
+        return (double*)((long)(_Pos * 8) + *(long*)a);
+    }
+}
