@@ -6,6 +6,7 @@ using System.Windows;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.Globalization;
+using std;
 
 internal partial class Module1
 {
