@@ -32,6 +32,12 @@ public unsafe class BufferTests
         Assert.Equal(0.5, ((double*)*(IntPtr*)&vol)[21]);
         Assert.Equal(0.0, *Module1.GetDoubleAt(&vol, 23));
         Module1.FreeDoubleBlock(&vol);
+
+        BufferHandle records = default;
+        Module1.ResizeBuffer(&records, 4);
+        Assert.Equal(4, records.W);
+        Assert.Equal(0, *(int*)Module1.GetRecordAt(&records, 3));
+        Assert.True((byte*)Module1.GetRecordAt(&records, 3) == (byte*)records.data + 36);
     }
 
     [Fact]
