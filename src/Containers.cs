@@ -271,9 +271,12 @@ internal partial class Module1
     {
         int* first = *(int**)&_First;
         int[] values = new int[*(int**)&_Last - first];
-        Marshal.Copy((IntPtr)first, values, 0, values.Length);
-        Array.Sort(values);
-        Marshal.Copy(values, 0, (IntPtr)first, values.Length);
+        if (values.Length > 1)
+        {
+            Marshal.Copy((IntPtr)first, values, 0, values.Length);
+            Array.Sort(values);
+            Marshal.Copy(values, 0, (IntPtr)first, values.Length);
+        }
     }
 
     // the int that an iterator of deque<int> designates: four ints a block
