@@ -140,16 +140,18 @@ internal partial class Module1
 
     internal unsafe static bool V2UCToBmp(DyElement* TR, DyElement* TG, DyElement* TB, string fnOUT)
     {
+        FileStream fs = null;
         try
         {
-            Bitmap NewBmp = V2UCToBmp(TR, TG, TB);
-            FileStream fs = new FileStream(fnOUT, FileMode.Create);
+            using Bitmap NewBmp = V2UCToBmp(TR, TG, TB);
+            fs = new FileStream(fnOUT, FileMode.Create);
             NewBmp.Save(fs, ImageFormat.Bmp);
             fs.Close();
             return true;
         }
         catch (Exception)
         {
+            fs?.Close();
         }
         return false;
     }

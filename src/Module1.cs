@@ -480,8 +480,8 @@ internal partial class Module1
             int result = 0;
             try
             {
-                binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open));
-                result = (int)binaryReader.BaseStream.Length / (W * H * Z);
+                binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+                result = (int)(binaryReader.BaseStream.Length / ((long)W * H * Z));
             }
             catch (EndOfStreamException)
             {
@@ -538,7 +538,7 @@ internal partial class Module1
         {
             return 0;
         }
-        FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
+        using FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
         int count = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default).Frames.Count;
         fileStream.Close();
         return count;
@@ -551,10 +551,10 @@ internal partial class Module1
         {
             return false;
         }
-        FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
+        using FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = (int)tiffBitmapDecoder.Frames[0].Width;
-        *H = (int)tiffBitmapDecoder.Frames[0].Height;
+        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         fileStream.Close();
         return true;
@@ -566,7 +566,7 @@ internal partial class Module1
         {
             return 0;
         }
-        FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
+        using FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
         if (tiffBitmapDecoder.Frames.Count < 1)
         {

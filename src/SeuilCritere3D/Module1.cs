@@ -41,12 +41,13 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bmp = new Bitmap(fs);
+                bmp = new Bitmap(new MemoryStream(File.ReadAllBytes(fnIN)));
                 fs.Close();
             }
         }
         catch (ArgumentException)
         {
+            fs?.Close();
             return false;
         }
         catch (IOException)
@@ -96,12 +97,13 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bmp = new Bitmap(fs);
+                bmp = new Bitmap(new MemoryStream(File.ReadAllBytes(fnIN)));
                 fs.Close();
             }
         }
         catch (ArgumentException)
         {
+            fs?.Close();
             return null;
         }
         catch (IOException)
@@ -245,6 +247,7 @@ internal partial class Module1
         sbyte* titreb;
         titreb = (sbyte*)(Marshal.StringToHGlobalAnsi(titre).ToPointer());
         SauvegardeCUR(fn, titreb, notnew);
+        Marshal.FreeHGlobal((IntPtr)titreb);
     }
 
     internal static unsafe void SauvegardeCUR(StreamWriter sw, sbyte* titre)
@@ -258,6 +261,7 @@ internal partial class Module1
         sbyte* titreb;
         titreb = (sbyte*)(Marshal.StringToHGlobalAnsi(titre).ToPointer());
         SauvegardeCUR(sw, titreb);
+        Marshal.FreeHGlobal((IntPtr)titreb);
     }
 
     internal static unsafe void SauvegardeCURXLegend(string fn, sbyte* legendx, [MarshalAs(UnmanagedType.U1)]bool notnew, [MarshalAs(UnmanagedType.U1)]bool center)
@@ -285,6 +289,7 @@ internal partial class Module1
         sbyte* legendxb;
         legendxb = (sbyte*)(Marshal.StringToHGlobalAnsi(legendx).ToPointer());
         SauvegardeCURXLegend(fn, legendxb, notnew, center);
+        Marshal.FreeHGlobal((IntPtr)legendxb);
     }
 
     internal static unsafe void SauvegardeCURXLegend(StreamWriter sw, string legendx, [MarshalAs(UnmanagedType.U1)]bool center)
@@ -292,6 +297,7 @@ internal partial class Module1
         sbyte* legendxb;
         legendxb = (sbyte*)(Marshal.StringToHGlobalAnsi(legendx).ToPointer());
         SauvegardeCURXLegend(sw, legendxb, center);
+        Marshal.FreeHGlobal((IntPtr)legendxb);
     }
 
     internal static unsafe void SauvegardeCURYLegend(string fn, sbyte* legendy, [MarshalAs(UnmanagedType.U1)]bool notnew, [MarshalAs(UnmanagedType.U1)]bool center)
@@ -319,6 +325,7 @@ internal partial class Module1
         sbyte* legendyb;
         legendyb = (sbyte*)(Marshal.StringToHGlobalAnsi(legendy).ToPointer());
         SauvegardeCURYLegend(fn, legendyb, notnew, center);
+        Marshal.FreeHGlobal((IntPtr)legendyb);
     }
 
     internal static unsafe void SauvegardeCURYLegend(StreamWriter sw, string legendy, [MarshalAs(UnmanagedType.U1)]bool center)
@@ -326,6 +333,7 @@ internal partial class Module1
         sbyte* legendyb;
         legendyb = (sbyte*)(Marshal.StringToHGlobalAnsi(legendy).ToPointer());
         SauvegardeCURYLegend(sw, legendyb, center);
+        Marshal.FreeHGlobal((IntPtr)legendyb);
     }
 
 
@@ -370,7 +378,7 @@ internal partial class Module1
         {
             taille = 6.0;
         }
-        sw.WriteLine(taille.ToString());
+        sw.WriteLine(taille.ToString(ci));
         sw.WriteLine(tR.ToString());
         sw.WriteLine(tG.ToString());
         sw.WriteLine(tB.ToString());

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using std;
 using Xunit;
 
@@ -70,6 +72,25 @@ public unsafe class CurveTests
         Assert.Equal(new[] { "NEW", "1", "9", "8", "7", "6", "1 5", "2 6" }, File.ReadAllLines(fn));
         Module1.SauvegardeCUR(fn, &y, &x, true);
         Assert.Equal(16, File.ReadAllLines(fn).Length);
+        File.Delete(fn);
+    }
+
+    [Fact]
+    public void ForceDotTextSizeIsWrittenWithADotUnderAFrenchCulture()
+    {
+        string fn = Path.GetTempFileName();
+        CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("fr-FR");
+        try
+        {
+            sbyte* text = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("pic");
+            Module1.SauvegardeForceDotCUR(fn, text, 7.5, 1, 2, 3, 4, 0, 1.5, 2.25, false);
+            Assert.Equal(new[] { "NEWTEXT", "7.5", "1", "2", "3", "4", "0", "1.5 2.25", "pic" }, File.ReadAllLines(fn));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = saved;
+        }
         File.Delete(fn);
     }
 }

@@ -42,6 +42,16 @@ public unsafe class ModuleTests
         File.WriteAllBytes(plain, new byte[10]);
         Assert.Equal(0, Module1.RawType(plain));
         Assert.Equal(0, Module1.RawType(Path.Combine(d, "none-4-3-2.raw")));
+        using (FileStream writer = new FileStream(fn, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+        {
+            Assert.Equal(8, Module1.RawType(fn));
+        }
+        string big = Path.Combine(d, "big-1024-1024-768.raw");
+        using (FileStream sparse = new FileStream(big, FileMode.Create))
+        {
+            sparse.SetLength(1024L * 1024 * 768 * 4);
+        }
+        Assert.Equal(4, Module1.RawType(big));
         Directory.Delete(d, true);
     }
 

@@ -439,12 +439,13 @@ internal unsafe partial class Module1
             }
             catch (System.IO.FileFormatException e)
             {
-                NewBmp = new Bitmap(fs);
+                NewBmp = new Bitmap(new MemoryStream(File.ReadAllBytes(fnIN)));
                 fs.Close();
             }
         }
         catch (System.ArgumentException ex)
         {
+            fs?.Close();
             return NewBmp;
         }
         catch (System.IO.IOException ex)
@@ -468,9 +469,8 @@ internal unsafe partial class Module1
     public static bool BmpToF2Uc(string fnIN, FloatBuffer* IM, FloatBuffer* IR, FloatBuffer* IG, FloatBuffer* IB)
     {
         if (!File.Exists(fnIN)) return false;
-        FileStream fs = File.Open(fnIN, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-        Bitmap bmp = new Bitmap(fs);
-        fs.Close();
+        using FileStream fs = File.Open(fnIN, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+        using Bitmap bmp = new Bitmap(fs);
 
         return BmpToF2UC(bmp, IM, IR, IG, IB);
     }
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
 
     public static bool F2UCToBmp(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
     {
-        FileStream fs;
+        FileStream fs = null;
         try
         {
             Bitmap NewBmp;
@@ -499,16 +499,18 @@ internal unsafe partial class Module1
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
             fs.Close();
+            NewBmp.Dispose();
             return true;
         }
         catch (Exception e)
         {
+            fs?.Close();
         }
         return false;
     }
     public static bool F2UCToPng(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
     {
-        FileStream fs;
+        FileStream fs = null;
         try
         {
             Bitmap NewBmp;
@@ -517,16 +519,18 @@ internal unsafe partial class Module1
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
             fs.Close();
+            NewBmp.Dispose();
             return true;
         }
         catch (Exception e)
         {
+            fs?.Close();
         }
         return false;
     }
     public static bool F2UcToTif(FloatBuffer* TR, FloatBuffer* TG, FloatBuffer* TB, string fn)
     {
-        FileStream fs;
+        FileStream fs = null;
         try
         {
             Bitmap NewBmp;
@@ -535,10 +539,12 @@ internal unsafe partial class Module1
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Tiff);
             fs.Close();
+            NewBmp.Dispose();
             return true;
         }
         catch (Exception e)
         {
+            fs?.Close();
         }
         return false;
     }
@@ -546,7 +552,7 @@ internal unsafe partial class Module1
 
     public static bool F2UCToBmp(FloatBuffer* TR, string fn)
     {
-        FileStream fs;
+        FileStream fs = null;
         try
         {
             Bitmap NewBmp;
@@ -555,10 +561,12 @@ internal unsafe partial class Module1
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
             fs.Close();
+            NewBmp.Dispose();
             return true;
         }
         catch (Exception e)
         {
+            fs?.Close();
         }
         return false;
     }
