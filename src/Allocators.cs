@@ -173,57 +173,57 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static ea* ForwardEa (ea* _Arg)
+	internal unsafe static ByteVector3D* ForwardEa (ByteVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static he* ForwardHe (he* _Arg)
+	internal unsafe static UintVector2DAllocator* ForwardHe (UintVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ec* ForwardEc (ec* _Arg)
+	internal unsafe static UintVector3D* ForwardEc (UintVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static hg* ForwardHg (hg* _Arg)
+	internal unsafe static IntVector2DAllocator* ForwardHg (IntVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static eb* ForwardEb (eb* _Arg)
+	internal unsafe static IntVector3D* ForwardEb (IntVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static hc* ForwardHc (hc* _Arg)
+	internal unsafe static DoubleVector2DAllocator* ForwardHc (DoubleVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ed* ForwardEd (ed* _Arg)
+	internal unsafe static DoubleVector3D* ForwardEd (DoubleVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static du* ForwardDu (du* _Arg)
+	internal unsafe static ByteVector* ForwardDu (ByteVector* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static du* AddressOfDu (du* _Ptr)
+	internal unsafe static ByteVector* AddressOfDu (ByteVector* _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructDu (hn* A_0, du* _Ptr, du* a)
+	internal unsafe static void ConstructDu (ByteVectorAllocator* A_0, ByteVector* _Ptr, ByteVector* a)
 	{
 		Module1.djk (_Ptr, a);
 	}
 
-	internal unsafe static hn* ForwardHn (hn* _Arg)
+	internal unsafe static ByteVectorAllocator* ForwardHn (ByteVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
@@ -233,42 +233,42 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static du* UninitializedCopyDu (DyElement* a, du* _First, du* _Last, du* _Dest)
+	internal unsafe static ByteVector* UninitializedCopyDu (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
 	{
-		return Module1.epn (_First, _Last, _Dest, (hn*)a);
+		return Module1.epn (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static hl* ForwardHl (hl* _Arg)
-	{
-		return _Arg;
-	}
-
-	internal unsafe static dz* ForwardDz (dz* _Arg)
+	internal unsafe static UintVectorAllocator* ForwardHl (UintVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static hq* ForwardHq (hq* _Arg)
+	internal unsafe static UintVector2D* ForwardDz (UintVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dx* ForwardDx (dx* _Arg)
+	internal unsafe static IntVectorAllocator* ForwardHq (IntVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static hu* ForwardHu (hu* _Arg)
+	internal unsafe static IntVector2D* ForwardDx (IntVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dv* ForwardDv (dv* _Arg)
+	internal unsafe static CompXVectorAllocator* ForwardHu (CompXVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static hx* AddressOfHx (hx* _Val)
+	internal unsafe static CompXVector2D* ForwardDv (CompXVector2D* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static ByteVectorVal* AddressOfHx (ByteVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -303,12 +303,12 @@ internal partial class Module1 {
 		*_Ptr = *a;
 	}
 
-	internal unsafe static du* UnfancyDu (du* _Val)
+	internal unsafe static ByteVector* UnfancyDu (ByteVector* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static du* MoveDu (du* _Arg)
+	internal unsafe static ByteVector* MoveDu (ByteVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -318,12 +318,12 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static byte* UninitializedCopyBytes (du* a, byte* _First, byte* _Last, byte* _Dest)
+	internal unsafe static byte* UninitializedCopyBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
 		return Module1.eqa (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static ia* AddressOfIa (ia* _Val)
+	internal unsafe static IntVectorVal* AddressOfIa (IntVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -343,12 +343,12 @@ internal partial class Module1 {
 		*_Ptr = *a;
 	}
 
-	internal unsafe static dt* AddressOfDt (dt* _Val)
+	internal unsafe static IntVector* AddressOfDt (IntVector* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static dt* ForwardDt (dt* _Arg)
+	internal unsafe static IntVector* ForwardDt (IntVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -358,7 +358,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static int* UninitializedCopyInts (dt* a, int* _First, int* _Last, int* _Dest)
+	internal unsafe static int* UninitializedCopyInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
 		return Module1.eqg (_First, _Last, _Dest, (IntAllocator*)a);
 	}
@@ -383,12 +383,12 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static dw* ForwardDw (dw* _Arg)
+	internal unsafe static DoubleVector2D* ForwardDw (DoubleVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ie* AddressOfIe (ie* _Val)
+	internal unsafe static DoubleVectorVal* AddressOfIe (DoubleVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -448,7 +448,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static dr* ForwardDr (dr* _Arg)
+	internal unsafe static CompXVector* ForwardDr (CompXVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -458,7 +458,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static it* RebindIntPtrAllocator (it* A_0, IntAllocator* A_1)
+	internal unsafe static IntPtrAllocator* RebindIntPtrAllocator (IntPtrAllocator* A_0, IntAllocator* A_1)
 	{
 		return A_0;
 	}
@@ -468,7 +468,7 @@ internal partial class Module1 {
 		return _Val;
 	}
 
-	internal unsafe static void DestroyIntPtr (it* A_0, int** _Ptr)
+	internal unsafe static void DestroyIntPtr (IntPtrAllocator* A_0, int** _Ptr)
 	{
 	}
 
@@ -477,11 +477,11 @@ internal partial class Module1 {
 		return *_Last - *_First;
 	}
 
-	internal unsafe static void DestroyIntPtrRange (int** _First, int** _Last, it* _Al)
+	internal unsafe static void DestroyIntPtrRange (int** _First, int** _Last, IntPtrAllocator* _Al)
 	{
 	}
 
-	internal unsafe static ir* AddressOfIr (ir* _Val)
+	internal unsafe static IntDequeVal* AddressOfIr (IntDequeVal* _Val)
 	{
 		return _Val;
 	}
@@ -537,11 +537,11 @@ internal partial class Module1 {
 		return _Val;
 	}
 
-	internal unsafe static void DestroySbytePtr (ii* A_0, sbyte** _Ptr)
+	internal unsafe static void DestroySbytePtr (CharAllocator* A_0, sbyte** _Ptr)
 	{
 	}
 
-	internal unsafe static void ConstructSbytePtrCopy (ii* A_0, sbyte** _Ptr, sbyte** a)
+	internal unsafe static void ConstructSbytePtrCopy (CharAllocator* A_0, sbyte** _Ptr, sbyte** a)
 	{
 		*_Ptr = *a;
 	}
@@ -559,16 +559,16 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static kb* RebindProxyAllocator (kb* A_0, IntAllocator* A_1)
+	internal unsafe static ProxyAllocator* RebindProxyAllocator (ProxyAllocator* A_0, IntAllocator* A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyContainerProxy (kb* A_0, _Container_proxy* _Ptr)
+	internal unsafe static void DestroyContainerProxy (ProxyAllocator* A_0, _Container_proxy* _Ptr)
 	{
 	}
 
-	internal unsafe static void DeallocateContainerProxy (kb* A_0, _Container_proxy* _Ptr)
+	internal unsafe static void DeallocateContainerProxy (ProxyAllocator* A_0, _Container_proxy* _Ptr)
 	{
 		Module1.delete (_Ptr, 16uL);
 	}
@@ -617,21 +617,21 @@ internal partial class Module1 {
 		return (sbyte***)A_0;
 	}
 
-	internal unsafe static void DestroySbytePtrRange (ef* a, sbyte** _First, sbyte** _Last)
+	internal unsafe static void DestroySbytePtrRange (SbytePtrVector* a, sbyte** _First, sbyte** _Last)
 	{
 	}
 
-	internal unsafe static void RelocateSbytePtrs (ef* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
+	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
 	{
 		Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
-	internal unsafe static sbyte** UninitializedMoveSbytePtrs (ef* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
+	internal unsafe static sbyte** UninitializedMoveSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
 	{
 		return Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeSbytePtrs (ef* A_0)
+	internal unsafe static ulong MaxSizeSbytePtrs (SbytePtrVector* A_0)
 	{
 		return 2305843009213693951uL;
 	}
@@ -654,11 +654,11 @@ internal partial class Module1 {
 		return (sbyte**)ptr;
 	}
 
-	internal unsafe static void DestroyDvRange (DvVectorBase* A_0, dv* A_1, dv* A_2)
+	internal unsafe static void DestroyDvRange (DvVectorBase* A_0, CompXVector2D* A_1, CompXVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDvRange (DvVectorBase* a, dv* _First, dv* _Last, dv* _Dest)
+	internal unsafe static void RelocateDvRange (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest)
 	{
 		Module1.eta (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
@@ -668,7 +668,7 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dv* AllocateDv (DvVectorBase24* A_0, ulong _Count)
+	internal unsafe static CompXVector2D* AllocateDv (DvVectorBase24* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -683,7 +683,7 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dv*)ptr;
+		return (CompXVector2D*)ptr;
 	}
 
 	internal unsafe static DvVectorBase24* RebindDvVectorBase24 (DvVectorBase24* A_0)
@@ -691,17 +691,17 @@ internal partial class Module1 {
 		return A_0;
 	}
 
-	internal unsafe static void RelocateDyElements (ea* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
+	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
 	{
 		Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static DyElement* UninitializedMoveDyElements (ea* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
+	internal unsafe static DyElement* UninitializedMoveDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
 	{
 		return Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDyElements (ea* A_0)
+	internal unsafe static ulong MaxSizeDyElements (ByteVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
@@ -729,21 +729,21 @@ internal partial class Module1 {
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDzRange (ec* A_0, dz* A_1, dz* A_2)
+	internal unsafe static void DestroyDzRange (UintVector3D* A_0, UintVector2D* A_1, UintVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDzRange (ec* a, dz* _First, dz* _Last, dz* _Dest)
+	internal unsafe static void RelocateDzRange (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest)
 	{
-		Module1.etc (_First, _Last, _Dest, (he*)a);
+		Module1.etc (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDz (ec* A_0)
+	internal unsafe static ulong MaxSizeDz (UintVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dz* AllocateDz (he* A_0, ulong _Count)
+	internal unsafe static UintVector2D* AllocateDz (UintVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -758,29 +758,29 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dz*)ptr;
+		return (UintVector2D*)ptr;
 	}
 
-	internal unsafe static he* RebindHe (he* A_0)
+	internal unsafe static UintVector2DAllocator* RebindHe (UintVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDxRange (eb* A_0, dx* A_1, dx* A_2)
+	internal unsafe static void DestroyDxRange (IntVector3D* A_0, IntVector2D* A_1, IntVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDxRange (eb* a, dx* _First, dx* _Last, dx* _Dest)
+	internal unsafe static void RelocateDxRange (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest)
 	{
-		Module1.ete (_First, _Last, _Dest, (hg*)a);
+		Module1.ete (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDx (eb* A_0)
+	internal unsafe static ulong MaxSizeDx (IntVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dx* AllocateDx (hg* A_0, ulong _Count)
+	internal unsafe static IntVector2D* AllocateDx (IntVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -795,29 +795,29 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dx*)ptr;
+		return (IntVector2D*)ptr;
 	}
 
-	internal unsafe static hg* RebindHg (hg* A_0)
+	internal unsafe static IntVector2DAllocator* RebindHg (IntVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDwRange (ed* A_0, dw* A_1, dw* A_2)
+	internal unsafe static void DestroyDwRange (DoubleVector3D* A_0, DoubleVector2D* A_1, DoubleVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDwRange (ed* a, dw* _First, dw* _Last, dw* _Dest)
+	internal unsafe static void RelocateDwRange (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest)
 	{
-		Module1.etg (_First, _Last, _Dest, (hc*)a);
+		Module1.etg (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDw (ed* A_0)
+	internal unsafe static ulong MaxSizeDw (DoubleVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dw* AllocateDw (hc* A_0, ulong _Count)
+	internal unsafe static DoubleVector2D* AllocateDw (DoubleVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -832,44 +832,44 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dw*)ptr;
+		return (DoubleVector2D*)ptr;
 	}
 
-	internal unsafe static hc* RebindHc (hc* A_0)
+	internal unsafe static DoubleVector2DAllocator* RebindHc (DoubleVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void RelocateDuRange (DyElement* a, du* _First, du* _Last, du* _Dest)
+	internal unsafe static void RelocateDuRange (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
 	{
-		Module1.est (_First, _Last, _Dest, (hn*)a);
+		Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static du* UninitializedMoveDu (DyElement* a, du* _First, du* _Last, du* _Dest)
+	internal unsafe static ByteVector* UninitializedMoveDu (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
 	{
-		return Module1.est (_First, _Last, _Dest, (hn*)a);
+		return Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static hn* RebindHn (hn* A_0)
+	internal unsafe static ByteVectorAllocator* RebindHn (ByteVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyGaRange (dz* A_0, ga* A_1, ga* A_2)
+	internal unsafe static void DestroyGaRange (UintVector2D* A_0, UintVector* A_1, UintVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateGaRange (dz* a, ga* _First, ga* _Last, ga* _Dest)
+	internal unsafe static void RelocateGaRange (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest)
 	{
-		Module1.eti (_First, _Last, _Dest, (hl*)a);
+		Module1.eti (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeGa (dz* A_0)
+	internal unsafe static ulong MaxSizeGa (UintVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static ga* AllocateGa (hl* A_0, ulong _Count)
+	internal unsafe static UintVector* AllocateGa (UintVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -884,33 +884,33 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (ga*)ptr;
+		return (UintVector*)ptr;
 	}
 
-	internal unsafe static hl* RebindHl (hl* A_0)
+	internal unsafe static UintVectorAllocator* RebindHl (UintVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyUintRange (ga* A_0, uint* A_1, uint* A_2)
+	internal unsafe static void DestroyUintRange (UintVector* A_0, uint* A_1, uint* A_2)
 	{
 	}
 
-	internal unsafe static void TidyUintRange (ga* A_0, uint* A_1, uint* A_2)
+	internal unsafe static void TidyUintRange (UintVector* A_0, uint* A_1, uint* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateUints (ga* a, uint* _First, uint* _Last, uint* _Dest)
+	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest)
 	{
-		Module1.etk (_First, _Last, _Dest, (jh*)a);
+		Module1.etk (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeUints (ga* A_0)
+	internal unsafe static ulong MaxSizeUints (UintVector* A_0)
 	{
 		return 4611686018427387903uL;
 	}
 
-	internal unsafe static uint* AllocateUints (jh* A_0, ulong _Count)
+	internal unsafe static uint* AllocateUints (UintAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 4uL;
 		
@@ -928,21 +928,21 @@ internal partial class Module1 {
 		return (uint*)ptr;
 	}
 
-	internal unsafe static void DestroyDtRange (dx* A_0, dt* A_1, dt* A_2)
+	internal unsafe static void DestroyDtRange (IntVector2D* A_0, IntVector* A_1, IntVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDtRange (dx* a, dt* _First, dt* _Last, dt* _Dest)
+	internal unsafe static void RelocateDtRange (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest)
 	{
-		Module1.etm (_First, _Last, _Dest, (hq*)a);
+		Module1.etm (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDt (dx* A_0)
+	internal unsafe static ulong MaxSizeDt (IntVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dt* AllocateDt (hq* A_0, ulong _Count)
+	internal unsafe static IntVector* AllocateDt (IntVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -957,29 +957,29 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dt*)ptr;
+		return (IntVector*)ptr;
 	}
 
-	internal unsafe static hq* RebindHq (hq* A_0)
+	internal unsafe static IntVectorAllocator* RebindHq (IntVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDrRange (dv* A_0, dr* A_1, dr* A_2)
+	internal unsafe static void DestroyDrRange (CompXVector2D* A_0, CompXVector* A_1, CompXVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDrRange (dv* a, dr* _First, dr* _Last, dr* _Dest)
+	internal unsafe static void RelocateDrRange (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest)
 	{
-		Module1.eto (_First, _Last, _Dest, (hu*)a);
+		Module1.eto (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDr (dv* A_0)
+	internal unsafe static ulong MaxSizeDr (CompXVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static dr* AllocateDr (hu* A_0, ulong _Count)
+	internal unsafe static CompXVector* AllocateDr (CompXVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -994,51 +994,51 @@ internal partial class Module1 {
 		} else {
 			ptr = null;
 		}
-		return (dr*)ptr;
+		return (CompXVector*)ptr;
 	}
 
-	internal unsafe static hu* RebindHu (hu* A_0)
+	internal unsafe static CompXVectorAllocator* RebindHu (CompXVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static aw* SetIteratorPointer (hw* a, aw* b, byte* _Ptr)
+	internal unsafe static ByteIterator* SetIteratorPointer (ByteVectorBase* a, ByteIterator* b, byte* _Ptr)
 	{
 		*(byte**)b = _Ptr;
 		return b;
 	}
 
-	internal unsafe static void RelocateBytes (du* a, byte* _First, byte* _Last, byte* _Dest)
+	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
 		Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static byte* UninitializedMoveBytes (du* a, byte* _First, byte* _Last, byte* _Dest)
+	internal unsafe static byte* UninitializedMoveBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
 		return Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static void RelocateInts (dt* a, int* _First, int* _Last, int* _Dest)
+	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
 		Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
-	internal unsafe static int* UninitializedMoveInts (dt* a, int* _First, int* _Last, int* _Dest)
+	internal unsafe static int* UninitializedMoveInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
 		return Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDsElements (dw* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
+	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
 	{
 		Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
-	internal unsafe static DsElement* UninitializedMoveDsElements (dw* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
+	internal unsafe static DsElement* UninitializedMoveDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
 	{
 		return Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDsElements (dw* A_0)
+	internal unsafe static ulong MaxSizeDsElements (DoubleVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
@@ -1076,11 +1076,11 @@ internal partial class Module1 {
 		return Module1.esz (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 
-	internal unsafe static void DestroyCompXElements (dr* A_0, CompX* A_1, CompX* A_2)
+	internal unsafe static void DestroyCompXElements (CompXVector* A_0, CompX* A_1, CompX* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateCompXRange (dr* a, CompX* _First, CompX* _Last, CompX* _Dest)
+	internal unsafe static void RelocateCompXRange (CompXVector* a, CompX* _First, CompX* _Last, CompX* _Dest)
 	{
 		Module1.etq (_First, _Last, _Dest, (CompXAllocator*)a);
 	}
@@ -1104,7 +1104,7 @@ internal partial class Module1 {
 	{
 	}
 
-	internal unsafe static void RelocateSbytePtrs (ef* a, sbyte** _First, sbyte** _Last, sbyte** _Dest, br A_4)
+	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest, MoveTag A_4)
 	{
 		Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
@@ -1114,39 +1114,39 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DvVectorBase24* GetDvAllocator (gz* A_0)
+	internal unsafe static DvVectorBase24* GetDvAllocator (CompXVector3DBase* A_0)
 	{
 		return (DvVectorBase24*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDw (hc* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDw (DoubleVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static hc* GetDwAllocator (hb* A_0)
+	internal unsafe static DoubleVector2DAllocator* GetDwAllocator (DoubleVector3DBase* A_0)
 	{
-		return (hc*)A_0;
+		return (DoubleVector2DAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDz (he* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDz (UintVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static he* GetDzAllocator (hd* A_0)
+	internal unsafe static UintVector2DAllocator* GetDzAllocator (UintVector3DBase* A_0)
 	{
-		return (he*)A_0;
+		return (UintVector2DAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDx (hg* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDx (IntVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static hg* GetDxAllocator (hf* A_0)
+	internal unsafe static IntVector2DAllocator* GetDxAllocator (IntVector3DBase* A_0)
 	{
-		return (hg*)A_0;
+		return (IntVector2DAllocator*)A_0;
 	}
 
 	internal unsafe static ulong AllocatorMaxSizeDyElements (DyVectorBase* A_0)
@@ -1154,68 +1154,68 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DyVectorBase* GetDyAllocator (hh* A_0)
+	internal unsafe static DyVectorBase* GetDyAllocator (ByteVector3DBase* A_0)
 	{
 		return (DyVectorBase*)A_0;
 	}
 
-	internal unsafe static void RelocateDvRange (DvVectorBase* a, dv* _First, dv* _Last, dv* _Dest, br A_4)
+	internal unsafe static void RelocateDvRange (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, MoveTag A_4)
 	{
 		Module1.eta (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
 
-	internal unsafe static void RelocateDyElements (ea* a, DyElement* _First, DyElement* _Last, DyElement* _Dest, br A_4)
+	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest, MoveTag A_4)
 	{
 		Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static void RelocateDzRange (ec* a, dz* _First, dz* _Last, dz* _Dest, br A_4)
+	internal unsafe static void RelocateDzRange (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.etc (_First, _Last, _Dest, (he*)a);
+		Module1.etc (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDxRange (eb* a, dx* _First, dx* _Last, dx* _Dest, br A_4)
+	internal unsafe static void RelocateDxRange (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.ete (_First, _Last, _Dest, (hg*)a);
+		Module1.ete (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDwRange (ed* a, dw* _First, dw* _Last, dw* _Dest, br A_4)
+	internal unsafe static void RelocateDwRange (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.etg (_First, _Last, _Dest, (hc*)a);
+		Module1.etg (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeUints (jh* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUints (UintAllocator* A_0)
 	{
 		return 4611686018427387903uL;
 	}
 
-	internal unsafe static jh* GetUintAllocator (hj* A_0)
+	internal unsafe static UintAllocator* GetUintAllocator (UintVectorBase* A_0)
 	{
-		return (jh*)A_0;
+		return (UintAllocator*)A_0;
 	}
 
-	internal unsafe static void DisposeUintAllocatorPair (hj* A_0)
+	internal unsafe static void DisposeUintAllocatorPair (UintVectorBase* A_0)
 	{
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeGa (hl* A_0)
+	internal unsafe static ulong AllocatorMaxSizeGa (UintVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static hl* GetGaAllocator (hk* A_0)
+	internal unsafe static UintVectorAllocator* GetGaAllocator (UintVector2DBase* A_0)
 	{
-		return (hl*)A_0;
+		return (UintVectorAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDt (hq* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDt (IntVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static hq* GetDtAllocator (hp* A_0)
+	internal unsafe static IntVectorAllocator* GetDtAllocator (IntVector2DBase* A_0)
 	{
-		return (hq*)A_0;
+		return (IntVectorAllocator*)A_0;
 	}
 
 	internal unsafe static ulong AllocatorMaxSizeDsElements (DsVectorBase* A_0)
@@ -1223,62 +1223,62 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DsVectorBase* GetDsAllocator (hr* A_0)
+	internal unsafe static DsVectorBase* GetDsAllocator (DoubleVector2DBase* A_0)
 	{
 		return (DsVectorBase*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDr (hu* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDr (CompXVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static hu* GetDrAllocator (ht* A_0)
+	internal unsafe static CompXVectorAllocator* GetDrAllocator (CompXVector2DBase* A_0)
 	{
-		return (hu*)A_0;
+		return (CompXVectorAllocator*)A_0;
 	}
 
-	internal unsafe static void RelocateDuRange (DyElement* a, du* _First, du* _Last, du* _Dest, br A_4)
+	internal unsafe static void RelocateDuRange (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, MoveTag A_4)
 	{
-		Module1.est (_First, _Last, _Dest, (hn*)a);
+		Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateGaRange (dz* a, ga* _First, ga* _Last, ga* _Dest, br A_4)
+	internal unsafe static void RelocateGaRange (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest, MoveTag A_4)
 	{
-		Module1.eti (_First, _Last, _Dest, (hl*)a);
+		Module1.eti (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateUints (ga* a, uint* _First, uint* _Last, uint* _Dest, br A_4)
+	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest, MoveTag A_4)
 	{
-		Module1.etk (_First, _Last, _Dest, (jh*)a);
+		Module1.etk (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDtRange (dx* a, dt* _First, dt* _Last, dt* _Dest, br A_4)
+	internal unsafe static void RelocateDtRange (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest, MoveTag A_4)
 	{
-		Module1.etm (_First, _Last, _Dest, (hq*)a);
+		Module1.etm (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDrRange (dv* a, dr* _First, dr* _Last, dr* _Dest, br A_4)
+	internal unsafe static void RelocateDrRange (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, MoveTag A_4)
 	{
-		Module1.eto (_First, _Last, _Dest, (hu*)a);
+		Module1.eto (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateBytes (du* a, byte* _First, byte* _Last, byte* _Dest, br A_4)
+	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest, MoveTag A_4)
 	{
 		Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static void RelocateInts (dt* a, int* _First, int* _Last, int* _Dest, br A_4)
+	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest, MoveTag A_4)
 	{
 		Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDsElements (dw* a, DsElement* _First, DsElement* _Last, DsElement* _Dest, br A_4)
+	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest, MoveTag A_4)
 	{
 		Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
-	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest, br A_4)
+	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest, MoveTag A_4)
 	{
 		Module1.esz (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}

@@ -67,7 +67,7 @@ internal partial class Module1
         dow(V);
         for (int y = 0; y < I->H; y++)
         {
-            du row = default;
+            ByteVector row = default;
             for (int x = 0; x < I->W; x++)
             {
                 dje(&row, GetByteAtIndex(I, x + I->W * y));
@@ -79,7 +79,7 @@ internal partial class Module1
 
     internal unsafe static void V2UCToF2UC(DyElement* V, FloatBuffer* I)
     {
-        int H = (int)(((du**)V)[1] - *(du**)V);
+        int H = (int)(((ByteVector**)V)[1] - *(ByteVector**)V);
         int W = H > 0 ? (int)(((byte**)GetBlockAt(V, 0))[1] - *(byte**)GetBlockAt(V, 0)) : 0;
         Resize(I, W, H);
         for (int y = 0; y < H; y++)

@@ -67,82 +67,82 @@ internal partial class Module1
     }
 
     internal unsafe static void drm(DsElement* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void drt(dr* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void dqp(du* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void dqx(dt* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void drt(CompXVector* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void dqp(ByteVector* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void dqx(IntVector* a) { ReleaseVectorStorage(a); }
 
     internal unsafe static void dow(DyElement* a)
     {
-        ehj(*(du**)a, ((du**)a)[1], (hn*)a);
+        ehj(*(ByteVector**)a, ((ByteVector**)a)[1], (ByteVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void drg(dw* a)
+    internal unsafe static void drg(DoubleVector2D* a)
     {
         egp(*(DsElement**)a, ((DsElement**)a)[1], (DsVectorBase*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpf(dx* a)
+    internal unsafe static void dpf(IntVector2D* a)
     {
-        ehm(*(dt**)a, ((dt**)a)[1], (hq*)a);
+        ehm(*(IntVector**)a, ((IntVector**)a)[1], (IntVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpi(dv* a)
+    internal unsafe static void dpi(CompXVector2D* a)
     {
-        ehn(*(dr**)a, ((dr**)a)[1], (hu*)a);
+        ehn(*(CompXVector**)a, ((CompXVector**)a)[1], (CompXVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpb(dz* a)
+    internal unsafe static void dpb(UintVector2D* a)
     {
-        ehl(*(ga**)a, ((ga**)a)[1], (hl*)a);
+        ehl(*(UintVector**)a, ((UintVector**)a)[1], (UintVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnj(ea* a)
+    internal unsafe static void dnj(ByteVector3D* a)
     {
         ehf(*(DyElement**)a, ((DyElement**)a)[1], (DyVectorBase*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnt(ed* a)
+    internal unsafe static void dnt(DoubleVector3D* a)
     {
-        ehi(*(dw**)a, ((dw**)a)[1], (hc*)a);
+        ehi(*(DoubleVector2D**)a, ((DoubleVector2D**)a)[1], (DoubleVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnq(eb* a)
+    internal unsafe static void dnq(IntVector3D* a)
     {
-        ehh(*(dx**)a, ((dx**)a)[1], (hg*)a);
+        ehh(*(IntVector2D**)a, ((IntVector2D**)a)[1], (IntVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
     internal unsafe static void dnf(DvVectorBase* a)
     {
-        ehe(*(dv**)a, ((dv**)a)[1], (DvVectorBase24*)a);
+        ehe(*(CompXVector2D**)a, ((CompXVector2D**)a)[1], (DvVectorBase24*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnn(ec* a)
+    internal unsafe static void dnn(UintVector3D* a)
     {
-        ehg(*(dz**)a, ((dz**)a)[1], (he*)a);
+        ehg(*(UintVector2D**)a, ((UintVector2D**)a)[1], (UintVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
     internal unsafe static void egp(DsElement* _First, DsElement* _Last, DsVectorBase* _Al) { for (; _First != _Last; _First++) drm(_First); }
-    internal unsafe static void ehe(dv* _First, dv* _Last, DvVectorBase24* _Al) { for (; _First != _Last; _First++) dpi(_First); }
+    internal unsafe static void ehe(CompXVector2D* _First, CompXVector2D* _Last, DvVectorBase24* _Al) { for (; _First != _Last; _First++) dpi(_First); }
     internal unsafe static void ehf(DyElement* _First, DyElement* _Last, DyVectorBase* _Al) { for (; _First != _Last; _First++) dow(_First); }
-    internal unsafe static void ehg(dz* _First, dz* _Last, he* _Al) { for (; _First != _Last; _First++) dpb(_First); }
-    internal unsafe static void ehh(dx* _First, dx* _Last, hg* _Al) { for (; _First != _Last; _First++) dpf(_First); }
-    internal unsafe static void ehi(dw* _First, dw* _Last, hc* _Al) { for (; _First != _Last; _First++) drg(_First); }
-    internal unsafe static void ehj(du* _First, du* _Last, hn* _Al) { for (; _First != _Last; _First++) dqp(_First); }
-    internal unsafe static void ehl(ga* _First, ga* _Last, hl* _Al) { for (; _First != _Last; _First++) ReleaseVectorStorage(_First); }
-    internal unsafe static void ehm(dt* _First, dt* _Last, hq* _Al) { for (; _First != _Last; _First++) dqx(_First); }
-    internal unsafe static void ehn(dr* _First, dr* _Last, hu* _Al) { for (; _First != _Last; _First++) drt(_First); }
+    internal unsafe static void ehg(UintVector2D* _First, UintVector2D* _Last, UintVector2DAllocator* _Al) { for (; _First != _Last; _First++) dpb(_First); }
+    internal unsafe static void ehh(IntVector2D* _First, IntVector2D* _Last, IntVector2DAllocator* _Al) { for (; _First != _Last; _First++) dpf(_First); }
+    internal unsafe static void ehi(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2DAllocator* _Al) { for (; _First != _Last; _First++) drg(_First); }
+    internal unsafe static void ehj(ByteVector* _First, ByteVector* _Last, ByteVectorAllocator* _Al) { for (; _First != _Last; _First++) dqp(_First); }
+    internal unsafe static void ehl(UintVector* _First, UintVector* _Last, UintVectorAllocator* _Al) { for (; _First != _Last; _First++) ReleaseVectorStorage(_First); }
+    internal unsafe static void ehm(IntVector* _First, IntVector* _Last, IntVectorAllocator* _Al) { for (; _First != _Last; _First++) dqx(_First); }
+    internal unsafe static void ehn(CompXVector* _First, CompXVector* _Last, CompXVectorAllocator* _Al) { for (; _First != _Last; _First++) drt(_First); }
 
-    internal unsafe static du* epn(du* _First, du* _Last, du* _Dest, hn* _Al)
+    internal unsafe static ByteVector* epn(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
         {
@@ -159,20 +159,20 @@ internal partial class Module1
     internal unsafe static byte* esv(byte* _First, byte* _Last, byte* _Dest, ByteAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
     internal unsafe static int* esw(int* _First, int* _Last, int* _Dest, IntAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
     internal unsafe static double* esz(double* _First, double* _Last, double* _Dest, DoubleAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static uint* etk(uint* _First, uint* _Last, uint* _Dest, jh* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static uint* etk(uint* _First, uint* _Last, uint* _Dest, UintAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
     internal unsafe static CompX* etq(CompX* _First, CompX* _Last, CompX* _Dest, CompXAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
     internal unsafe static DyElement* esr(DyElement* _First, DyElement* _Last, DyElement* _Dest, DyVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static du* est(du* _First, du* _Last, du* _Dest, hn* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static ByteVector* est(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
     internal unsafe static DsElement* esx(DsElement* _First, DsElement* _Last, DsElement* _Dest, DsVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dv* eta(dv* _First, dv* _Last, dv* _Dest, DvVectorBase24* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dz* etc(dz* _First, dz* _Last, dz* _Dest, he* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dx* ete(dx* _First, dx* _Last, dx* _Dest, hg* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dw* etg(dw* _First, dw* _Last, dw* _Dest, hc* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static ga* eti(ga* _First, ga* _Last, ga* _Dest, hl* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dt* etm(dt* _First, dt* _Last, dt* _Dest, hq* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static dr* eto(dr* _First, dr* _Last, dr* _Dest, hu* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static CompXVector2D* eta(CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, DvVectorBase24* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static UintVector2D* etc(UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, UintVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static IntVector2D* ete(IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, IntVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static DoubleVector2D* etg(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, DoubleVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static UintVector* eti(UintVector* _First, UintVector* _Last, UintVector* _Dest, UintVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static IntVector* etm(IntVector* _First, IntVector* _Last, IntVector* _Dest, IntVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static CompXVector* eto(CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, CompXVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
 
-    internal unsafe static du* djk(du* a, du* _Right)
+    internal unsafe static ByteVector* djk(ByteVector* a, ByteVector* _Right)
     {
         byte** v = (byte**)a;
         byte** r = (byte**)_Right;
@@ -194,10 +194,10 @@ internal partial class Module1
 
     internal unsafe static DyElement* dhr(DyElement* a, DyElement* _Right)
     {
-        du** v = (du**)a;
-        du** r = (du**)_Right;
-        v[0] = AllocateNodeBlock((hn*)a, (ulong)(r[1] - r[0]));
-        v[1] = epn(r[0], r[1], v[0], (hn*)a);
+        ByteVector** v = (ByteVector**)a;
+        ByteVector** r = (ByteVector**)_Right;
+        v[0] = AllocateNodeBlock((ByteVectorAllocator*)a, (ulong)(r[1] - r[0]));
+        v[1] = epn(r[0], r[1], v[0], (ByteVectorAllocator*)a);
         v[2] = v[1];
         return a;
     }
@@ -210,43 +210,43 @@ internal partial class Module1
 
     internal unsafe static void dkx(DsElement* a, double* _Val) { dkv(a, _Val); }
 
-    internal unsafe static void dje(du* a, byte* _Val)
+    internal unsafe static void dje(ByteVector* a, byte* _Val)
     {
         byte value = *_Val;
         *AppendSlot<byte>(a) = value;
     }
 
-    internal unsafe static void djg(du* a, byte* _Val) { dje(a, _Val); }
+    internal unsafe static void djg(ByteVector* a, byte* _Val) { dje(a, _Val); }
 
-    internal unsafe static void dju(dt* a, int* _Val)
+    internal unsafe static void dju(IntVector* a, int* _Val)
     {
         int value = *_Val;
         *AppendSlot<int>(a) = value;
     }
 
-    internal unsafe static void djw(dt* a, int* _Val) { dju(a, _Val); }
+    internal unsafe static void djw(IntVector* a, int* _Val) { dju(a, _Val); }
 
-    internal unsafe static void dfu(ef* a, sbyte** _Val)
+    internal unsafe static void dfu(SbytePtrVector* a, sbyte** _Val)
     {
         sbyte* value = *_Val;
         *(sbyte**)AppendSlot<IntPtr>(a) = value;
     }
 
-    internal unsafe static void dho(DyElement* a, du* _Val)
+    internal unsafe static void dho(DyElement* a, ByteVector* _Val)
     {
-        du copy;
+        ByteVector copy;
         djk(&copy, _Val);
-        *AppendSlot<du>(a) = copy;
+        *AppendSlot<ByteVector>(a) = copy;
     }
 
-    internal unsafe static void dkj(dw* a, DsElement* _Val)
+    internal unsafe static void dkj(DoubleVector2D* a, DsElement* _Val)
     {
         DsElement copy;
         dlb(&copy, _Val);
         *AppendSlot<DsElement>(a) = copy;
     }
 
-    internal unsafe static void dgj(ea* a, DyElement* _Val)
+    internal unsafe static void dgj(ByteVector3D* a, DyElement* _Val)
     {
         DyElement copy;
         dhr(&copy, _Val);
@@ -254,7 +254,7 @@ internal partial class Module1
     }
 
     // inserts *_Val before _Where; *b designates the inserted byte
-    internal unsafe static aw* ecu(du* a, aw* b, ax _Where, byte* _Val)
+    internal unsafe static ByteIterator* ecu(ByteVector* a, ByteIterator* b, ByteConstIterator _Where, byte* _Val)
     {
         byte value = *_Val;
         long offset = *(byte**)&_Where - *(byte**)a;
@@ -267,7 +267,7 @@ internal partial class Module1
     }
 
     // sorts the ints in [_First, _Last) ascending
-    internal unsafe static void eoi(av _First, av _Last, cu _Pred)
+    internal unsafe static void eoi(IntIterator _First, IntIterator _Last, Less _Pred)
     {
         int* first = *(int**)&_First;
         int[] values = new int[*(int**)&_Last - first];
@@ -280,9 +280,9 @@ internal partial class Module1
     }
 
     // the int that an iterator of deque<int> designates: four ints a block
-    internal unsafe static int* dsm(gs* a)
+    internal unsafe static int* dsm(IntDequeConstIterator* a)
     {
-        ir* deque = (ir*)a->_Myproxy->_Mycont;
+        IntDequeVal* deque = (IntDequeVal*)a->_Myproxy->_Mycont;
         ulong off = a->_Myoff;
         return &deque->_Map[(off / 4) & (deque->_Mapsize - 1)][off % 4];
     }

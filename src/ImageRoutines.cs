@@ -840,14 +840,14 @@ internal unsafe partial class Module1
         }
     }
 
-    public static unsafe void AssignStringPointer(std.ef* a, sbyte** _Val)
+    public static unsafe void AssignStringPointer(std.SbytePtrVector* a, sbyte** _Val)
     {
         Module1.dfu(a, _Val);
     }
 
-    public static unsafe std.dv* GetStreamEntryAt(std.DvVectorBase* a, ulong _Pos)
+    public static unsafe std.CompXVector2D* GetStreamEntryAt(std.DvVectorBase* a, ulong _Pos)
     {
-        return (std.dv*)((long)(_Pos * 24) + *(long*)a);
+        return (std.CompXVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
     public static unsafe std.Keys.Key* InitStreamIterator(std.Keys.Key* a, std.DvVectorBase* _This)
@@ -861,78 +861,78 @@ internal unsafe partial class Module1
         Module1.dnf(a);
     }
 
-    public static unsafe std.DyElement* GetEntryAt(std.ea* a, ulong _Pos)
+    public static unsafe std.DyElement* GetEntryAt(std.ByteVector3D* a, ulong _Pos)
     {
         return (std.DyElement*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Stamps.Stamp* InitEntryIterator(std.Stamps.Stamp* a, std.ea* _This)
+    public static unsafe std.Stamps.Stamp* InitEntryIterator(std.Stamps.Stamp* a, std.ByteVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignEntry(std.ea* a, std.DyElement* _Val)
+    public static unsafe void AssignEntry(std.ByteVector3D* a, std.DyElement* _Val)
     {
         Module1.dgj(a, _Val);
     }
 
-    public static unsafe void ReleaseEntries(std.ea* a)
+    public static unsafe void ReleaseEntries(std.ByteVector3D* a)
     {
         Module1.dnj(a);
     }
 
-    public static unsafe std.dz* GetNodeAt(std.ec* a, ulong _Pos)
+    public static unsafe std.UintVector2D* GetNodeAt(std.UintVector3D* a, ulong _Pos)
     {
-        return (std.dz*)((long)(_Pos * 24) + *(long*)a);
+        return (std.UintVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Seals.Seal* InitNodeIterator(std.Seals.Seal* a, std.ec* _This)
+    public static unsafe std.Seals.Seal* InitNodeIterator(std.Seals.Seal* a, std.UintVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseNodes(std.ec* a)
+    public static unsafe void ReleaseNodes(std.UintVector3D* a)
     {
         Module1.dnn(a);
     }
 
-    public static unsafe std.dx* GetItemAt(std.eb* a, ulong _Pos)
+    public static unsafe std.IntVector2D* GetItemAt(std.IntVector3D* a, ulong _Pos)
     {
-        return (std.dx*)((long)(_Pos * 24) + *(long*)a);
+        return (std.IntVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Markers.Marker* InitItemIterator(std.Markers.Marker* a, std.eb* _This)
+    public static unsafe std.Markers.Marker* InitItemIterator(std.Markers.Marker* a, std.IntVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseItems(std.eb* a)
+    public static unsafe void ReleaseItems(std.IntVector3D* a)
     {
         Module1.dnq(a);
     }
 
-    public static unsafe std.dw* GetSlotAt(std.ed* a, ulong _Pos)
+    public static unsafe std.DoubleVector2D* GetSlotAt(std.DoubleVector3D* a, ulong _Pos)
     {
-        return (std.dw*)((long)(_Pos * 24) + *(long*)a);
+        return (std.DoubleVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tags.Tag* InitSlotIterator(std.Tags.Tag* a, std.ed* _This)
+    public static unsafe std.Tags.Tag* InitSlotIterator(std.Tags.Tag* a, std.DoubleVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseSlots(std.ed* a)
+    public static unsafe void ReleaseSlots(std.DoubleVector3D* a)
     {
         Module1.dnt(a);
     }
 
-    public static unsafe std.du* GetBlockAt(std.DyElement* a, ulong _Pos)
+    public static unsafe std.ByteVector* GetBlockAt(std.DyElement* a, ulong _Pos)
     {
-        return (std.du*)((long)(_Pos * 24) + *(long*)a);
+        return (std.ByteVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
     public static unsafe std.Handles.Handle* InitBlockIterator(std.Handles.Handle* a, std.DyElement* _This)
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    public static unsafe void AssignBlock(std.DyElement* a, std.du* _Val)
+    public static unsafe void AssignBlock(std.DyElement* a, std.ByteVector* _Val)
     {
         Module1.dho(a, _Val);
     }
@@ -951,99 +951,99 @@ internal unsafe partial class Module1
         Module1.dow(a);
     }
 
-    public static unsafe std.ga* GetChunkAt(std.dz* a, ulong _Pos)
+    public static unsafe std.UintVector* GetChunkAt(std.UintVector2D* a, ulong _Pos)
     {
-        return (std.ga*)((long)(_Pos * 24) + *(long*)a);
+        return (std.UintVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Cookies.Cookie* InitChunkIterator(std.Cookies.Cookie* a, std.dz* _This)
+    public static unsafe std.Cookies.Cookie* InitChunkIterator(std.Cookies.Cookie* a, std.UintVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseChunks(std.dz* a)
+    public static unsafe void ReleaseChunks(std.UintVector2D* a)
     {
         Module1.dpb(a);
     }
 
-    public static unsafe uint* GetWordAt(std.ga* a, ulong _Pos)
+    public static unsafe uint* GetWordAt(std.UintVector* a, ulong _Pos)
     {
         return (uint*)((long)(_Pos * 4) + *(long*)a);
     }
 
-    public static unsafe std.aa.__l2.bz* InitWordIterator(std.aa.__l2.bz* a, std.ga* _This)
+    public static unsafe std.UintVectorRef* InitWordIterator(std.UintVectorRef* a, std.UintVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe std.dt* GetPairAt(std.dx* a, ulong _Pos)
+    public static unsafe std.IntVector* GetPairAt(std.IntVector2D* a, ulong _Pos)
     {
-        return (std.dt*)((long)(_Pos * 24) + *(long*)a);
+        return (std.IntVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tokens.Token* InitPairIterator(std.Tokens.Token* a, std.dx* _This)
+    public static unsafe std.Tokens.Token* InitPairIterator(std.Tokens.Token* a, std.IntVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleasePairs(std.dx* a)
+    public static unsafe void ReleasePairs(std.IntVector2D* a)
     {
         Module1.dpf(a);
     }
 
-    public static unsafe std.dr* GetTokenAt(std.dv* a, ulong _Pos)
+    public static unsafe std.CompXVector* GetTokenAt(std.CompXVector2D* a, ulong _Pos)
     {
-        return (std.dr*)((long)(_Pos * 24) + *(long*)a);
+        return (std.CompXVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Badges.Badge* InitTokenIterator(std.Badges.Badge* a, std.dv* _This)
+    public static unsafe std.Badges.Badge* InitTokenIterator(std.Badges.Badge* a, std.CompXVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseTokens(std.dv* a)
+    public static unsafe void ReleaseTokens(std.CompXVector2D* a)
     {
         Module1.dpi(a);
     }
 
-    public static unsafe byte* GetBytePointerAt(std.du* a, ulong _Pos)
+    public static unsafe byte* GetBytePointerAt(std.ByteVector* a, ulong _Pos)
     {
         return (byte*)(*(long*)a + (long)_Pos);
     }
 
-    public static unsafe std.aw* CopyStreamPosition(std.du* a, std.aw* b)
+    public static unsafe std.ByteIterator* CopyStreamPosition(std.ByteVector* a, std.ByteIterator* b)
     {
         *(long*)b = *(long*)a;
         return b;
     }
 
-    public static unsafe std.r.__l2.cc* InitBytePointerIterator(std.r.__l2.cc* a, std.du* _This)
+    public static unsafe std.ByteVectorRef* InitBytePointerIterator(std.ByteVectorRef* a, std.ByteVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe std.aw* InsertByteAt(std.du* a, std.aw* b, std.ax _Where, byte* _Val)
+    public static unsafe std.ByteIterator* InsertByteAt(std.ByteVector* a, std.ByteIterator* b, std.ByteConstIterator _Where, byte* _Val)
     {
         Module1.ecu(a, b, _Where, _Val);
         return b;
     }
 
-    public static unsafe void AssignByteValue(std.du* a, byte* _Val)
+    public static unsafe void AssignByteValue(std.ByteVector* a, byte* _Val)
     {
         Module1.dje(a, _Val);
     }
 
-    public static unsafe void AssignByteValueFast(std.du* a, byte* _Val)
+    public static unsafe void AssignByteValueFast(std.ByteVector* a, byte* _Val)
     {
         Module1.djg(a, _Val);
     }
 
-    public static unsafe void ClearByteStorage(std.du* a)
+    public static unsafe void ClearByteStorage(std.ByteVector* a)
     {
         Module1.dqp(a);
     }
@@ -1053,34 +1053,34 @@ internal unsafe partial class Module1
         return a;
     }
 
-    public static unsafe int* GetIntPointerAt(std.dt* a, ulong _Pos)
+    public static unsafe int* GetIntPointerAt(std.IntVector* a, ulong _Pos)
     {
         return (int*)((long)(_Pos * 4) + *(long*)a);
     }
 
-    public static unsafe std.av* CopyIntPosition(std.dt* a, std.av* b)
+    public static unsafe std.IntIterator* CopyIntPosition(std.IntVector* a, std.IntIterator* b)
     {
         *(long*)b = *(long*)a;
         return b;
     }
 
-    public static unsafe std.v.__l2.cd* InitIntPointerIterator(std.v.__l2.cd* a, std.dt* _This)
+    public static unsafe std.IntVectorRef* InitIntPointerIterator(std.IntVectorRef* a, std.IntVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignIntValue(std.dt* a, int* _Val)
+    public static unsafe void AssignIntValue(std.IntVector* a, int* _Val)
     {
         Module1.dju(a, _Val);
     }
 
-    public static unsafe void AssignIntValueFast(std.dt* a, int* _Val)
+    public static unsafe void AssignIntValueFast(std.IntVector* a, int* _Val)
     {
         Module1.djw(a, _Val);
     }
 
-    public static unsafe void ReleaseIntStorage(std.dt* a)
+    public static unsafe void ReleaseIntStorage(std.IntVector* a)
     {
         Module1.dqx(a);
     }
@@ -1090,23 +1090,23 @@ internal unsafe partial class Module1
         return a;
     }
 
-    public static unsafe std.DsElement* GetRangeAt(std.dw* a, ulong _Pos)
+    public static unsafe std.DsElement* GetRangeAt(std.DoubleVector2D* a, ulong _Pos)
     {
         return (std.DsElement*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tickets.Ticket* InitRangeIterator(std.Tickets.Ticket* a, std.dw* _This)
+    public static unsafe std.Tickets.Ticket* InitRangeIterator(std.Tickets.Ticket* a, std.DoubleVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignRange(std.dw* a, std.DsElement* _Val)
+    public static unsafe void AssignRange(std.DoubleVector2D* a, std.DsElement* _Val)
     {
         Module1.dkj(a, _Val);
     }
 
-    public static unsafe void ReleaseRanges(std.dw* a)
+    public static unsafe void ReleaseRanges(std.DoubleVector2D* a)
     {
         Module1.drg(a);
     }

@@ -17,10 +17,10 @@ internal partial class Module1
     internal static int CurrentPage;
 
     [FixedAddressValueType]
-    internal static e.Progress CurrentProgress;
+    internal static CrtImplementationDetails.Progress CurrentProgress;
 
     [FixedAddressValueType]
-    internal static e.Progress LastProgress;
+    internal static CrtImplementationDetails.Progress LastProgress;
 
     [FixedAddressValueType]
     internal static int Counter;
@@ -29,10 +29,10 @@ internal partial class Module1
     internal static bool IsInitialized;
 
     [FixedAddressValueType]
-    internal static e.Progress PendingProgress;
+    internal static CrtImplementationDetails.Progress PendingProgress;
 
     [FixedAddressValueType]
-    internal static e.Progress FinalProgress;
+    internal static CrtImplementationDetails.Progress FinalProgress;
 
     [FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitend_app_domain;

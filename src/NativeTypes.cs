@@ -4,72 +4,74 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-    // std::vector: first element @0, last @8, end of storage @16
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct du { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dt { }
+    // std::vector: first element @0, last @8, end of storage @16. DsElement holds doubles, DyElement
+    // ByteVectors and DvVectorBase CompXVector2Ds; 2D and 3D name the vectors of vectors.
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DsElement { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dr { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ga { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ef { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct SbytePtrVector { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DyElement { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dw { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dx { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dv { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dz { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ea { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ed { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct eb { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector2D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector2D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector2D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector2D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector3D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector3D { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector3D { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DvVectorBase { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ec { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector3D { }
 
-    // views of a vector (compressed pair, val, scary val)
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct gz { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hb { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hd { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hf { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hh { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hj { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hk { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ho { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hp { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hr { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ht { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hw { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hx { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hz { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ia { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ic { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ie { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ig { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct iu { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct iv { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct iw { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ix { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct iy { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct iz { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ja { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jb { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jc { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jd { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct je { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jf { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jg { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ji { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jj { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jk { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jl { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jm { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jn { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jo { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jp { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jq { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jr { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct js { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jt { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jv { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jw { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jx { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jz { }
+    // the layers of a vector of each kind: its base (first pointer, allocator, val), the compressed
+    // pair of allocator and val, and the val (first, last, end of storage)
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector2DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector2DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector2DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector2DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector2DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector2DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector2DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector2DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector2DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector2DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector2DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector2DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector2DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector2DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector2DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector3DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector3DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ByteVector3DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector3DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector3DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector3DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector3DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector3DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DoubleVector3DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector3DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector3DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CompXVector3DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector3DBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector3DPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct UintVector3DVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct SbytePtrVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct SbytePtrVectorVal { }
 
     // allocators
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ByteAllocator { }
@@ -81,37 +83,43 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DsVectorBase { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DyVectorBase { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DvVectorBase24 { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hn { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hq { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hu { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hl { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct he { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hg { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hc { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct jh { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct it { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct kb { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ii { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dq { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct fz { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ByteVectorAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct IntVectorAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct CompXVectorAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct UintVectorAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct UintVector2DAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct IntVector2DAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DoubleVector2DAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct UintAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct IntPtrAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ProxyAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct CharAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct LongLimits { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct IntAllocatorTraits { }
 
     // iterators: one pointer
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct av { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct aw { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ax { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ay { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct gb { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ju { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ByteIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ByteConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DoubleConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DoubleIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntConstIterator { }
+
+    // a vector's address, kept by a range
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DoubleVectorRef { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UintVectorRef { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ByteVectorRef { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntVectorRef { }
 
     // tags
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct br { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cu { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MoveTag { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct Less { }
 
     // std::deque<int>
-    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct gw { }
-    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct iq { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct IntDeque { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct IntDequePair { }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
-    internal unsafe struct ir
+    internal unsafe struct IntDequeVal
     {
         internal _Container_proxy* _Myproxy;
         internal int** _Map;
@@ -121,9 +129,9 @@ namespace std
     }
 
     // iterator of std::deque<int>
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct gq { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntDequeIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal unsafe struct gs
+    internal unsafe struct IntDequeConstIterator
     {
         internal _Container_proxy* _Myproxy;
         internal _Iterator_base12* _Mynextiter;
@@ -131,10 +139,10 @@ namespace std
     }
 
     // std::string
-    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct gr { }
-    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct gt { }
+    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct CharString { }
+    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct CharStringPair { }
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct gu
+    internal struct CharStringVal
     {
         [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Bxty { }
     }
@@ -153,10 +161,6 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct exception_ptr { }
 }
 
-namespace std.ab.__l2 { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cf { } }
-namespace std.aa.__l2 { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bz { } }
-namespace std.r.__l2 { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cc { } }
-namespace std.v.__l2 { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cd { } }
 namespace std.Slots { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Slot { } }
 namespace std.Keys { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Key { } }
 namespace std.Stamps { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Stamp { } }
@@ -169,7 +173,7 @@ namespace std.Tokens { [StructLayout(LayoutKind.Sequential, Size = 8)] internal 
 namespace std.Badges { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Badge { } }
 namespace std.Tickets { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Ticket { } }
 
-namespace e
+namespace CrtImplementationDetails
 {
     internal enum Progress { NotStarted, Started, Finished }
 }

@@ -4,12 +4,12 @@ using std;
 
 partial class Module1
 {
-    unsafe internal static gb* AssignPointer(DsElement* a, gb* b)
+    unsafe internal static DoubleIterator* AssignPointer(DsElement* a, DoubleIterator* b)
     {
         *(long*)(b) = *(long*)(a);
         return b;
     }
-    unsafe internal static std.ab.__l2.cf* SetPointerTarget(std.ab.__l2.cf* a, DsElement* _This)
+    unsafe internal static std.DoubleVectorRef* SetPointerTarget(std.DoubleVectorRef* a, DsElement* _This)
     {
         *(DsElement**)(a) = _This;
         return a;
@@ -30,16 +30,16 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static CompX* ElementAddress(dr* a, ulong _Pos)
+    unsafe internal static CompX* ElementAddress(CompXVector* a, ulong _Pos)
     {
         return (*(CompX**)(a)) + _Pos;
     }
-    unsafe internal static std.Slots.Slot* InitIterator(std.Slots.Slot* a, dr* _This)
+    unsafe internal static std.Slots.Slot* InitIterator(std.Slots.Slot* a, CompXVector* _This)
     {
-        *(dr**)(a) = _This;
+        *(CompXVector**)(a) = _This;
         return a;
     }
-    unsafe internal static void FreeStorage(dr* a)
+    unsafe internal static void FreeStorage(CompXVector* a)
     {
         drt(a);
     }
@@ -47,27 +47,27 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static void ResetQueueHead(gq* a)
+    unsafe internal static void ResetQueueHead(IntDequeIterator* a)
     { }
-    unsafe internal static void ResetListNode(gr* a)
+    unsafe internal static void ResetListNode(CharString* a)
     { }
-    unsafe internal static void ResetTreeNode(gs* a)
+    unsafe internal static void ResetTreeNode(IntDequeConstIterator* a)
     { }
-    unsafe internal static void ResetIterBase(gt* a)
+    unsafe internal static void ResetIterBase(CharStringPair* a)
     { }
-    unsafe internal static void ResetStringBuffer(gu* a)
+    unsafe internal static void ResetStringBuffer(CharStringVal* a)
     { }
-    unsafe internal static int* FindNodeCount(gq* a)
+    unsafe internal static int* FindNodeCount(IntDequeIterator* a)
     {
-        return dsm((gs*)(a));
+        return dsm((IntDequeConstIterator*)(a));
     }
-    unsafe internal static IntAllocator* AsDequeMap(gw* a)
+    unsafe internal static IntAllocator* AsDequeMap(IntDeque* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void ResetDequeMap(gw* a)
+    unsafe internal static void ResetDequeMap(IntDeque* a)
     { }
-    unsafe internal static void ReleaseDequeMap(gw* a)
+    unsafe internal static void ReleaseDequeMap(IntDeque* a)
     {
         FreeDequeMap(a);
     }
@@ -75,156 +75,156 @@ partial class Module1
     {
         return ((SbytePtrAllocator*)(a));
     }
-    unsafe internal static void NoOpRange(ef* a, sbyte** A_0, sbyte** A_1)
+    unsafe internal static void NoOpRange(SbytePtrVector* a, sbyte** A_0, sbyte** A_1)
     { }
-    unsafe internal static dv** AsVectorPointers(gz* a)
+    unsafe internal static CompXVector2D** AsVectorPointers(CompXVector3DBase* a)
     {
-        return (dv**)(a);
+        return (CompXVector2D**)(a);
     }
-    unsafe internal static dv** AsVectorPointersAlt(gz* a)
+    unsafe internal static CompXVector2D** AsVectorPointersAlt(CompXVector3DBase* a)
     {
-        return (dv**)(a);
+        return (CompXVector2D**)(a);
     }
-    unsafe internal static DvVectorBase24* AsVectorBase(gz* a)
+    unsafe internal static DvVectorBase24* AsVectorBase(CompXVector3DBase* a)
     {
         return ((DvVectorBase24*)(a));
     }
-    unsafe internal static dw** AsListPointers(hb* a)
+    unsafe internal static DoubleVector2D** AsListPointers(DoubleVector3DBase* a)
     {
-        return (dw**)(a);
+        return (DoubleVector2D**)(a);
     }
-    unsafe internal static dw** AsListPointersAlt(hb* a)
+    unsafe internal static DoubleVector2D** AsListPointersAlt(DoubleVector3DBase* a)
     {
-        return (dw**)(a);
+        return (DoubleVector2D**)(a);
     }
-    unsafe internal static hc* AsListBase(hb* a)
+    unsafe internal static DoubleVector2DAllocator* AsListBase(DoubleVector3DBase* a)
     {
-        return ((hc*)(a));
+        return ((DoubleVector2DAllocator*)(a));
     }
-    unsafe internal static dz** AsSetPointers(hd* a)
+    unsafe internal static UintVector2D** AsSetPointers(UintVector3DBase* a)
     {
-        return (dz**)(a);
+        return (UintVector2D**)(a);
     }
-    unsafe internal static dz** AsSetPointersAlt(hd* a)
+    unsafe internal static UintVector2D** AsSetPointersAlt(UintVector3DBase* a)
     {
-        return (dz**)(a);
+        return (UintVector2D**)(a);
     }
-    unsafe internal static he* AsSetBase(hd* a)
+    unsafe internal static UintVector2DAllocator* AsSetBase(UintVector3DBase* a)
     {
-        return ((he*)(a));
+        return ((UintVector2DAllocator*)(a));
     }
-    unsafe internal static dx** AsMapPointers(hf* a)
+    unsafe internal static IntVector2D** AsMapPointers(IntVector3DBase* a)
     {
-        return (dx**)(a);
+        return (IntVector2D**)(a);
     }
-    unsafe internal static dx** AsMapPointersAlt(hf* a)
+    unsafe internal static IntVector2D** AsMapPointersAlt(IntVector3DBase* a)
     {
-        return (dx**)(a);
+        return (IntVector2D**)(a);
     }
-    unsafe internal static hg* AsMapBase(hf* a)
+    unsafe internal static IntVector2DAllocator* AsMapBase(IntVector3DBase* a)
     {
-        return ((hg*)(a));
+        return ((IntVector2DAllocator*)(a));
     }
-    unsafe internal static DyElement** AsMultisetPointers(hh* a)
-    {
-        return (DyElement**)(a);
-    }
-    unsafe internal static DyElement** AsMultisetPointersAlt(hh* a)
+    unsafe internal static DyElement** AsMultisetPointers(ByteVector3DBase* a)
     {
         return (DyElement**)(a);
     }
-    unsafe internal static DyVectorBase* AsMultisetBase(hh* a)
+    unsafe internal static DyElement** AsMultisetPointersAlt(ByteVector3DBase* a)
+    {
+        return (DyElement**)(a);
+    }
+    unsafe internal static DyVectorBase* AsMultisetBase(ByteVector3DBase* a)
     {
         return ((DyVectorBase*)(a));
     }
-    unsafe internal static void NoOpIntRange(ea* a, DyElement* A_0, DyElement* A_1)
+    unsafe internal static void NoOpIntRange(ByteVector3D* a, DyElement* A_0, DyElement* A_1)
     { }
-    unsafe internal static uint** AsHashPointers(hj* a)
+    unsafe internal static uint** AsHashPointers(UintVectorBase* a)
     {
         return (uint**)(a);
     }
-    unsafe internal static uint** AsHashPointersAlt(hj* a)
+    unsafe internal static uint** AsHashPointersAlt(UintVectorBase* a)
     {
         return (uint**)(a);
     }
-    unsafe internal static ga** AsHashBucketPointers(hk* a)
+    unsafe internal static UintVector** AsHashBucketPointers(UintVector2DBase* a)
     {
-        return (ga**)(a);
+        return (UintVector**)(a);
     }
-    unsafe internal static ga** AsHashBucketPointersAlt(hk* a)
+    unsafe internal static UintVector** AsHashBucketPointersAlt(UintVector2DBase* a)
     {
-        return (ga**)(a);
+        return (UintVector**)(a);
     }
-    unsafe internal static hl* AsHashBucketBase(hk* a)
+    unsafe internal static UintVectorAllocator* AsHashBucketBase(UintVector2DBase* a)
     {
-        return ((hl*)(a));
+        return ((UintVectorAllocator*)(a));
     }
-    unsafe internal static hn* ReturnFirstAllocator(hn* a, hn* _Al)
+    unsafe internal static ByteVectorAllocator* ReturnFirstAllocator(ByteVectorAllocator* a, ByteVectorAllocator* _Al)
     {
         return a;
     }
-    unsafe internal static du** AsTreePointers(ho* a)
+    unsafe internal static ByteVector** AsTreePointers(ByteVector2DBase* a)
     {
-        return (du**)(a);
+        return (ByteVector**)(a);
     }
-    unsafe internal static du** AsTreePointersAlt(ho* a)
+    unsafe internal static ByteVector** AsTreePointersAlt(ByteVector2DBase* a)
     {
-        return (du**)(a);
+        return (ByteVector**)(a);
     }
-    unsafe internal static hn* AsTreeBase(ho* a)
+    unsafe internal static ByteVectorAllocator* AsTreeBase(ByteVector2DBase* a)
     {
-        return ((hn*)(a));
+        return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static hn* AsTreeBaseAlt(ho* a)
+    unsafe internal static ByteVectorAllocator* AsTreeBaseAlt(ByteVector2DBase* a)
     {
-        return ((hn*)(a));
+        return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static dt** AsStackPointers(hp* a)
+    unsafe internal static IntVector** AsStackPointers(IntVector2DBase* a)
     {
-        return (dt**)(a);
+        return (IntVector**)(a);
     }
-    unsafe internal static dt** AsStackPointersAlt(hp* a)
+    unsafe internal static IntVector** AsStackPointersAlt(IntVector2DBase* a)
     {
-        return (dt**)(a);
+        return (IntVector**)(a);
     }
-    unsafe internal static hq* AsStackBase(hp* a)
+    unsafe internal static IntVectorAllocator* AsStackBase(IntVector2DBase* a)
     {
-        return ((hq*)(a));
+        return ((IntVectorAllocator*)(a));
     }
-    unsafe internal static DsElement** AsQueuePointers(hr* a)
-    {
-        return ((DsElement**)(a));
-    }
-    unsafe internal static DsElement** AsQueuePointersAlt(hr* a)
+    unsafe internal static DsElement** AsQueuePointers(DoubleVector2DBase* a)
     {
         return ((DsElement**)(a));
     }
-    unsafe internal static DsVectorBase* AsQueueBase(hr* a)
+    unsafe internal static DsElement** AsQueuePointersAlt(DoubleVector2DBase* a)
+    {
+        return ((DsElement**)(a));
+    }
+    unsafe internal static DsVectorBase* AsQueueBase(DoubleVector2DBase* a)
     {
         return ((DsVectorBase*)(a));
     }
-    unsafe internal static void ResetQueueBase(hr* a)
+    unsafe internal static void ResetQueueBase(DoubleVector2DBase* a)
     { }
-    unsafe internal static dr** AsPriorityPointers(ht* a)
+    unsafe internal static CompXVector** AsPriorityPointers(CompXVector2DBase* a)
     {
-        return (dr**)(a);
+        return (CompXVector**)(a);
     }
-    unsafe internal static dr** AsPriorityPointersAlt(ht* a)
+    unsafe internal static CompXVector** AsPriorityPointersAlt(CompXVector2DBase* a)
     {
-        return (dr**)(a);
+        return (CompXVector**)(a);
     }
-    unsafe internal static hu* AsPriorityBase(ht* a)
+    unsafe internal static CompXVectorAllocator* AsPriorityBase(CompXVector2DBase* a)
     {
-        return ((hu*)(a));
+        return ((CompXVectorAllocator*)(a));
     }
-    unsafe internal static void NoOpPointerRange(DyElement* a, du* A_0, du* A_1)
+    unsafe internal static void NoOpPointerRange(DyElement* a, ByteVector* A_0, ByteVector* A_1)
     { }
-    unsafe internal static aw* AdvanceStringIter(aw* a, long _Off)
+    unsafe internal static ByteIterator* AdvanceStringIter(ByteIterator* a, long _Off)
     {
         *(long*)(a) = *(long*)(a) + _Off;
         return a;
     }
-    unsafe internal static aw* InitStringIter(aw* a, byte* _Parg, _Container_base0* _Pvector)
+    unsafe internal static ByteIterator* InitStringIter(ByteIterator* a, byte* _Parg, _Container_base0* _Pvector)
     {
         *(byte**)(a) = _Parg;
         return a;
@@ -233,29 +233,29 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static byte** AsStringPointers(hw* a)
+    unsafe internal static byte** AsStringPointers(ByteVectorBase* a)
     {
         return (byte**)(a);
     }
-    unsafe internal static byte** AsStringPointersAlt(hw* a)
+    unsafe internal static byte** AsStringPointersAlt(ByteVectorBase* a)
     {
         return (byte**)(a);
     }
-    unsafe internal static hx* AsStringBase(hw* a)
+    unsafe internal static ByteVectorVal* AsStringBase(ByteVectorBase* a)
     {
-        return ((hx*)(a));
+        return ((ByteVectorVal*)(a));
     }
-    unsafe internal static ByteAllocator* AsStringAllocator(hw* a)
-    {
-        return ((ByteAllocator*)(a));
-    }
-    unsafe internal static ByteAllocator* AsStringAllocatorAlt(hw* a)
+    unsafe internal static ByteAllocator* AsStringAllocator(ByteVectorBase* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static void NoOpStringAllocator(hw* a, ByteAllocator* _Al)
+    unsafe internal static ByteAllocator* AsStringAllocatorAlt(ByteVectorBase* a)
+    {
+        return ((ByteAllocator*)(a));
+    }
+    unsafe internal static void NoOpStringAllocator(ByteVectorBase* a, ByteAllocator* _Al)
     { }
-    unsafe internal static av* InitIntIter(av* a, int* _Parg, _Container_base0* _Pvector)
+    unsafe internal static IntIterator* InitIntIter(IntIterator* a, int* _Parg, _Container_base0* _Pvector)
     {
         *(int**)(a) = _Parg;
         return a;
@@ -264,34 +264,34 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static int** AsIntPointers(hz* a)
+    unsafe internal static int** AsIntPointers(IntVectorBase* a)
     {
         return (int**)(a);
     }
-    unsafe internal static int** AsIntPointersAlt(hz* a)
+    unsafe internal static int** AsIntPointersAlt(IntVectorBase* a)
     {
         return (int**)(a);
     }
-    unsafe internal static ia* AsIntBase(hz* a)
+    unsafe internal static IntVectorVal* AsIntBase(IntVectorBase* a)
     {
-        return ((ia*)(a));
+        return ((IntVectorVal*)(a));
     }
-    unsafe internal static IntAllocator* AsIntAllocator(hz* a)
-    {
-        return ((IntAllocator*)(a));
-    }
-    unsafe internal static IntAllocator* AsIntAllocatorAlt(hz* a)
+    unsafe internal static IntAllocator* AsIntAllocator(IntVectorBase* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void NoOpIntAllocator(hz* a, IntAllocator* _Al)
+    unsafe internal static IntAllocator* AsIntAllocatorAlt(IntVectorBase* a)
+    {
+        return ((IntAllocator*)(a));
+    }
+    unsafe internal static void NoOpIntAllocator(IntVectorBase* a, IntAllocator* _Al)
     { }
-    unsafe internal static gb* AdvanceDoubleIter(gb* a, long _Off)
+    unsafe internal static DoubleIterator* AdvanceDoubleIter(DoubleIterator* a, long _Off)
     {
         *(long*)(a) = *(long*)(a) + _Off * (long)(8);
         return a;
     }
-    unsafe internal static gb* InitDoubleIter(gb* a, double* _Parg, _Container_base0* _Pvector)
+    unsafe internal static DoubleIterator* InitDoubleIter(DoubleIterator* a, double* _Parg, _Container_base0* _Pvector)
     {
         *(double**)(a) = _Parg;
         return a;
@@ -300,45 +300,45 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static double** AsDoublePointers(ic* a)
+    unsafe internal static double** AsDoublePointers(DoubleVectorBase* a)
     {
         return (double**)(a);
     }
-    unsafe internal static double** AsDoublePointersAlt(ic* a)
+    unsafe internal static double** AsDoublePointersAlt(DoubleVectorBase* a)
     {
         return (double**)(a);
     }
-    unsafe internal static ie* AsDoubleBase(ic* a)
+    unsafe internal static DoubleVectorVal* AsDoubleBase(DoubleVectorBase* a)
     {
-        return ((ie*)(a));
+        return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleAllocator(ic* a)
-    {
-        return ((DoubleAllocator*)(a));
-    }
-    unsafe internal static DoubleAllocator* AsDoubleAllocatorAlt(ic* a)
+    unsafe internal static DoubleAllocator* AsDoubleAllocator(DoubleVectorBase* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static void NoOpDoubleAllocator(ic* a, DoubleAllocator* _Al)
+    unsafe internal static DoubleAllocator* AsDoubleAllocatorAlt(DoubleVectorBase* a)
+    {
+        return ((DoubleAllocator*)(a));
+    }
+    unsafe internal static void NoOpDoubleAllocator(DoubleVectorBase* a, DoubleAllocator* _Al)
     { }
-    unsafe internal static CompX** AsCompXPointers(ig* a)
+    unsafe internal static CompX** AsCompXPointers(CompXVectorBase* a)
     {
         return (CompX**)(a);
     }
-    unsafe internal static CompX** AsCompXPointersAlt(ig* a)
+    unsafe internal static CompX** AsCompXPointersAlt(CompXVectorBase* a)
     {
         return (CompX**)(a);
     }
-    unsafe internal static CompXAllocator* AsCompXBase(ig* a)
+    unsafe internal static CompXAllocator* AsCompXBase(CompXVectorBase* a)
     {
         return ((CompXAllocator*)(a));
     }
-    unsafe internal static void NoOpByteRange(du* a, byte* A_0, byte* A_1)
+    unsafe internal static void NoOpByteRange(ByteVector* a, byte* A_0, byte* A_1)
     { }
-    unsafe internal static void NoOpByteFirstLast(du* a, byte* _First, byte* _Last)
+    unsafe internal static void NoOpByteFirstLast(ByteVector* a, byte* _First, byte* _Last)
     { }
-    unsafe internal static void NoOpIntFirstLast(dt* a, int* A_0, int* A_1)
+    unsafe internal static void NoOpIntFirstLast(IntVector* a, int* A_0, int* A_1)
     { }
     unsafe internal static int* AllocateIntBlock(IntAllocator* a, ulong _Count)
     {
@@ -375,9 +375,9 @@ partial class Module1
         }
         return A_2;
     }
-    unsafe internal static void NoOpPointerPairRange(dw* a, DsElement* A_0, DsElement* A_1)
+    unsafe internal static void NoOpPointerPairRange(DoubleVector2D* a, DsElement* A_0, DsElement* A_1)
     { }
-    unsafe internal static void CopyPointerRange(dw* a, DsElement* _First, DsElement* _Last)
+    unsafe internal static void CopyPointerRange(DoubleVector2D* a, DsElement* _First, DsElement* _Last)
     {
         egp(_First, _Last, ((DsVectorBase*)(a)));
     }
@@ -385,35 +385,35 @@ partial class Module1
     { }
     unsafe internal static void NoOpDoubleFirstLast(DsElement* a, double* _First, double* _Last)
     { }
-    unsafe internal static void NoOpBxtyBuffer(gu._Bxty* a)
+    unsafe internal static void NoOpBxtyBuffer(CharStringVal._Bxty* a)
     { }
-    unsafe internal static ii* ReturnFirstCharAlloc(ii* a, ii* _Al)
+    unsafe internal static CharAllocator* ReturnFirstCharAlloc(CharAllocator* a, CharAllocator* _Al)
     {
         return a;
     }
-    unsafe internal static gu* AsStringBufferBase(gr* a)
+    unsafe internal static CharStringVal* AsStringBufferBase(CharString* a)
     {
-        return ((gu*)(a));
+        return ((CharStringVal*)(a));
     }
-    unsafe internal static gu* AsStringBufferBaseAlt(gr* a)
+    unsafe internal static CharStringVal* AsStringBufferBaseAlt(CharString* a)
     {
-        return ((gu*)(a));
+        return ((CharStringVal*)(a));
     }
-    unsafe internal static ii* AsCharAllocator(gr* a)
+    unsafe internal static CharAllocator* AsCharAllocator(CharString* a)
     {
-        return ((ii*)(a));
+        return ((CharAllocator*)(a));
     }
-    unsafe internal static ii* AsCharAllocatorAlt(gr* a)
+    unsafe internal static CharAllocator* AsCharAllocatorAlt(CharString* a)
     {
-        return ((ii*)(a));
+        return ((CharAllocator*)(a));
     }
-    unsafe internal static void ResetCharAllocator(gr* a)
+    unsafe internal static void ResetCharAllocator(CharString* a)
     { }
-    unsafe internal static ulong MaxSizeOfChar(dq* a)
+    unsafe internal static ulong MaxSizeOfChar(LongLimits* a)
     {
         return 9223372036854775807;
     }
-    unsafe internal static sbyte* AllocateCharBlock(ii* a, ulong _Count)
+    unsafe internal static sbyte* AllocateCharBlock(CharAllocator* a, ulong _Count)
     {
         void* p0;
         if (_Count >= (ulong)(4096))
@@ -430,11 +430,11 @@ partial class Module1
         }
         return ((sbyte*)(p0));
     }
-    unsafe internal static IntAllocator* AsMapIterBase(iq* a)
+    unsafe internal static IntAllocator* AsMapIterBase(IntDequePair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static int** AllocateIntPtrBlock(it* a, ulong _Count)
+    unsafe internal static int** AllocateIntPtrBlock(IntPtrAllocator* a, ulong _Count)
     {
         ulong _Nbytes = _Count * 8;
         if (2305843009213693951 < _Count)
@@ -456,235 +456,235 @@ partial class Module1
         }
         return ((int**)(p0));
     }
-    unsafe internal static ir* AsDequeIteratorBase(gw* a)
+    unsafe internal static IntDequeVal* AsDequeIteratorBase(IntDeque* a)
     {
-        return ((ir*)(a));
+        return ((IntDequeVal*)(a));
     }
-    unsafe internal static ir* AsDequeIteratorBaseAlt(gw* a)
+    unsafe internal static IntDequeVal* AsDequeIteratorBaseAlt(IntDeque* a)
     {
-        return ((ir*)(a));
+        return ((IntDequeVal*)(a));
     }
-    unsafe internal static void FreeDequeMap(gw* a)
+    unsafe internal static void FreeDequeMap(IntDeque* a)
     {
         ulong _Nbytes = 16;
         delete(*(void**)(a), _Nbytes);
         *(byte**)(a) = null;
     }
-    unsafe internal static ulong MaxSizeOfDequeMap(fz* a)
+    unsafe internal static ulong MaxSizeOfDequeMap(IntAllocatorTraits* a)
     {
         return 4611686018427387903;
     }
-    unsafe internal static SbytePtrAllocator* AsListIterator(iu* a)
+    unsafe internal static SbytePtrAllocator* AsListIterator(SbytePtrVectorPair* a)
     {
         return ((SbytePtrAllocator*)(a));
     }
-    unsafe internal static iv* AsVectorIterator(SbyteRawAllocator* a)
+    unsafe internal static SbytePtrVectorVal* AsVectorIterator(SbyteRawAllocator* a)
     {
-        return ((iv*)(a));
+        return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static DvVectorBase24* AsVectorBaseRaw(iw* a)
+    unsafe internal static DvVectorBase24* AsVectorBaseRaw(CompXVector3DPair* a)
     {
         return ((DvVectorBase24*)(a));
     }
-    unsafe internal static ix* AsVectorAllocator(gz* a)
+    unsafe internal static CompXVector3DVal* AsVectorAllocator(CompXVector3DBase* a)
     {
-        return ((ix*)(a));
+        return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static ix* AsVectorAllocatorAlt(gz* a)
+    unsafe internal static CompXVector3DVal* AsVectorAllocatorAlt(CompXVector3DBase* a)
     {
-        return ((ix*)(a));
+        return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static void AssignVectorBase(gz* a, gz* _Right)
+    unsafe internal static void AssignVectorBase(CompXVector3DBase* a, CompXVector3DBase* _Right)
     { }
-    unsafe internal static void ResetVectorBase(gz* a)
+    unsafe internal static void ResetVectorBase(CompXVector3DBase* a)
     { }
-    unsafe internal static hc* AsSetBaseRaw(iy* a)
+    unsafe internal static DoubleVector2DAllocator* AsSetBaseRaw(DoubleVector3DPair* a)
     {
-        return ((hc*)(a));
+        return ((DoubleVector2DAllocator*)(a));
     }
-    unsafe internal static iz* AsListAllocator(hb* a)
+    unsafe internal static DoubleVector3DVal* AsListAllocator(DoubleVector3DBase* a)
     {
-        return ((iz*)(a));
+        return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static iz* AsListAllocatorAlt(hb* a)
+    unsafe internal static DoubleVector3DVal* AsListAllocatorAlt(DoubleVector3DBase* a)
     {
-        return ((iz*)(a));
+        return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static void AssignListBase(hb* a, hb* _Right)
+    unsafe internal static void AssignListBase(DoubleVector3DBase* a, DoubleVector3DBase* _Right)
     { }
-    unsafe internal static void ResetListBase(hb* a)
+    unsafe internal static void ResetListBase(DoubleVector3DBase* a)
     { }
-    unsafe internal static he* AsDequeNodeBase(ja* a)
+    unsafe internal static UintVector2DAllocator* AsDequeNodeBase(UintVector3DPair* a)
     {
-        return ((he*)(a));
+        return ((UintVector2DAllocator*)(a));
     }
-    unsafe internal static jb* AsSetAllocator(hd* a)
+    unsafe internal static UintVector3DVal* AsSetAllocator(UintVector3DBase* a)
     {
-        return ((jb*)(a));
+        return ((UintVector3DVal*)(a));
     }
-    unsafe internal static jb* AsSetAllocatorAlt(hd* a)
+    unsafe internal static UintVector3DVal* AsSetAllocatorAlt(UintVector3DBase* a)
     {
-        return ((jb*)(a));
+        return ((UintVector3DVal*)(a));
     }
-    unsafe internal static void AssignSetBase(hd* a, hd* _Right)
+    unsafe internal static void AssignSetBase(UintVector3DBase* a, UintVector3DBase* _Right)
     { }
-    unsafe internal static void ResetSetBase(hd* a)
+    unsafe internal static void ResetSetBase(UintVector3DBase* a)
     { }
-    unsafe internal static hg* AsMapNodeBase(jc* a)
+    unsafe internal static IntVector2DAllocator* AsMapNodeBase(IntVector3DPair* a)
     {
-        return ((hg*)(a));
+        return ((IntVector2DAllocator*)(a));
     }
-    unsafe internal static jd* AsMapAllocator(hf* a)
+    unsafe internal static IntVector3DVal* AsMapAllocator(IntVector3DBase* a)
     {
-        return ((jd*)(a));
+        return ((IntVector3DVal*)(a));
     }
-    unsafe internal static jd* AsMapAllocatorAlt(hf* a)
+    unsafe internal static IntVector3DVal* AsMapAllocatorAlt(IntVector3DBase* a)
     {
-        return ((jd*)(a));
+        return ((IntVector3DVal*)(a));
     }
-    unsafe internal static void AssignMapBase(hf* a, hf* _Right)
+    unsafe internal static void AssignMapBase(IntVector3DBase* a, IntVector3DBase* _Right)
     { }
-    unsafe internal static void ResetMapBase(hf* a)
+    unsafe internal static void ResetMapBase(IntVector3DBase* a)
     { }
-    unsafe internal static DyVectorBase* AsMultisetNodeBase(je* a)
+    unsafe internal static DyVectorBase* AsMultisetNodeBase(ByteVector3DPair* a)
     {
         return ((DyVectorBase*)(a));
     }
-    unsafe internal static jf* AsMultisetAllocator(hh* a)
+    unsafe internal static ByteVector3DVal* AsMultisetAllocator(ByteVector3DBase* a)
     {
-        return ((jf*)(a));
+        return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static jf* AsMultisetAllocatorAlt(hh* a)
+    unsafe internal static ByteVector3DVal* AsMultisetAllocatorAlt(ByteVector3DBase* a)
     {
-        return ((jf*)(a));
+        return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static void AssignMultisetBase(hh* a, hh* _Right)
+    unsafe internal static void AssignMultisetBase(ByteVector3DBase* a, ByteVector3DBase* _Right)
     { }
-    unsafe internal static void ResetMultisetBase(hh* a)
+    unsafe internal static void ResetMultisetBase(ByteVector3DBase* a)
     { }
-    unsafe internal static void CopyVectorRange(DvVectorBase* a, dv* _First, dv* _Last)
+    unsafe internal static void CopyVectorRange(DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last)
     {
         ehe(_First, _Last, ((DvVectorBase24*)(a)));
     }
-    unsafe internal static void CopyIntRange(ea* a, DyElement* _First, DyElement* _Last)
+    unsafe internal static void CopyIntRange(ByteVector3D* a, DyElement* _First, DyElement* _Last)
     {
         ehf(_First, _Last, ((DyVectorBase*)(a)));
     }
-    unsafe internal static void CopyListRange(ec* a, dz* _First, dz* _Last)
+    unsafe internal static void CopyListRange(UintVector3D* a, UintVector2D* _First, UintVector2D* _Last)
     {
-        ehg(_First, _Last, ((he*)(a)));
+        ehg(_First, _Last, ((UintVector2DAllocator*)(a)));
     }
-    unsafe internal static void CopySetRange(eb* a, dx* _First, dx* _Last)
+    unsafe internal static void CopySetRange(IntVector3D* a, IntVector2D* _First, IntVector2D* _Last)
     {
-        ehh(_First, _Last, ((hg*)(a)));
+        ehh(_First, _Last, ((IntVector2DAllocator*)(a)));
     }
-    unsafe internal static void CopyMapRange(ed* a, dw* _First, dw* _Last)
+    unsafe internal static void CopyMapRange(DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last)
     {
-        ehi(_First, _Last, ((hc*)(a)));
+        ehi(_First, _Last, ((DoubleVector2DAllocator*)(a)));
     }
-    unsafe internal static jg* AsHashAllocator(hj* a)
+    unsafe internal static UintVectorVal* AsHashAllocator(UintVectorBase* a)
     {
-        return ((jg*)(a));
+        return ((UintVectorVal*)(a));
     }
-    unsafe internal static jg* AsHashAllocatorAlt(hj* a)
+    unsafe internal static UintVectorVal* AsHashAllocatorAlt(UintVectorBase* a)
     {
-        return ((jg*)(a));
+        return ((UintVectorVal*)(a));
     }
-    unsafe internal static jh* AsHashBase(hj* a)
+    unsafe internal static UintAllocator* AsHashBase(UintVectorBase* a)
     {
-        return ((jh*)(a));
+        return ((UintAllocator*)(a));
     }
-    unsafe internal static hl* AsHashBucketBaseRaw(ji* a)
+    unsafe internal static UintVectorAllocator* AsHashBucketBaseRaw(UintVector2DPair* a)
     {
-        return ((hl*)(a));
+        return ((UintVectorAllocator*)(a));
     }
-    unsafe internal static jj* AsHashBucketAllocator(hk* a)
+    unsafe internal static UintVector2DVal* AsHashBucketAllocator(UintVector2DBase* a)
     {
-        return ((jj*)(a));
+        return ((UintVector2DVal*)(a));
     }
-    unsafe internal static jj* AsHashBucketAllocatorAlt(hk* a)
+    unsafe internal static UintVector2DVal* AsHashBucketAllocatorAlt(UintVector2DBase* a)
     {
-        return ((jj*)(a));
+        return ((UintVector2DVal*)(a));
     }
-    unsafe internal static void AssignHashBucketBase(hk* a, hk* _Right)
+    unsafe internal static void AssignHashBucketBase(UintVector2DBase* a, UintVector2DBase* _Right)
     { }
-    unsafe internal static void ResetHashBucketBase(hk* a)
+    unsafe internal static void ResetHashBucketBase(UintVector2DBase* a)
     { }
-    unsafe internal static hn* AsTreeNodeBase(jk* a)
+    unsafe internal static ByteVectorAllocator* AsTreeNodeBase(ByteVector2DPair* a)
     {
-        return ((hn*)(a));
+        return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static hn* AsTreeNodeBaseAlt2(jk* a)
+    unsafe internal static ByteVectorAllocator* AsTreeNodeBaseAlt2(ByteVector2DPair* a)
     {
-        return ((hn*)(a));
+        return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static jl* AsTreeAllocator(ho* a)
+    unsafe internal static ByteVector2DVal* AsTreeAllocator(ByteVector2DBase* a)
     {
-        return ((jl*)(a));
+        return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static jl* AsTreeAllocatorAlt(ho* a)
+    unsafe internal static ByteVector2DVal* AsTreeAllocatorAlt(ByteVector2DBase* a)
     {
-        return ((jl*)(a));
+        return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static void AssignTreeBase(ho* a, ho* _Right)
+    unsafe internal static void AssignTreeBase(ByteVector2DBase* a, ByteVector2DBase* _Right)
     { }
-    unsafe internal static void ResetTreeBase(ho* a)
+    unsafe internal static void ResetTreeBase(ByteVector2DBase* a)
     { }
-    unsafe internal static hq* AsStackNodeBase(jm* a)
+    unsafe internal static IntVectorAllocator* AsStackNodeBase(IntVector2DPair* a)
     {
-        return ((hq*)(a));
+        return ((IntVectorAllocator*)(a));
     }
-    unsafe internal static jn* AsStackAllocator(hp* a)
+    unsafe internal static IntVector2DVal* AsStackAllocator(IntVector2DBase* a)
     {
-        return ((jn*)(a));
+        return ((IntVector2DVal*)(a));
     }
-    unsafe internal static jn* AsStackAllocatorAlt(hp* a)
+    unsafe internal static IntVector2DVal* AsStackAllocatorAlt(IntVector2DBase* a)
     {
-        return ((jn*)(a));
+        return ((IntVector2DVal*)(a));
     }
-    unsafe internal static void AssignStackBase(hp* a, hp* _Right)
+    unsafe internal static void AssignStackBase(IntVector2DBase* a, IntVector2DBase* _Right)
     { }
-    unsafe internal static void ResetStackBase(hp* a)
+    unsafe internal static void ResetStackBase(IntVector2DBase* a)
     { }
-    unsafe internal static DsVectorBase* AsQueueNodeBase(jo* a)
+    unsafe internal static DsVectorBase* AsQueueNodeBase(DoubleVector2DPair* a)
     {
         return ((DsVectorBase*)(a));
     }
-    unsafe internal static jp* AsQueueAllocator(hr* a)
+    unsafe internal static DoubleVector2DVal* AsQueueAllocator(DoubleVector2DBase* a)
     {
-        return ((jp*)(a));
+        return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static jp* AsQueueAllocatorAlt(hr* a)
+    unsafe internal static DoubleVector2DVal* AsQueueAllocatorAlt(DoubleVector2DBase* a)
     {
-        return ((jp*)(a));
+        return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static void AssignQueueBase(hr* a, hr* _Right)
+    unsafe internal static void AssignQueueBase(DoubleVector2DBase* a, DoubleVector2DBase* _Right)
     { }
-    unsafe internal static hu* AsPriorityNodeBase(jq* a)
+    unsafe internal static CompXVectorAllocator* AsPriorityNodeBase(CompXVector2DPair* a)
     {
-        return ((hu*)(a));
+        return ((CompXVectorAllocator*)(a));
     }
-    unsafe internal static jr* AsPriorityAllocator(ht* a)
+    unsafe internal static CompXVector2DVal* AsPriorityAllocator(CompXVector2DBase* a)
     {
-        return ((jr*)(a));
+        return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static jr* AsPriorityAllocatorAlt(ht* a)
+    unsafe internal static CompXVector2DVal* AsPriorityAllocatorAlt(CompXVector2DBase* a)
     {
-        return ((jr*)(a));
+        return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static void AssignPriorityBase(ht* a, ht* _Right)
+    unsafe internal static void AssignPriorityBase(CompXVector2DBase* a, CompXVector2DBase* _Right)
     { }
-    unsafe internal static void ResetPriorityBase(ht* a)
+    unsafe internal static void ResetPriorityBase(CompXVector2DBase* a)
     { }
-    unsafe internal static void CopyByteRange(DyElement* a, du* _First, du* _Last)
+    unsafe internal static void CopyByteRange(DyElement* a, ByteVector* _First, ByteVector* _Last)
     {
-        ehj(_First, _Last, ((hn*)(a)));
+        ehj(_First, _Last, ((ByteVectorAllocator*)(a)));
     }
     unsafe internal static ulong MaxSizeOfIntNode(DyElement* a)
     {
         return 768614336404564650;
     }
-    unsafe internal static du* AllocateNodeBlock(hn* a, ulong _Count)
+    unsafe internal static ByteVector* AllocateNodeBlock(ByteVectorAllocator* a, ulong _Count)
     {
         ulong _Nbytes = _Count * 24;
         if (768614336404564650 < _Count)
@@ -704,122 +704,122 @@ partial class Module1
         {
             p0 = null;
         }
-        return ((du*)(p0));
+        return ((ByteVector*)(p0));
     }
-    unsafe internal static void CopyListNodeRange(dz* a, ga* _First, ga* _Last)
+    unsafe internal static void CopyListNodeRange(UintVector2D* a, UintVector* _First, UintVector* _Last)
     {
-        ehl(_First, _Last, ((hl*)(a)));
+        ehl(_First, _Last, ((UintVectorAllocator*)(a)));
     }
-    unsafe internal static void CopySetNodeRange(dx* a, dt* _First, dt* _Last)
+    unsafe internal static void CopySetNodeRange(IntVector2D* a, IntVector* _First, IntVector* _Last)
     {
-        ehm(_First, _Last, ((hq*)(a)));
+        ehm(_First, _Last, ((IntVectorAllocator*)(a)));
     }
-    unsafe internal static void CopyVectorNodeRange(dv* a, dr* _First, dr* _Last)
+    unsafe internal static void CopyVectorNodeRange(CompXVector2D* a, CompXVector* _First, CompXVector* _Last)
     {
-        ehn(_First, _Last, ((hu*)(a)));
+        ehn(_First, _Last, ((CompXVectorAllocator*)(a)));
     }
-    unsafe internal static hx* AsTreeIteratorBase(js* a)
+    unsafe internal static ByteVectorVal* AsTreeIteratorBase(ByteVectorPair* a)
     {
-        return ((hx*)(a));
+        return ((ByteVectorVal*)(a));
     }
-    unsafe internal static ByteAllocator* AsTreeIteratorAllocator(js* a)
-    {
-        return ((ByteAllocator*)(a));
-    }
-    unsafe internal static ByteAllocator* AsTreeIteratorAllocatorAlt(js* a)
+    unsafe internal static ByteAllocator* AsTreeIteratorAllocator(ByteVectorPair* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static ax* AdvanceCharIter(ax* a, long _Off)
+    unsafe internal static ByteAllocator* AsTreeIteratorAllocatorAlt(ByteVectorPair* a)
+    {
+        return ((ByteAllocator*)(a));
+    }
+    unsafe internal static ByteConstIterator* AdvanceCharIter(ByteConstIterator* a, long _Off)
     {
         *(long*)(a) = *(long*)(a) + _Off;
         return a;
     }
-    unsafe internal static ax* InitCharIter(ax* a, byte* _Parg, _Container_base0* _Pvector)
+    unsafe internal static ByteConstIterator* InitCharIter(ByteConstIterator* a, byte* _Parg, _Container_base0* _Pvector)
     {
         *(byte**)(a) = _Parg;
         return a;
     }
-    unsafe internal static hx* AsStringIteratorBase(hw* a)
+    unsafe internal static ByteVectorVal* AsStringIteratorBase(ByteVectorBase* a)
     {
-        return ((hx*)(a));
+        return ((ByteVectorVal*)(a));
     }
-    unsafe internal static void AssignStringBase(hw* a, hw* _Right)
+    unsafe internal static void AssignStringBase(ByteVectorBase* a, ByteVectorBase* _Right)
     { }
-    unsafe internal static void ResetStringBase(hw* a)
+    unsafe internal static void ResetStringBase(ByteVectorBase* a)
     { }
-    unsafe internal static ia* AsIntIteratorBase(jt* a)
+    unsafe internal static IntVectorVal* AsIntIteratorBase(IntVectorPair* a)
     {
-        return ((ia*)(a));
+        return ((IntVectorVal*)(a));
     }
-    unsafe internal static IntAllocator* AsIntIteratorAllocator(jt* a)
+    unsafe internal static IntAllocator* AsIntIteratorAllocator(IntVectorPair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static IntAllocator* AsIntIteratorAllocatorAlt(jt* a)
+    unsafe internal static IntAllocator* AsIntIteratorAllocatorAlt(IntVectorPair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static ju* InitIntIterRaw(ju* a, int* _Parg, _Container_base0* _Pvector)
+    unsafe internal static IntConstIterator* InitIntIterRaw(IntConstIterator* a, int* _Parg, _Container_base0* _Pvector)
     {
         *(int**)(a) = _Parg;
         return a;
     }
-    unsafe internal static ia* AsIntBaseAlt(hz* a)
+    unsafe internal static IntVectorVal* AsIntBaseAlt(IntVectorBase* a)
     {
-        return ((ia*)(a));
+        return ((IntVectorVal*)(a));
     }
-    unsafe internal static void AssignIntBase(hz* a, hz* _Right)
+    unsafe internal static void AssignIntBase(IntVectorBase* a, IntVectorBase* _Right)
     { }
-    unsafe internal static void ResetIntBase(hz* a)
+    unsafe internal static void ResetIntBase(IntVectorBase* a)
     { }
-    unsafe internal static ie* AsDoubleIteratorBase(jv* a)
+    unsafe internal static DoubleVectorVal* AsDoubleIteratorBase(DoubleVectorPair* a)
     {
-        return ((ie*)(a));
+        return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocator(jv* a)
+    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocator(DoubleVectorPair* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocatorAlt(jv* a)
+    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocatorAlt(DoubleVectorPair* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static ay* AdvanceDoubleIterRaw(ay* a, long _Off)
+    unsafe internal static DoubleConstIterator* AdvanceDoubleIterRaw(DoubleConstIterator* a, long _Off)
     {
         *(double**)(a) = *(double**)(a) + _Off;
         return a;
     }
-    unsafe internal static ay* InitDoubleIterRaw(ay* a, double* _Parg, _Container_base0* _Pvector)
+    unsafe internal static DoubleConstIterator* InitDoubleIterRaw(DoubleConstIterator* a, double* _Parg, _Container_base0* _Pvector)
     {
         *(double**)(a) = _Parg;
         return a;
     }
-    unsafe internal static ie* AsDoubleBaseAlt(ic* a)
+    unsafe internal static DoubleVectorVal* AsDoubleBaseAlt(DoubleVectorBase* a)
     {
-        return ((ie*)(a));
+        return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static void AssignDoubleBase(ic* a, ic* _Right)
+    unsafe internal static void AssignDoubleBase(DoubleVectorBase* a, DoubleVectorBase* _Right)
     { }
-    unsafe internal static void ResetDoubleBase(ic* a)
+    unsafe internal static void ResetDoubleBase(DoubleVectorBase* a)
     { }
-    unsafe internal static CompXAllocator* AsCompXIteratorBase(jw* a)
+    unsafe internal static CompXAllocator* AsCompXIteratorBase(CompXVectorPair* a)
     {
         return ((CompXAllocator*)(a));
     }
-    unsafe internal static jx* AsCompXAllocator(ig* a)
+    unsafe internal static CompXVectorVal* AsCompXAllocator(CompXVectorBase* a)
     {
-        return ((jx*)(a));
+        return ((CompXVectorVal*)(a));
     }
-    unsafe internal static jx* AsCompXAllocatorAlt(ig* a)
+    unsafe internal static CompXVectorVal* AsCompXAllocatorAlt(CompXVectorBase* a)
     {
-        return ((jx*)(a));
+        return ((CompXVectorVal*)(a));
     }
-    unsafe internal static void AssignCompXBase(ig* a, ig* _Right)
+    unsafe internal static void AssignCompXBase(CompXVectorBase* a, CompXVectorBase* _Right)
     { }
-    unsafe internal static void ResetCompXBase(ig* a)
+    unsafe internal static void ResetCompXBase(CompXVectorBase* a)
     { }
-    unsafe internal static ulong MaxSizeOfByteNode(du* a)
+    unsafe internal static ulong MaxSizeOfByteNode(ByteVector* a)
     {
         return 9223372036854775807;
     }
@@ -840,9 +840,9 @@ partial class Module1
         }
         return ((byte*)(p0));
     }
-    unsafe internal static void NoOpIntNodeRange(dt* a, int* _First, int* _Last)
+    unsafe internal static void NoOpIntNodeRange(IntVector* a, int* _First, int* _Last)
     { }
-    unsafe internal static ulong MaxSizeOfIntNodePtr(dt* a)
+    unsafe internal static ulong MaxSizeOfIntNodePtr(IntVector* a)
     {
         return 4611686018427387903;
     }
@@ -872,9 +872,9 @@ partial class Module1
         }
         return ((double*)(p0));
     }
-    unsafe internal static void NoOpCompXRange(dr* a, CompX* _First, CompX* _Last)
+    unsafe internal static void NoOpCompXRange(CompXVector* a, CompX* _First, CompX* _Last)
     { }
-    unsafe internal static ulong MaxSizeOfCompX(dr* a)
+    unsafe internal static ulong MaxSizeOfCompX(CompXVector* a)
     {
         return 1152921504606846975;
     }
@@ -900,191 +900,191 @@ partial class Module1
         }
         return ((CompX*)(p0));
     }
-    unsafe internal static gu* AsStringBufferIterBase(gt* a)
+    unsafe internal static CharStringVal* AsStringBufferIterBase(CharStringPair* a)
     {
-        return ((gu*)(a));
+        return ((CharStringVal*)(a));
     }
-    unsafe internal static gu* AsStringBufferIterBaseAlt(gt* a)
+    unsafe internal static CharStringVal* AsStringBufferIterBaseAlt(CharStringPair* a)
     {
-        return ((gu*)(a));
+        return ((CharStringVal*)(a));
     }
-    unsafe internal static ii* AsCharIterBase(gt* a)
+    unsafe internal static CharAllocator* AsCharIterBase(CharStringPair* a)
     {
-        return ((ii*)(a));
+        return ((CharAllocator*)(a));
     }
-    unsafe internal static ii* AsCharIterBaseAlt(gt* a)
+    unsafe internal static CharAllocator* AsCharIterBaseAlt(CharStringPair* a)
     {
-        return ((ii*)(a));
+        return ((CharAllocator*)(a));
     }
-    unsafe internal static ulong MaxSizeOfCharAlloc(ii* A_0)
+    unsafe internal static ulong MaxSizeOfCharAlloc(CharAllocator* A_0)
     {
         return unchecked((ulong)(-1));
     }
-    unsafe internal static ir* AsMapIteratorRaw(iq* a)
+    unsafe internal static IntDequeVal* AsMapIteratorRaw(IntDequePair* a)
     {
-        return ((ir*)(a));
+        return ((IntDequeVal*)(a));
     }
-    unsafe internal static ir* AsMapIteratorRawAlt(iq* a)
+    unsafe internal static IntDequeVal* AsMapIteratorRawAlt(IntDequePair* a)
     {
-        return ((ir*)(a));
+        return ((IntDequeVal*)(a));
     }
-    unsafe internal static IntAllocator* AsDequeMapAlt(gw* a)
+    unsafe internal static IntAllocator* AsDequeMapAlt(IntDeque* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static _Container_proxy** AsDequeProxyPointers(gw* a)
+    unsafe internal static _Container_proxy** AsDequeProxyPointers(IntDeque* a)
     {
         return ((_Container_proxy**)(a));
     }
-    unsafe internal static iv* AsListIteratorRaw(iu* a)
+    unsafe internal static SbytePtrVectorVal* AsListIteratorRaw(SbytePtrVectorPair* a)
     {
-        return ((iv*)(a));
+        return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static iv* AsVectorIteratorRaw(SbyteRawAllocator* a)
+    unsafe internal static SbytePtrVectorVal* AsVectorIteratorRaw(SbyteRawAllocator* a)
     {
-        return ((iv*)(a));
+        return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static ix* AsVectorBaseRawAlt(iw* a)
+    unsafe internal static CompXVector3DVal* AsVectorBaseRawAlt(CompXVector3DPair* a)
     {
-        return ((ix*)(a));
+        return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static ix* AsVectorBaseRawAlt2(iw* a)
+    unsafe internal static CompXVector3DVal* AsVectorBaseRawAlt2(CompXVector3DPair* a)
     {
-        return ((ix*)(a));
+        return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static iz* AsSetBaseRawAlt(iy* a)
+    unsafe internal static DoubleVector3DVal* AsSetBaseRawAlt(DoubleVector3DPair* a)
     {
-        return ((iz*)(a));
+        return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static iz* AsSetBaseRawAlt2(iy* a)
+    unsafe internal static DoubleVector3DVal* AsSetBaseRawAlt2(DoubleVector3DPair* a)
     {
-        return ((iz*)(a));
+        return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static jb* AsDequeNodeBaseAlt(ja* a)
+    unsafe internal static UintVector3DVal* AsDequeNodeBaseAlt(UintVector3DPair* a)
     {
-        return ((jb*)(a));
+        return ((UintVector3DVal*)(a));
     }
-    unsafe internal static jb* AsDequeNodeBaseAlt2(ja* a)
+    unsafe internal static UintVector3DVal* AsDequeNodeBaseAlt2(UintVector3DPair* a)
     {
-        return ((jb*)(a));
+        return ((UintVector3DVal*)(a));
     }
-    unsafe internal static jd* AsMapNodeBaseAlt(jc* a)
+    unsafe internal static IntVector3DVal* AsMapNodeBaseAlt(IntVector3DPair* a)
     {
-        return ((jd*)(a));
+        return ((IntVector3DVal*)(a));
     }
-    unsafe internal static jd* AsMapNodeBaseAlt2(jc* a)
+    unsafe internal static IntVector3DVal* AsMapNodeBaseAlt2(IntVector3DPair* a)
     {
-        return ((jd*)(a));
+        return ((IntVector3DVal*)(a));
     }
-    unsafe internal static jf* AsMultisetNodeBaseAlt(je* a)
+    unsafe internal static ByteVector3DVal* AsMultisetNodeBaseAlt(ByteVector3DPair* a)
     {
-        return ((jf*)(a));
+        return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static jf* AsMultisetNodeBaseAlt2(je* a)
+    unsafe internal static ByteVector3DVal* AsMultisetNodeBaseAlt2(ByteVector3DPair* a)
     {
-        return ((jf*)(a));
+        return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static jg* AsHashNodeBase(jz* a)
+    unsafe internal static UintVectorVal* AsHashNodeBase(UintVectorPair* a)
     {
-        return ((jg*)(a));
+        return ((UintVectorVal*)(a));
     }
-    unsafe internal static jg* AsHashNodeBaseAlt(jz* a)
+    unsafe internal static UintVectorVal* AsHashNodeBaseAlt(UintVectorPair* a)
     {
-        return ((jg*)(a));
+        return ((UintVectorVal*)(a));
     }
-    unsafe internal static jh* AsHashNodeAllocator(jz* a)
+    unsafe internal static UintAllocator* AsHashNodeAllocator(UintVectorPair* a)
     {
-        return ((jh*)(a));
+        return ((UintAllocator*)(a));
     }
-    unsafe internal static jj* AsHashBucketBaseAlt(ji* a)
+    unsafe internal static UintVector2DVal* AsHashBucketBaseAlt(UintVector2DPair* a)
     {
-        return ((jj*)(a));
+        return ((UintVector2DVal*)(a));
     }
-    unsafe internal static jj* AsHashBucketBaseAlt2(ji* a)
+    unsafe internal static UintVector2DVal* AsHashBucketBaseAlt2(UintVector2DPair* a)
     {
-        return ((jj*)(a));
+        return ((UintVector2DVal*)(a));
     }
-    unsafe internal static jl* AsTreeNodeBaseAlt(jk* a)
+    unsafe internal static ByteVector2DVal* AsTreeNodeBaseAlt(ByteVector2DPair* a)
     {
-        return ((jl*)(a));
+        return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static jl* AsTreeNodeBaseAlt22(jk* a)
+    unsafe internal static ByteVector2DVal* AsTreeNodeBaseAlt22(ByteVector2DPair* a)
     {
-        return ((jl*)(a));
+        return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static ulong MaxSizeOfNode(hn* A_0)
+    unsafe internal static ulong MaxSizeOfNode(ByteVectorAllocator* A_0)
     {
         return 768614336404564650;
     }
-    unsafe internal static jn* AsStackNodeBaseAlt(jm* a)
+    unsafe internal static IntVector2DVal* AsStackNodeBaseAlt(IntVector2DPair* a)
     {
-        return ((jn*)(a));
+        return ((IntVector2DVal*)(a));
     }
-    unsafe internal static jn* AsStackNodeBaseAlt2(jm* a)
+    unsafe internal static IntVector2DVal* AsStackNodeBaseAlt2(IntVector2DPair* a)
     {
-        return ((jn*)(a));
+        return ((IntVector2DVal*)(a));
     }
-    unsafe internal static jp* AsQueueNodeBaseAlt(jo* a)
+    unsafe internal static DoubleVector2DVal* AsQueueNodeBaseAlt(DoubleVector2DPair* a)
     {
-        return ((jp*)(a));
+        return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static jp* AsQueueNodeBaseAlt2(jo* a)
+    unsafe internal static DoubleVector2DVal* AsQueueNodeBaseAlt2(DoubleVector2DPair* a)
     {
-        return ((jp*)(a));
+        return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static jr* AsPriorityNodeBaseAlt(jq* a)
+    unsafe internal static CompXVector2DVal* AsPriorityNodeBaseAlt(CompXVector2DPair* a)
     {
-        return ((jr*)(a));
+        return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static jr* AsPriorityNodeBaseAlt2(jq* a)
+    unsafe internal static CompXVector2DVal* AsPriorityNodeBaseAlt2(CompXVector2DPair* a)
     {
-        return ((jr*)(a));
+        return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static hx* AsTreeIteratorBaseAlt(js* a)
+    unsafe internal static ByteVectorVal* AsTreeIteratorBaseAlt(ByteVectorPair* a)
     {
-        return ((hx*)(a));
+        return ((ByteVectorVal*)(a));
     }
-    unsafe internal static void NoOpCharIterAdvance(ax* a, long _Off)
+    unsafe internal static void NoOpCharIterAdvance(ByteConstIterator* a, long _Off)
     { }
     unsafe internal static ulong MaxSizeOfByte(ByteAllocator* A_0)
     {
         return unchecked((ulong)(-1));
     }
-    unsafe internal static ia* AsIntIteratorBaseAlt(jt* a)
+    unsafe internal static IntVectorVal* AsIntIteratorBaseAlt(IntVectorPair* a)
     {
-        return ((ia*)(a));
+        return ((IntVectorVal*)(a));
     }
     unsafe internal static ulong MaxSizeOfInt(IntAllocator* A_0)
     {
         return 4611686018427387903;
     }
-    unsafe internal static ie* AsDoubleIteratorBaseAlt(jv* a)
+    unsafe internal static DoubleVectorVal* AsDoubleIteratorBaseAlt(DoubleVectorPair* a)
     {
-        return ((ie*)(a));
+        return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static void NoOpDoubleIterAdvance(ay* a, long _Off)
+    unsafe internal static void NoOpDoubleIterAdvance(DoubleConstIterator* a, long _Off)
     { }
     unsafe internal static ulong MaxSizeOfDouble(DoubleAllocator* A_0)
     {
         return 2305843009213693951;
     }
-    unsafe internal static jx* AsCompXIteratorBaseAlt(jw* a)
+    unsafe internal static CompXVectorVal* AsCompXIteratorBaseAlt(CompXVectorPair* a)
     {
-        return ((jx*)(a));
+        return ((CompXVectorVal*)(a));
     }
-    unsafe internal static jx* AsCompXIteratorBaseAlt2(jw* a)
+    unsafe internal static CompXVectorVal* AsCompXIteratorBaseAlt2(CompXVectorPair* a)
     {
-        return ((jx*)(a));
+        return ((CompXVectorVal*)(a));
     }
     unsafe internal static ulong MaxSizeOfCompX(CompXAllocator* A_0)
     {
         return 1152921504606846975;
     }
-    unsafe internal static CompXAllocator* AsCompXBaseAlt(ig* a)
+    unsafe internal static CompXAllocator* AsCompXBaseAlt(CompXVectorBase* a)
     {
         return ((CompXAllocator*)(a));
     }
-    unsafe internal static _Container_proxy* AllocateProxyBlock(kb* a, ulong _Count)
+    unsafe internal static _Container_proxy* AllocateProxyBlock(ProxyAllocator* a, ulong _Count)
     {
         ulong _Nbytes = _Count * 16;
         if (1152921504606846975 < _Count)
@@ -1106,28 +1106,28 @@ partial class Module1
         }
         return ((_Container_proxy*)(p0));
     }
-    unsafe internal static IntAllocator* AsMapBaseRaw(iq* a)
+    unsafe internal static IntAllocator* AsMapBaseRaw(IntDequePair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void AssignTreeFromDeque(gs* a, ir* _Pdeque)
+    unsafe internal static void AssignTreeFromDeque(IntDequeConstIterator* a, IntDequeVal* _Pdeque)
     {
         if (_Pdeque != null)
         {
             *(byte**)(a) = *(byte**)(_Pdeque);
         }
     }
-    unsafe internal static iv* AsListIteratorBaseAlt(iu* a)
+    unsafe internal static SbytePtrVectorVal* AsListIteratorBaseAlt(SbytePtrVectorPair* a)
     {
-        return ((iv*)(a));
+        return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static CompXAllocator* AsCompXIteratorRaw(jw* a)
+    unsafe internal static CompXAllocator* AsCompXIteratorRaw(CompXVectorPair* a)
     {
         return ((CompXAllocator*)(a));
     }
-    internal static void DestroyIntRange(av _First, av _Last)
+    internal static void DestroyIntRange(IntIterator _First, IntIterator _Last)
     {
-        cu _Unguarded = new cu();
+        Less _Unguarded = new Less();
         eoi(_First, _Last, _Unguarded);
     }
     unsafe internal static ulong* MinUlongPointer(ulong* _Left, ulong* _Right)

@@ -26,7 +26,7 @@ public unsafe class ContainerTests
         DyElement rows = default;
         for (byte r = 0; r < 3; r++)
         {
-            du row = default;
+            ByteVector row = default;
             for (byte x = 0; x < 5; x++)
             {
                 byte b = (byte)(10 * r + x);
@@ -43,7 +43,7 @@ public unsafe class ContainerTests
 
         Assert.Equal(12, *Module1.GetBytePointerAt(Module1.GetBlockAt(&rows, 1), 2));
         Assert.Equal(99, *Module1.GetBytePointerAt(Module1.GetBlockAt(&copy, 1), 2));
-        du* row2 = Module1.GetBlockAt(&rows, 2);
+        ByteVector* row2 = Module1.GetBlockAt(&rows, 2);
         Assert.Equal(5, ((byte**)row2)[1] - *(byte**)row2);
 
         Module1.ReleaseBlockStorage(&copy);
@@ -54,7 +54,7 @@ public unsafe class ContainerTests
     [Fact]
     public void NestedVectorsOfDoublesAppendDeepCopies()
     {
-        dw ranges = default;
+        DoubleVector2D ranges = default;
         DsElement v = default;
         double d = 2.5;
         Module1.StoreDouble(&v, &d);
@@ -68,7 +68,7 @@ public unsafe class ContainerTests
         Module1.ReleaseBuffer(&v);
     }
 
-    static byte[] Bytes(du* v)
+    static byte[] Bytes(ByteVector* v)
     {
         byte[] r = new byte[((byte**)v)[1] - *(byte**)v];
         for (int i = 0; i < r.Length; i++) r[i] = *Module1.GetBytePointerAt(v, (ulong)i);
@@ -78,14 +78,14 @@ public unsafe class ContainerTests
     [Fact]
     public void InsertInTheMiddleAndAtTheEnd()
     {
-        du v = default;
+        ByteVector v = default;
         foreach (byte b in new byte[] { 1, 2, 3 })
         {
             byte c = b;
             Module1.AssignByteValue(&v, &c);
         }
-        aw result;
-        ax where;
+        ByteIterator result;
+        ByteConstIterator where;
         *(byte**)&where = *(byte**)&v + 1;
         byte val = 9;
         Module1.InsertByteAt(&v, &result, where, &val);
@@ -103,13 +103,13 @@ public unsafe class ContainerTests
     [Fact]
     public void SortsIntsAscending()
     {
-        dt v = default;
+        IntVector v = default;
         foreach (int i in new[] { 5, -2, 9, 0, 5, 3 })
         {
             int c = i;
             Module1.AssignIntValue(&v, &c);
         }
-        av first, last;
+        IntIterator first, last;
         *(int**)&first = *(int**)&v;
         *(int**)&last = ((int**)&v)[1];
         Module1.DestroyIntRange(first, last);
@@ -127,16 +127,16 @@ public unsafe class ContainerTests
         int** map = stackalloc int*[2];
         map[0] = block0;
         map[1] = block1;
-        ir deque = default;
+        IntDequeVal deque = default;
         deque._Map = map;
         deque._Mapsize = 2;
         _Container_proxy proxy = default;
         proxy._Mycont = (_Container_base12*)&deque;
-        gs it = default;
+        IntDequeConstIterator it = default;
         it._Myproxy = &proxy;
         it._Myoff = 5;
-        Assert.Equal(5, *Module1.FindNodeCount((gq*)&it));
+        Assert.Equal(5, *Module1.FindNodeCount((IntDequeIterator*)&it));
         it._Myoff = 9;
-        Assert.Equal(1, *Module1.FindNodeCount((gq*)&it));
+        Assert.Equal(1, *Module1.FindNodeCount((IntDequeIterator*)&it));
     }
 }
