@@ -8,7 +8,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eor (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -20,7 +20,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eos (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -32,7 +32,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eot (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -44,7 +44,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eou (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -56,7 +56,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eov (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -68,7 +68,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eow (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -80,7 +80,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eox (fn, R));
+			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -97,7 +97,7 @@ internal partial class Module1 {
 	{
 		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.eoy (R, fn));
+			flag = Convert.ToBoolean (Module1.SaveRaw (R, fn));
 		} catch (Exception) {
 			flag = false;
 		}
@@ -165,7 +165,7 @@ internal partial class Module1 {
 
 	internal unsafe static void ConstructDyElement (DyVectorBase* A_0, DyElement* _Ptr, DyElement* a)
 	{
-		Module1.dhr (_Ptr, a);
+		Module1.CopyConstruct (_Ptr, a);
 	}
 
 	internal unsafe static DyVectorBase* ForwardDyVectorBase (DyVectorBase* _Arg)
@@ -173,102 +173,102 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static ByteVector3D* ForwardEa (ByteVector3D* _Arg)
+	internal unsafe static ByteVector3D* ForwardByteVector3D (ByteVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static UintVector2DAllocator* ForwardHe (UintVector2DAllocator* _Arg)
+	internal unsafe static UintVector2DAllocator* ForwardUintVector2DAllocator (UintVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static UintVector3D* ForwardEc (UintVector3D* _Arg)
+	internal unsafe static UintVector3D* ForwardUintVector3D (UintVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static IntVector2DAllocator* ForwardHg (IntVector2DAllocator* _Arg)
+	internal unsafe static IntVector2DAllocator* ForwardIntVector2DAllocator (IntVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static IntVector3D* ForwardEb (IntVector3D* _Arg)
+	internal unsafe static IntVector3D* ForwardIntVector3D (IntVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static DoubleVector2DAllocator* ForwardHc (DoubleVector2DAllocator* _Arg)
+	internal unsafe static DoubleVector2DAllocator* ForwardDoubleVector2DAllocator (DoubleVector2DAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static DoubleVector3D* ForwardEd (DoubleVector3D* _Arg)
+	internal unsafe static DoubleVector3D* ForwardDoubleVector3D (DoubleVector3D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ByteVector* ForwardDu (ByteVector* _Arg)
+	internal unsafe static ByteVector* ForwardByteVector (ByteVector* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ByteVector* AddressOfDu (ByteVector* _Ptr)
+	internal unsafe static ByteVector* AddressOfByteVector (ByteVector* _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructDu (ByteVectorAllocator* A_0, ByteVector* _Ptr, ByteVector* a)
+	internal unsafe static void ConstructByteVector (ByteVectorAllocator* A_0, ByteVector* _Ptr, ByteVector* a)
 	{
-		Module1.djk (_Ptr, a);
+		Module1.CopyConstruct (_Ptr, a);
 	}
 
-	internal unsafe static ByteVectorAllocator* ForwardHn (ByteVectorAllocator* _Arg)
-	{
-		return _Arg;
-	}
-
-	internal unsafe static DyElement* PassDyElement (DyElement* _Arg)
+	internal unsafe static ByteVectorAllocator* ForwardByteVectorAllocator (ByteVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ByteVector* UninitializedCopyDu (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
-	{
-		return Module1.epn (_First, _Last, _Dest, (ByteVectorAllocator*)a);
-	}
-
-	internal unsafe static UintVectorAllocator* ForwardHl (UintVectorAllocator* _Arg)
+	internal unsafe static DyElement* MoveDyElement (DyElement* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static UintVector2D* ForwardDz (UintVector2D* _Arg)
+	internal unsafe static ByteVector* UninitializedCopyByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
+	{
+		return Module1.UninitializedCopy (_First, _Last, _Dest, (ByteVectorAllocator*)a);
+	}
+
+	internal unsafe static UintVectorAllocator* ForwardUintVectorAllocator (UintVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static IntVectorAllocator* ForwardHq (IntVectorAllocator* _Arg)
+	internal unsafe static UintVector2D* ForwardUintVector2D (UintVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static IntVector2D* ForwardDx (IntVector2D* _Arg)
+	internal unsafe static IntVectorAllocator* ForwardIntVectorAllocator (IntVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static CompXVectorAllocator* ForwardHu (CompXVectorAllocator* _Arg)
+	internal unsafe static IntVector2D* ForwardIntVector2D (IntVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static CompXVector2D* ForwardDv (CompXVector2D* _Arg)
+	internal unsafe static CompXVectorAllocator* ForwardCompXVectorAllocator (CompXVectorAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static ByteVectorVal* AddressOfHx (ByteVectorVal* _Val)
+	internal unsafe static CompXVector2D* ForwardCompXVector2D (CompXVector2D* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static ByteVectorVal* AddressOfByteVectorVal (ByteVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -303,12 +303,12 @@ internal partial class Module1 {
 		*_Ptr = *a;
 	}
 
-	internal unsafe static ByteVector* UnfancyDu (ByteVector* _Val)
+	internal unsafe static ByteVector* UnfancyByteVector (ByteVector* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static ByteVector* MoveDu (ByteVector* _Arg)
+	internal unsafe static ByteVector* MoveByteVector (ByteVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -320,10 +320,10 @@ internal partial class Module1 {
 
 	internal unsafe static byte* UninitializedCopyBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
-		return Module1.eqa (_First, _Last, _Dest, (ByteAllocator*)a);
+		return Module1.UninitializedCopy (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static IntVectorVal* AddressOfIa (IntVectorVal* _Val)
+	internal unsafe static IntVectorVal* AddressOfIntVectorVal (IntVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -343,12 +343,12 @@ internal partial class Module1 {
 		*_Ptr = *a;
 	}
 
-	internal unsafe static IntVector* AddressOfDt (IntVector* _Val)
+	internal unsafe static IntVector* AddressOfIntVector (IntVector* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static IntVector* ForwardDt (IntVector* _Arg)
+	internal unsafe static IntVector* ForwardIntVector (IntVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -360,7 +360,7 @@ internal partial class Module1 {
 
 	internal unsafe static int* UninitializedCopyInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
-		return Module1.eqg (_First, _Last, _Dest, (IntAllocator*)a);
+		return Module1.UninitializedCopy (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
 	internal unsafe static DsElement* ForwardDsElement (DsElement* _Arg)
@@ -375,7 +375,7 @@ internal partial class Module1 {
 
 	internal unsafe static void ConstructDsElement (DsVectorBase* A_0, DsElement* _Ptr, DsElement* a)
 	{
-		Module1.dlb (_Ptr, a);
+		Module1.CopyConstruct (_Ptr, a);
 	}
 
 	internal unsafe static DsVectorBase* ForwardDsVectorBase (DsVectorBase* _Arg)
@@ -383,12 +383,12 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static DoubleVector2D* ForwardDw (DoubleVector2D* _Arg)
+	internal unsafe static DoubleVector2D* ForwardDoubleVector2D (DoubleVector2D* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static DoubleVectorVal* AddressOfIe (DoubleVectorVal* _Val)
+	internal unsafe static DoubleVectorVal* AddressOfDoubleVectorVal (DoubleVectorVal* _Val)
 	{
 		return _Val;
 	}
@@ -440,7 +440,7 @@ internal partial class Module1 {
 
 	internal unsafe static double* UninitializedCopyDoubles (DsElement* a, double* _First, double* _Last, double* _Dest)
 	{
-		return Module1.eqq (_First, _Last, _Dest, (DoubleAllocator*)a);
+		return Module1.UninitializedCopy (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 
 	internal unsafe static CompXAllocator* ForwardCompXAllocator (CompXAllocator* _Arg)
@@ -448,7 +448,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static CompXVector* ForwardDr (CompXVector* _Arg)
+	internal unsafe static CompXVector* ForwardCompXVector (CompXVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -481,7 +481,7 @@ internal partial class Module1 {
 	{
 	}
 
-	internal unsafe static IntDequeVal* AddressOfIr (IntDequeVal* _Val)
+	internal unsafe static IntDequeVal* AddressOfIntDequeVal (IntDequeVal* _Val)
 	{
 		return _Val;
 	}
@@ -519,7 +519,7 @@ internal partial class Module1 {
 	{
 		void* result;
 		if (_Bytes >= 4096uL) {
-			result = Module1.erv (_Bytes);
+			result = Module1.AllocateLargeBlock (_Bytes);
 		} else if (_Bytes != 0uL) {
 			result = Module1.AllocateMemory (_Bytes);
 		} else {
@@ -623,12 +623,12 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
 	{
-		Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
 	internal unsafe static sbyte** UninitializedMoveSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest)
 	{
-		return Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
 	internal unsafe static ulong MaxSizeSbytePtrs (SbytePtrVector* A_0)
@@ -645,7 +645,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -654,21 +654,21 @@ internal partial class Module1 {
 		return (sbyte**)ptr;
 	}
 
-	internal unsafe static void DestroyDvRange (DvVectorBase* A_0, CompXVector2D* A_1, CompXVector2D* A_2)
+	internal unsafe static void NoOpCompXVector2DRange (DvVectorBase* A_0, CompXVector2D* A_1, CompXVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDvRange (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest)
+	internal unsafe static void RelocateCompXVector2Ds (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest)
 	{
-		Module1.eta (_First, _Last, _Dest, (DvVectorBase24*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDv (DvVectorBase* A_0)
+	internal unsafe static ulong MaxSizeCompXVector2Ds (DvVectorBase* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVector2D* AllocateDv (DvVectorBase24* A_0, ulong _Count)
+	internal unsafe static CompXVector2D* AllocateCompXVector2Ds (DvVectorBase24* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -677,7 +677,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -693,12 +693,12 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
 	{
-		Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
 	internal unsafe static DyElement* UninitializedMoveDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
 	{
-		return Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
 	internal unsafe static ulong MaxSizeDyElements (ByteVector3D* A_0)
@@ -715,7 +715,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -729,21 +729,21 @@ internal partial class Module1 {
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDzRange (UintVector3D* A_0, UintVector2D* A_1, UintVector2D* A_2)
+	internal unsafe static void NoOpUintVector2DRange (UintVector3D* A_0, UintVector2D* A_1, UintVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDzRange (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest)
+	internal unsafe static void RelocateUintVector2Ds (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest)
 	{
-		Module1.etc (_First, _Last, _Dest, (UintVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDz (UintVector3D* A_0)
+	internal unsafe static ulong MaxSizeUintVector2Ds (UintVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector2D* AllocateDz (UintVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static UintVector2D* AllocateUintVector2Ds (UintVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -752,7 +752,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -761,26 +761,26 @@ internal partial class Module1 {
 		return (UintVector2D*)ptr;
 	}
 
-	internal unsafe static UintVector2DAllocator* RebindHe (UintVector2DAllocator* A_0)
+	internal unsafe static UintVector2DAllocator* RebindUintVector2DAllocator (UintVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDxRange (IntVector3D* A_0, IntVector2D* A_1, IntVector2D* A_2)
+	internal unsafe static void NoOpIntVector2DRange (IntVector3D* A_0, IntVector2D* A_1, IntVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDxRange (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest)
+	internal unsafe static void RelocateIntVector2Ds (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest)
 	{
-		Module1.ete (_First, _Last, _Dest, (IntVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDx (IntVector3D* A_0)
+	internal unsafe static ulong MaxSizeIntVector2Ds (IntVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVector2D* AllocateDx (IntVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static IntVector2D* AllocateIntVector2Ds (IntVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -789,7 +789,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -798,26 +798,26 @@ internal partial class Module1 {
 		return (IntVector2D*)ptr;
 	}
 
-	internal unsafe static IntVector2DAllocator* RebindHg (IntVector2DAllocator* A_0)
+	internal unsafe static IntVector2DAllocator* RebindIntVector2DAllocator (IntVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDwRange (DoubleVector3D* A_0, DoubleVector2D* A_1, DoubleVector2D* A_2)
+	internal unsafe static void NoOpDoubleVector2DRange (DoubleVector3D* A_0, DoubleVector2D* A_1, DoubleVector2D* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDwRange (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest)
+	internal unsafe static void RelocateDoubleVector2Ds (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest)
 	{
-		Module1.etg (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDw (DoubleVector3D* A_0)
+	internal unsafe static ulong MaxSizeDoubleVector2Ds (DoubleVector3D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DoubleVector2D* AllocateDw (DoubleVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static DoubleVector2D* AllocateDoubleVector2Ds (DoubleVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -826,7 +826,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -835,41 +835,41 @@ internal partial class Module1 {
 		return (DoubleVector2D*)ptr;
 	}
 
-	internal unsafe static DoubleVector2DAllocator* RebindHc (DoubleVector2DAllocator* A_0)
+	internal unsafe static DoubleVector2DAllocator* RebindDoubleVector2DAllocator (DoubleVector2DAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void RelocateDuRange (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
+	internal unsafe static void RelocateByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
 	{
-		Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static ByteVector* UninitializedMoveDu (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
+	internal unsafe static ByteVector* UninitializedMoveByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
 	{
-		return Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static ByteVectorAllocator* RebindHn (ByteVectorAllocator* A_0)
+	internal unsafe static ByteVectorAllocator* RebindByteVectorAllocator (ByteVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyGaRange (UintVector2D* A_0, UintVector* A_1, UintVector* A_2)
+	internal unsafe static void NoOpUintVectorRange (UintVector2D* A_0, UintVector* A_1, UintVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateGaRange (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest)
+	internal unsafe static void RelocateUintVectors (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest)
 	{
-		Module1.eti (_First, _Last, _Dest, (UintVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeGa (UintVector2D* A_0)
+	internal unsafe static ulong MaxSizeUintVectors (UintVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector* AllocateGa (UintVectorAllocator* A_0, ulong _Count)
+	internal unsafe static UintVector* AllocateUintVectors (UintVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -878,7 +878,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -887,7 +887,7 @@ internal partial class Module1 {
 		return (UintVector*)ptr;
 	}
 
-	internal unsafe static UintVectorAllocator* RebindHl (UintVectorAllocator* A_0)
+	internal unsafe static UintVectorAllocator* RebindUintVectorAllocator (UintVectorAllocator* A_0)
 	{
 		return A_0;
 	}
@@ -902,7 +902,7 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest)
 	{
-		Module1.etk (_First, _Last, _Dest, (UintAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
 	internal unsafe static ulong MaxSizeUints (UintVector* A_0)
@@ -919,7 +919,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -928,21 +928,21 @@ internal partial class Module1 {
 		return (uint*)ptr;
 	}
 
-	internal unsafe static void DestroyDtRange (IntVector2D* A_0, IntVector* A_1, IntVector* A_2)
+	internal unsafe static void NoOpIntVectorRange (IntVector2D* A_0, IntVector* A_1, IntVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDtRange (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest)
+	internal unsafe static void RelocateIntVectors (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest)
 	{
-		Module1.etm (_First, _Last, _Dest, (IntVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDt (IntVector2D* A_0)
+	internal unsafe static ulong MaxSizeIntVectors (IntVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVector* AllocateDt (IntVectorAllocator* A_0, ulong _Count)
+	internal unsafe static IntVector* AllocateIntVectors (IntVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -951,7 +951,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -960,26 +960,26 @@ internal partial class Module1 {
 		return (IntVector*)ptr;
 	}
 
-	internal unsafe static IntVectorAllocator* RebindHq (IntVectorAllocator* A_0)
+	internal unsafe static IntVectorAllocator* RebindIntVectorAllocator (IntVectorAllocator* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void DestroyDrRange (CompXVector2D* A_0, CompXVector* A_1, CompXVector* A_2)
+	internal unsafe static void NoOpCompXVectorRange (CompXVector2D* A_0, CompXVector* A_1, CompXVector* A_2)
 	{
 	}
 
-	internal unsafe static void RelocateDrRange (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest)
+	internal unsafe static void RelocateCompXVectors (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest)
 	{
-		Module1.eto (_First, _Last, _Dest, (CompXVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDr (CompXVector2D* A_0)
+	internal unsafe static ulong MaxSizeCompXVectors (CompXVector2D* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVector* AllocateDr (CompXVectorAllocator* A_0, ulong _Count)
+	internal unsafe static CompXVector* AllocateCompXVectors (CompXVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		
@@ -988,7 +988,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -997,7 +997,7 @@ internal partial class Module1 {
 		return (CompXVector*)ptr;
 	}
 
-	internal unsafe static CompXVectorAllocator* RebindHu (CompXVectorAllocator* A_0)
+	internal unsafe static CompXVectorAllocator* RebindCompXVectorAllocator (CompXVectorAllocator* A_0)
 	{
 		return A_0;
 	}
@@ -1010,32 +1010,32 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
-		Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
 	internal unsafe static byte* UninitializedMoveBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest)
 	{
-		return Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
 	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
-		Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
 	internal unsafe static int* UninitializedMoveInts (IntVector* a, int* _First, int* _Last, int* _Dest)
 	{
-		return Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
 	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
 	{
-		Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
 	internal unsafe static DsElement* UninitializedMoveDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest)
 	{
-		return Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
 	internal unsafe static ulong MaxSizeDsElements (DoubleVector2D* A_0)
@@ -1052,7 +1052,7 @@ internal partial class Module1 {
 		}
 		void* ptr;
 		if (num >= 4096uL) {
-			ptr = Module1.erv (num);
+			ptr = Module1.AllocateLargeBlock (num);
 		} else if (num != 0uL) {
 			ptr = Module1.AllocateMemory (num);
 		} else {
@@ -1068,12 +1068,12 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest)
 	{
-		Module1.esz (_First, _Last, _Dest, (DoubleAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 
 	internal unsafe static double* UninitializedMoveDoubles (DsElement* a, double* _First, double* _Last, double* _Dest)
 	{
-		return Module1.esz (_First, _Last, _Dest, (DoubleAllocator*)a);
+		return Module1.UninitializedMove (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 
 	internal unsafe static void DestroyCompXElements (CompXVector* A_0, CompX* A_1, CompX* A_2)
@@ -1082,7 +1082,7 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateCompXRange (CompXVector* a, CompX* _First, CompX* _Last, CompX* _Dest)
 	{
-		Module1.etq (_First, _Last, _Dest, (CompXAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (CompXAllocator*)a);
 	}
 
 	internal unsafe static ulong AllocatorMaxSizeSbytePtrs (SbytePtrAllocator* A_0)
@@ -1106,45 +1106,45 @@ internal partial class Module1 {
 
 	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest, MoveTag A_4)
 	{
-		Module1.esp (_First, _Last, _Dest, (SbytePtrAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDv (DvVectorBase24* A_0)
+	internal unsafe static ulong AllocatorMaxSizeCompXVector2Ds (DvVectorBase24* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DvVectorBase24* GetDvAllocator (CompXVector3DBase* A_0)
+	internal unsafe static DvVectorBase24* GetCompXVector2DAllocator (CompXVector3DBase* A_0)
 	{
 		return (DvVectorBase24*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDw (DoubleVector2DAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDoubleVector2Ds (DoubleVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DoubleVector2DAllocator* GetDwAllocator (DoubleVector3DBase* A_0)
+	internal unsafe static DoubleVector2DAllocator* GetDoubleVector2DAllocator (DoubleVector3DBase* A_0)
 	{
 		return (DoubleVector2DAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDz (UintVector2DAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUintVector2Ds (UintVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector2DAllocator* GetDzAllocator (UintVector3DBase* A_0)
+	internal unsafe static UintVector2DAllocator* GetUintVector2DAllocator (UintVector3DBase* A_0)
 	{
 		return (UintVector2DAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDx (IntVector2DAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeIntVector2Ds (IntVector2DAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVector2DAllocator* GetDxAllocator (IntVector3DBase* A_0)
+	internal unsafe static IntVector2DAllocator* GetIntVector2DAllocator (IntVector3DBase* A_0)
 	{
 		return (IntVector2DAllocator*)A_0;
 	}
@@ -1154,34 +1154,34 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DyVectorBase* GetDyAllocator (ByteVector3DBase* A_0)
+	internal unsafe static DyVectorBase* GetDyElementAllocator (ByteVector3DBase* A_0)
 	{
 		return (DyVectorBase*)A_0;
 	}
 
-	internal unsafe static void RelocateDvRange (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateCompXVector2Ds (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.eta (_First, _Last, _Dest, (DvVectorBase24*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
 
 	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest, MoveTag A_4)
 	{
-		Module1.esr (_First, _Last, _Dest, (DyVectorBase*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static void RelocateDzRange (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateUintVector2Ds (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.etc (_First, _Last, _Dest, (UintVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDxRange (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateIntVector2Ds (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.ete (_First, _Last, _Dest, (IntVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDwRange (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateDoubleVector2Ds (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, MoveTag A_4)
 	{
-		Module1.etg (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
 	internal unsafe static ulong AllocatorMaxSizeUints (UintAllocator* A_0)
@@ -1198,22 +1198,22 @@ internal partial class Module1 {
 	{
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeGa (UintVectorAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUintVectors (UintVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVectorAllocator* GetGaAllocator (UintVector2DBase* A_0)
+	internal unsafe static UintVectorAllocator* GetUintVectorAllocator (UintVector2DBase* A_0)
 	{
 		return (UintVectorAllocator*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDt (IntVectorAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeIntVectors (IntVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVectorAllocator* GetDtAllocator (IntVector2DBase* A_0)
+	internal unsafe static IntVectorAllocator* GetIntVectorAllocator (IntVector2DBase* A_0)
 	{
 		return (IntVectorAllocator*)A_0;
 	}
@@ -1223,63 +1223,63 @@ internal partial class Module1 {
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DsVectorBase* GetDsAllocator (DoubleVector2DBase* A_0)
+	internal unsafe static DsVectorBase* GetDsElementAllocator (DoubleVector2DBase* A_0)
 	{
 		return (DsVectorBase*)A_0;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDr (CompXVectorAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeCompXVectors (CompXVectorAllocator* A_0)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVectorAllocator* GetDrAllocator (CompXVector2DBase* A_0)
+	internal unsafe static CompXVectorAllocator* GetCompXVectorAllocator (CompXVector2DBase* A_0)
 	{
 		return (CompXVectorAllocator*)A_0;
 	}
 
-	internal unsafe static void RelocateDuRange (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, MoveTag A_4)
 	{
-		Module1.est (_First, _Last, _Dest, (ByteVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateGaRange (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateUintVectors (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest, MoveTag A_4)
 	{
-		Module1.eti (_First, _Last, _Dest, (UintVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
 	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest, MoveTag A_4)
 	{
-		Module1.etk (_First, _Last, _Dest, (UintAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDtRange (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateIntVectors (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest, MoveTag A_4)
 	{
-		Module1.etm (_First, _Last, _Dest, (IntVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDrRange (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateCompXVectors (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, MoveTag A_4)
 	{
-		Module1.eto (_First, _Last, _Dest, (CompXVectorAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
 	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest, MoveTag A_4)
 	{
-		Module1.esv (_First, _Last, _Dest, (ByteAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
 	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest, MoveTag A_4)
 	{
-		Module1.esw (_First, _Last, _Dest, (IntAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
 	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest, MoveTag A_4)
 	{
-		Module1.esx (_First, _Last, _Dest, (DsVectorBase*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
 	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest, MoveTag A_4)
 	{
-		Module1.esz (_First, _Last, _Dest, (DoubleAllocator*)a);
+		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 }

@@ -55,36 +55,36 @@ internal partial class Module1
         F2UCToV2UC(&R, IR);
         F2UCToV2UC(&G, IG);
         F2UCToV2UC(&B, IB);
-        FreeByteBufferHandle(&M);
-        FreeByteBufferHandle(&R);
-        FreeByteBufferHandle(&G);
-        FreeByteBufferHandle(&B);
+        FreeFloatBuffer(&M);
+        FreeFloatBuffer(&R);
+        FreeFloatBuffer(&G);
+        FreeFloatBuffer(&B);
         return true;
     }
 
     internal unsafe static void F2UCToV2UC(FloatBuffer* I, DyElement* V)
     {
-        dow(V);
+        Tidy(V);
         for (int y = 0; y < I->H; y++)
         {
             ByteVector row = default;
             for (int x = 0; x < I->W; x++)
             {
-                dje(&row, GetByteAtIndex(I, x + I->W * y));
+                PushBack(&row, GetByteAtIndex(I, x + I->W * y));
             }
-            dho(V, &row);
-            dqp(&row);
+            PushBack(V, &row);
+            Tidy(&row);
         }
     }
 
     internal unsafe static void V2UCToF2UC(DyElement* V, FloatBuffer* I)
     {
         int H = (int)(((ByteVector**)V)[1] - *(ByteVector**)V);
-        int W = H > 0 ? (int)(((byte**)GetBlockAt(V, 0))[1] - *(byte**)GetBlockAt(V, 0)) : 0;
+        int W = H > 0 ? (int)(((byte**)GetByteVectorAt(V, 0))[1] - *(byte**)GetByteVectorAt(V, 0)) : 0;
         Resize(I, W, H);
         for (int y = 0; y < H; y++)
         {
-            memmove(I->data + (long)W * y, GetBytePointerAt(GetBlockAt(V, (ulong)y), 0), (ulong)W);
+            memmove(I->data + (long)W * y, GetBytePointerAt(GetByteVectorAt(V, (ulong)y), 0), (ulong)W);
         }
     }
 
@@ -132,9 +132,9 @@ internal partial class Module1
         V2UCToF2UC(TG, &G);
         V2UCToF2UC(TB, &B);
         Bitmap bmp = F2UCToBmp(&R, &G, &B);
-        FreeByteBufferHandle(&R);
-        FreeByteBufferHandle(&G);
-        FreeByteBufferHandle(&B);
+        FreeFloatBuffer(&R);
+        FreeFloatBuffer(&G);
+        FreeFloatBuffer(&B);
         return bmp;
     }
 

@@ -11,7 +11,7 @@ internal partial class Module1
     // frees the old data (ReleaseBlockSized) and gives T W * H zeroed elements of `size` bytes
     internal unsafe static void Resize2D(FloatBuffer* T, int W, int H, int size)
     {
-        FreeByteBufferHandle(T);
+        FreeFloatBuffer(T);
         long bytes = (long)W * H * size;
         T->data = (byte*)AllocateBlock((ulong)bytes);
         ZeroBytes(T->data, bytes);
@@ -77,11 +77,11 @@ internal partial class Module1
         T->W = W;
     }
 
-    internal unsafe static void dzn(ByteStream* T, int W, int H, int Z) { ResizeBlocks(T, W, H, Z, 1); }
-    internal unsafe static void eom(ShortStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 2); }
-    internal unsafe static void dzo(IntStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 4); }
-    internal unsafe static void dzp(LongStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 8); }
-    internal unsafe static void eon(FloatStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 4); }
+    internal unsafe static void Resize(ByteStream* T, int W, int H, int Z) { ResizeBlocks(T, W, H, Z, 1); }
+    internal unsafe static void Resize(ShortStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 2); }
+    internal unsafe static void Resize(IntStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 4); }
+    internal unsafe static void Resize(LongStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 8); }
+    internal unsafe static void Resize(FloatStream* T, int W, int H, int Z) { ResizeBlocks((ByteStream*)T, W, H, Z, 4); }
 
     // reads or writes `bytes` bytes of a raw file through the C runtime
     internal unsafe static bool RawFile(string fn, void* data, long bytes, bool write)
@@ -127,18 +127,18 @@ internal partial class Module1
         return RawFile(fn, *(void**)R, W * H * Z * size, false);
     }
 
-    internal unsafe static bool eop(string fn, FloatBuffer* R) { return ReadRaw(fn, R, 1, true); }
-    internal unsafe static bool eoq(string fn, IntBufferView* R) { return ReadRaw(fn, R, 4, true); }
-    internal unsafe static bool eor(string fn, FileOpenOptionsA* R) { return ReadRaw(fn, R, 4, true); }
-    internal unsafe static bool eos(string fn, DoubleBufferView* R) { return ReadRaw(fn, R, 8, true); }
+    internal unsafe static bool LoadRaw(string fn, FloatBuffer* R) { return ReadRaw(fn, R, 1, true); }
+    internal unsafe static bool LoadRaw(string fn, IntBufferView* R) { return ReadRaw(fn, R, 4, true); }
+    internal unsafe static bool LoadRaw(string fn, FileOpenOptionsA* R) { return ReadRaw(fn, R, 4, true); }
+    internal unsafe static bool LoadRaw(string fn, DoubleBufferView* R) { return ReadRaw(fn, R, 8, true); }
     internal unsafe static bool LoadF2CX_2(string fn, CompXBuffer* R) { return ReadRaw(fn, R, 16, true); }
-    internal unsafe static bool eot(string fn, ByteBufferHandle* R) { return ReadRaw(fn, R, 1, false); }
-    internal unsafe static bool eou(string fn, FileOpenOptionsD* R) { return ReadRaw(fn, R, 4, false); }
-    internal unsafe static bool eov(string fn, FileOpenOptionsE* R) { return ReadRaw(fn, R, 4, false); }
-    internal unsafe static bool eow(string fn, DoubleBufferHandle* R) { return ReadRaw(fn, R, 8, false); }
-    internal unsafe static bool eox(string fn, CompXBufferHandle* R) { return ReadRaw(fn, R, 16, false); }
+    internal unsafe static bool LoadRaw(string fn, ByteBufferHandle* R) { return ReadRaw(fn, R, 1, false); }
+    internal unsafe static bool LoadRaw(string fn, FileOpenOptionsD* R) { return ReadRaw(fn, R, 4, false); }
+    internal unsafe static bool LoadRaw(string fn, FileOpenOptionsE* R) { return ReadRaw(fn, R, 4, false); }
+    internal unsafe static bool LoadRaw(string fn, DoubleBufferHandle* R) { return ReadRaw(fn, R, 8, false); }
+    internal unsafe static bool LoadRaw(string fn, CompXBufferHandle* R) { return ReadRaw(fn, R, 16, false); }
 
-    internal unsafe static bool eoy(FloatBuffer* R, string fn)
+    internal unsafe static bool SaveRaw(FloatBuffer* R, string fn)
     {
         return RawFile(fn, R->data, (long)R->W * R->H, true);
     }

@@ -7,7 +7,7 @@ using std;
 internal partial class Module1
 {
     // the block for requests of 4096 bytes and more; delete frees it
-    internal unsafe static void* erv(ulong _Bytes)
+    internal unsafe static void* AllocateLargeBlock(ulong _Bytes)
     {
         return AllocateMemory(_Bytes);
     }
@@ -66,195 +66,195 @@ internal partial class Module1
         return v[1]++;
     }
 
-    internal unsafe static void drm(DsElement* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void drt(CompXVector* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void dqp(ByteVector* a) { ReleaseVectorStorage(a); }
-    internal unsafe static void dqx(IntVector* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void Tidy(DsElement* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void Tidy(CompXVector* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void Tidy(ByteVector* a) { ReleaseVectorStorage(a); }
+    internal unsafe static void Tidy(IntVector* a) { ReleaseVectorStorage(a); }
 
-    internal unsafe static void dow(DyElement* a)
+    internal unsafe static void Tidy(DyElement* a)
     {
-        ehj(*(ByteVector**)a, ((ByteVector**)a)[1], (ByteVectorAllocator*)a);
+        DestroyRange(*(ByteVector**)a, ((ByteVector**)a)[1], (ByteVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void drg(DoubleVector2D* a)
+    internal unsafe static void Tidy(DoubleVector2D* a)
     {
-        egp(*(DsElement**)a, ((DsElement**)a)[1], (DsVectorBase*)a);
+        DestroyRange(*(DsElement**)a, ((DsElement**)a)[1], (DsVectorBase*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpf(IntVector2D* a)
+    internal unsafe static void Tidy(IntVector2D* a)
     {
-        ehm(*(IntVector**)a, ((IntVector**)a)[1], (IntVectorAllocator*)a);
+        DestroyRange(*(IntVector**)a, ((IntVector**)a)[1], (IntVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpi(CompXVector2D* a)
+    internal unsafe static void Tidy(CompXVector2D* a)
     {
-        ehn(*(CompXVector**)a, ((CompXVector**)a)[1], (CompXVectorAllocator*)a);
+        DestroyRange(*(CompXVector**)a, ((CompXVector**)a)[1], (CompXVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dpb(UintVector2D* a)
+    internal unsafe static void Tidy(UintVector2D* a)
     {
-        ehl(*(UintVector**)a, ((UintVector**)a)[1], (UintVectorAllocator*)a);
+        DestroyRange(*(UintVector**)a, ((UintVector**)a)[1], (UintVectorAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnj(ByteVector3D* a)
+    internal unsafe static void Tidy(ByteVector3D* a)
     {
-        ehf(*(DyElement**)a, ((DyElement**)a)[1], (DyVectorBase*)a);
+        DestroyRange(*(DyElement**)a, ((DyElement**)a)[1], (DyVectorBase*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnt(DoubleVector3D* a)
+    internal unsafe static void Tidy(DoubleVector3D* a)
     {
-        ehi(*(DoubleVector2D**)a, ((DoubleVector2D**)a)[1], (DoubleVector2DAllocator*)a);
+        DestroyRange(*(DoubleVector2D**)a, ((DoubleVector2D**)a)[1], (DoubleVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnq(IntVector3D* a)
+    internal unsafe static void Tidy(IntVector3D* a)
     {
-        ehh(*(IntVector2D**)a, ((IntVector2D**)a)[1], (IntVector2DAllocator*)a);
+        DestroyRange(*(IntVector2D**)a, ((IntVector2D**)a)[1], (IntVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnf(DvVectorBase* a)
+    internal unsafe static void Tidy(DvVectorBase* a)
     {
-        ehe(*(CompXVector2D**)a, ((CompXVector2D**)a)[1], (DvVectorBase24*)a);
+        DestroyRange(*(CompXVector2D**)a, ((CompXVector2D**)a)[1], (DvVectorBase24*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void dnn(UintVector3D* a)
+    internal unsafe static void Tidy(UintVector3D* a)
     {
-        ehg(*(UintVector2D**)a, ((UintVector2D**)a)[1], (UintVector2DAllocator*)a);
+        DestroyRange(*(UintVector2D**)a, ((UintVector2D**)a)[1], (UintVector2DAllocator*)a);
         ReleaseVectorStorage(a);
     }
 
-    internal unsafe static void egp(DsElement* _First, DsElement* _Last, DsVectorBase* _Al) { for (; _First != _Last; _First++) drm(_First); }
-    internal unsafe static void ehe(CompXVector2D* _First, CompXVector2D* _Last, DvVectorBase24* _Al) { for (; _First != _Last; _First++) dpi(_First); }
-    internal unsafe static void ehf(DyElement* _First, DyElement* _Last, DyVectorBase* _Al) { for (; _First != _Last; _First++) dow(_First); }
-    internal unsafe static void ehg(UintVector2D* _First, UintVector2D* _Last, UintVector2DAllocator* _Al) { for (; _First != _Last; _First++) dpb(_First); }
-    internal unsafe static void ehh(IntVector2D* _First, IntVector2D* _Last, IntVector2DAllocator* _Al) { for (; _First != _Last; _First++) dpf(_First); }
-    internal unsafe static void ehi(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2DAllocator* _Al) { for (; _First != _Last; _First++) drg(_First); }
-    internal unsafe static void ehj(ByteVector* _First, ByteVector* _Last, ByteVectorAllocator* _Al) { for (; _First != _Last; _First++) dqp(_First); }
-    internal unsafe static void ehl(UintVector* _First, UintVector* _Last, UintVectorAllocator* _Al) { for (; _First != _Last; _First++) ReleaseVectorStorage(_First); }
-    internal unsafe static void ehm(IntVector* _First, IntVector* _Last, IntVectorAllocator* _Al) { for (; _First != _Last; _First++) dqx(_First); }
-    internal unsafe static void ehn(CompXVector* _First, CompXVector* _Last, CompXVectorAllocator* _Al) { for (; _First != _Last; _First++) drt(_First); }
+    internal unsafe static void DestroyRange(DsElement* _First, DsElement* _Last, DsVectorBase* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(CompXVector2D* _First, CompXVector2D* _Last, DvVectorBase24* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(DyElement* _First, DyElement* _Last, DyVectorBase* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(UintVector2D* _First, UintVector2D* _Last, UintVector2DAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(IntVector2D* _First, IntVector2D* _Last, IntVector2DAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2DAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(ByteVector* _First, ByteVector* _Last, ByteVectorAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(UintVector* _First, UintVector* _Last, UintVectorAllocator* _Al) { for (; _First != _Last; _First++) ReleaseVectorStorage(_First); }
+    internal unsafe static void DestroyRange(IntVector* _First, IntVector* _Last, IntVectorAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
+    internal unsafe static void DestroyRange(CompXVector* _First, CompXVector* _Last, CompXVectorAllocator* _Al) { for (; _First != _Last; _First++) Tidy(_First); }
 
-    internal unsafe static ByteVector* epn(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al)
+    internal unsafe static ByteVector* UninitializedCopy(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
         {
-            djk(_Dest, _First);
+            CopyConstruct(_Dest, _First);
         }
         return _Dest;
     }
 
-    internal unsafe static byte* eqa(byte* _First, byte* _Last, byte* _Dest, ByteAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static int* eqg(int* _First, int* _Last, int* _Dest, IntAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static double* eqq(double* _First, double* _Last, double* _Dest, DoubleAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static byte* UninitializedCopy(byte* _First, byte* _Last, byte* _Dest, ByteAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static int* UninitializedCopy(int* _First, int* _Last, int* _Dest, IntAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static double* UninitializedCopy(double* _First, double* _Last, double* _Dest, DoubleAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
 
-    internal unsafe static sbyte** esp(sbyte** _First, sbyte** _Last, sbyte** _Dest, SbytePtrAllocator* _Al) { return (sbyte**)MoveRange((IntPtr*)_First, (IntPtr*)_Last, (IntPtr*)_Dest, false); }
-    internal unsafe static byte* esv(byte* _First, byte* _Last, byte* _Dest, ByteAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static int* esw(int* _First, int* _Last, int* _Dest, IntAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static double* esz(double* _First, double* _Last, double* _Dest, DoubleAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static uint* etk(uint* _First, uint* _Last, uint* _Dest, UintAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static CompX* etq(CompX* _First, CompX* _Last, CompX* _Dest, CompXAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
-    internal unsafe static DyElement* esr(DyElement* _First, DyElement* _Last, DyElement* _Dest, DyVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static ByteVector* est(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static DsElement* esx(DsElement* _First, DsElement* _Last, DsElement* _Dest, DsVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static CompXVector2D* eta(CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, DvVectorBase24* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static UintVector2D* etc(UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, UintVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static IntVector2D* ete(IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, IntVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static DoubleVector2D* etg(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, DoubleVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static UintVector* eti(UintVector* _First, UintVector* _Last, UintVector* _Dest, UintVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static IntVector* etm(IntVector* _First, IntVector* _Last, IntVector* _Dest, IntVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
-    internal unsafe static CompXVector* eto(CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, CompXVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static sbyte** UninitializedMove(sbyte** _First, sbyte** _Last, sbyte** _Dest, SbytePtrAllocator* _Al) { return (sbyte**)MoveRange((IntPtr*)_First, (IntPtr*)_Last, (IntPtr*)_Dest, false); }
+    internal unsafe static byte* UninitializedMove(byte* _First, byte* _Last, byte* _Dest, ByteAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static int* UninitializedMove(int* _First, int* _Last, int* _Dest, IntAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static double* UninitializedMove(double* _First, double* _Last, double* _Dest, DoubleAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static uint* UninitializedMove(uint* _First, uint* _Last, uint* _Dest, UintAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static CompX* UninitializedMove(CompX* _First, CompX* _Last, CompX* _Dest, CompXAllocator* _Al) { return MoveRange(_First, _Last, _Dest, false); }
+    internal unsafe static DyElement* UninitializedMove(DyElement* _First, DyElement* _Last, DyElement* _Dest, DyVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static ByteVector* UninitializedMove(ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, ByteVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static DsElement* UninitializedMove(DsElement* _First, DsElement* _Last, DsElement* _Dest, DsVectorBase* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static CompXVector2D* UninitializedMove(CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, DvVectorBase24* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static UintVector2D* UninitializedMove(UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, UintVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static IntVector2D* UninitializedMove(IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, IntVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static DoubleVector2D* UninitializedMove(DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, DoubleVector2DAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static UintVector* UninitializedMove(UintVector* _First, UintVector* _Last, UintVector* _Dest, UintVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static IntVector* UninitializedMove(IntVector* _First, IntVector* _Last, IntVector* _Dest, IntVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
+    internal unsafe static CompXVector* UninitializedMove(CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, CompXVectorAllocator* _Al) { return MoveRange(_First, _Last, _Dest, true); }
 
-    internal unsafe static ByteVector* djk(ByteVector* a, ByteVector* _Right)
+    internal unsafe static ByteVector* CopyConstruct(ByteVector* a, ByteVector* _Right)
     {
         byte** v = (byte**)a;
         byte** r = (byte**)_Right;
         v[0] = AllocateByteBlock((ByteAllocator*)a, (ulong)(r[1] - r[0]));
-        v[1] = eqa(r[0], r[1], v[0], (ByteAllocator*)a);
+        v[1] = UninitializedCopy(r[0], r[1], v[0], (ByteAllocator*)a);
         v[2] = v[1];
         return a;
     }
 
-    internal unsafe static DsElement* dlb(DsElement* a, DsElement* _Right)
+    internal unsafe static DsElement* CopyConstruct(DsElement* a, DsElement* _Right)
     {
         double** v = (double**)a;
         double** r = (double**)_Right;
         v[0] = AllocateDoubleBlock((DoubleAllocator*)a, (ulong)(r[1] - r[0]));
-        v[1] = eqq(r[0], r[1], v[0], (DoubleAllocator*)a);
+        v[1] = UninitializedCopy(r[0], r[1], v[0], (DoubleAllocator*)a);
         v[2] = v[1];
         return a;
     }
 
-    internal unsafe static DyElement* dhr(DyElement* a, DyElement* _Right)
+    internal unsafe static DyElement* CopyConstruct(DyElement* a, DyElement* _Right)
     {
         ByteVector** v = (ByteVector**)a;
         ByteVector** r = (ByteVector**)_Right;
-        v[0] = AllocateNodeBlock((ByteVectorAllocator*)a, (ulong)(r[1] - r[0]));
-        v[1] = epn(r[0], r[1], v[0], (ByteVectorAllocator*)a);
+        v[0] = AllocateByteVectorBlock((ByteVectorAllocator*)a, (ulong)(r[1] - r[0]));
+        v[1] = UninitializedCopy(r[0], r[1], v[0], (ByteVectorAllocator*)a);
         v[2] = v[1];
         return a;
     }
 
-    internal unsafe static void dkv(DsElement* a, double* _Val)
+    internal unsafe static void PushBack(DsElement* a, double* _Val)
     {
         double value = *_Val;
         *AppendSlot<double>(a) = value;
     }
 
-    internal unsafe static void dkx(DsElement* a, double* _Val) { dkv(a, _Val); }
+    internal unsafe static void EmplaceBack(DsElement* a, double* _Val) { PushBack(a, _Val); }
 
-    internal unsafe static void dje(ByteVector* a, byte* _Val)
+    internal unsafe static void PushBack(ByteVector* a, byte* _Val)
     {
         byte value = *_Val;
         *AppendSlot<byte>(a) = value;
     }
 
-    internal unsafe static void djg(ByteVector* a, byte* _Val) { dje(a, _Val); }
+    internal unsafe static void EmplaceBack(ByteVector* a, byte* _Val) { PushBack(a, _Val); }
 
-    internal unsafe static void dju(IntVector* a, int* _Val)
+    internal unsafe static void PushBack(IntVector* a, int* _Val)
     {
         int value = *_Val;
         *AppendSlot<int>(a) = value;
     }
 
-    internal unsafe static void djw(IntVector* a, int* _Val) { dju(a, _Val); }
+    internal unsafe static void EmplaceBack(IntVector* a, int* _Val) { PushBack(a, _Val); }
 
-    internal unsafe static void dfu(SbytePtrVector* a, sbyte** _Val)
+    internal unsafe static void PushBack(SbytePtrVector* a, sbyte** _Val)
     {
         sbyte* value = *_Val;
         *(sbyte**)AppendSlot<IntPtr>(a) = value;
     }
 
-    internal unsafe static void dho(DyElement* a, ByteVector* _Val)
+    internal unsafe static void PushBack(DyElement* a, ByteVector* _Val)
     {
         ByteVector copy;
-        djk(&copy, _Val);
+        CopyConstruct(&copy, _Val);
         *AppendSlot<ByteVector>(a) = copy;
     }
 
-    internal unsafe static void dkj(DoubleVector2D* a, DsElement* _Val)
+    internal unsafe static void PushBack(DoubleVector2D* a, DsElement* _Val)
     {
         DsElement copy;
-        dlb(&copy, _Val);
+        CopyConstruct(&copy, _Val);
         *AppendSlot<DsElement>(a) = copy;
     }
 
-    internal unsafe static void dgj(ByteVector3D* a, DyElement* _Val)
+    internal unsafe static void PushBack(ByteVector3D* a, DyElement* _Val)
     {
         DyElement copy;
-        dhr(&copy, _Val);
+        CopyConstruct(&copy, _Val);
         *AppendSlot<DyElement>(a) = copy;
     }
 
     // inserts *_Val before _Where; *b designates the inserted byte
-    internal unsafe static ByteIterator* ecu(ByteVector* a, ByteIterator* b, ByteConstIterator _Where, byte* _Val)
+    internal unsafe static ByteIterator* Insert(ByteVector* a, ByteIterator* b, ByteConstIterator _Where, byte* _Val)
     {
         byte value = *_Val;
         long offset = *(byte**)&_Where - *(byte**)a;
@@ -267,7 +267,7 @@ internal partial class Module1
     }
 
     // sorts the ints in [_First, _Last) ascending
-    internal unsafe static void eoi(IntIterator _First, IntIterator _Last, Less _Pred)
+    internal unsafe static void Sort(IntIterator _First, IntIterator _Last, Less _Pred)
     {
         int* first = *(int**)&_First;
         int[] values = new int[*(int**)&_Last - first];
@@ -280,7 +280,7 @@ internal partial class Module1
     }
 
     // the int that an iterator of deque<int> designates: four ints a block
-    internal unsafe static int* dsm(IntDequeConstIterator* a)
+    internal unsafe static int* Dereference(IntDequeConstIterator* a)
     {
         IntDequeVal* deque = (IntDequeVal*)a->_Myproxy->_Mycont;
         ulong off = a->_Myoff;

@@ -44,7 +44,7 @@ internal partial class Module1
         long count = Math.Min(((double**)tabMinute)[1] - *(double**)tabMinute, ((double**)tabIntensity)[1] - *(double**)tabIntensity);
         for (ulong i = 0; i < (ulong)count; i++)
         {
-            sw.WriteLine(GetDoubleRangeAt(tabMinute, i)->ToString(ci) + " " + GetDoubleRangeAt(tabIntensity, i)->ToString(ci));
+            sw.WriteLine(GetDoublePointerAt(tabMinute, i)->ToString(ci) + " " + GetDoublePointerAt(tabIntensity, i)->ToString(ci));
         }
     }
 }

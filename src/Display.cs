@@ -69,7 +69,7 @@ internal partial class Module1
         F3UCPourAffichage(&plane, IMG, WB, HB, 0, 0, decalX, decalY, sw, sh, fact);
         plane.data = IB->data;
         F3UCPourAffichage(&plane, IMB, WB, HB, 0, 0, decalX, decalY, sw, sh, fact);
-        dct(CLUT, IMR, IMG, IMB);
+        ApplyColorLut(CLUT, IMR, IMG, IMB);
         return true;
     }
 
@@ -79,7 +79,7 @@ internal partial class Module1
     }
 
     // Type 1 and 2 colour each pixel by ComputeLutColor / ComputeLutGradient of its grey level; Type 0 leaves it
-    internal unsafe static void dct(ColorLut* CLUT, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB)
+    internal unsafe static void ApplyColorLut(ColorLut* CLUT, FloatBuffer* IMR, FloatBuffer* IMG, FloatBuffer* IMB)
     {
         if (CLUT->Type != 1 && CLUT->Type != 2)
         {

@@ -579,13 +579,13 @@ internal unsafe partial class Module1
             F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
             F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
             F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
-            dct(CLUT, IMR, IMG, IMB);
+            ApplyColorLut(CLUT, IMR, IMG, IMB);
             return true;
         }
         else
         {
             F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
-            dct(CLUT, IMR, IMG, IMB);
+            ApplyColorLut(CLUT, IMR, IMG, IMB);
             return true;
         }
     }
@@ -598,13 +598,13 @@ internal unsafe partial class Module1
             F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
             F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
             F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
-            dct(CLUT, IMR, IMG, IMB);
+            ApplyColorLut(CLUT, IMR, IMG, IMB);
             return true;
         }
         else
         {
             F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scalew, scaleh, fAcc);
-            dct(CLUT, IMR, IMG, IMB);
+            ApplyColorLut(CLUT, IMR, IMG, IMB);
             return true;
         }
     }
@@ -720,7 +720,7 @@ internal unsafe partial class Module1
         return (double*)((index * 8L) + *(long*)a);
     }
 
-    public static unsafe void FreeDoubleBufferHandle(DoubleBufferView* a)
+    public static unsafe void FreeDoubleBufferView(DoubleBufferView* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -740,7 +740,7 @@ internal unsafe partial class Module1
         return (int*)((index * 4L) + *(long*)a);
     }
 
-    public static unsafe void FreeIntBufferHandle(IntBufferView* a)
+    public static unsafe void FreeIntBufferView(IntBufferView* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -755,7 +755,7 @@ internal unsafe partial class Module1
         return (byte*)((index) + *(long*)a);
     }
 
-    public static unsafe void FreeByteBufferHandle(FloatBuffer* a)
+    public static unsafe void FreeFloatBuffer(FloatBuffer* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -790,7 +790,7 @@ internal unsafe partial class Module1
         return (double*)((index * 8L) + *(long*)a);
     }
 
-    public static unsafe void FreeDoubleBufferView(DoubleBuffer* a)
+    public static unsafe void FreeDoubleBuffer(DoubleBuffer* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -810,7 +810,7 @@ internal unsafe partial class Module1
         return (int*)((index * 4L) + *(long*)a);
     }
 
-    public static unsafe void FreeIntBufferView(IntBuffer* a)
+    public static unsafe void FreeIntBuffer(IntBuffer* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -830,7 +830,7 @@ internal unsafe partial class Module1
         return (byte*)((index) + *(long*)a);
     }
 
-    public static unsafe void FreeByteStream(ByteBuffer* a)
+    public static unsafe void FreeByteBuffer(ByteBuffer* a)
     {
         ulong num1 = (ulong)*(long*)a;
         ulong num2 = num1;
@@ -840,174 +840,174 @@ internal unsafe partial class Module1
         }
     }
 
-    public static unsafe void AssignStringPointer(std.SbytePtrVector* a, sbyte** _Val)
+    public static unsafe void AppendSbytePtr(std.SbytePtrVector* a, sbyte** _Val)
     {
-        Module1.dfu(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
-    public static unsafe std.CompXVector2D* GetStreamEntryAt(std.DvVectorBase* a, ulong _Pos)
+    public static unsafe std.CompXVector2D* GetCompXVector2DAt(std.DvVectorBase* a, ulong _Pos)
     {
         return (std.CompXVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Keys.Key* InitStreamIterator(std.Keys.Key* a, std.DvVectorBase* _This)
+    public static unsafe std.Keys.Key* InitIterator(std.Keys.Key* a, std.DvVectorBase* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseStreamEntries(std.DvVectorBase* a)
+    public static unsafe void ReleaseDvVectorBase(std.DvVectorBase* a)
     {
-        Module1.dnf(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.DyElement* GetEntryAt(std.ByteVector3D* a, ulong _Pos)
+    public static unsafe std.DyElement* GetDyElementAt(std.ByteVector3D* a, ulong _Pos)
     {
         return (std.DyElement*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Stamps.Stamp* InitEntryIterator(std.Stamps.Stamp* a, std.ByteVector3D* _This)
+    public static unsafe std.Stamps.Stamp* InitIterator(std.Stamps.Stamp* a, std.ByteVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignEntry(std.ByteVector3D* a, std.DyElement* _Val)
+    public static unsafe void AppendDyElement(std.ByteVector3D* a, std.DyElement* _Val)
     {
-        Module1.dgj(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
-    public static unsafe void ReleaseEntries(std.ByteVector3D* a)
+    public static unsafe void ReleaseByteVector3D(std.ByteVector3D* a)
     {
-        Module1.dnj(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.UintVector2D* GetNodeAt(std.UintVector3D* a, ulong _Pos)
+    public static unsafe std.UintVector2D* GetUintVector2DAt(std.UintVector3D* a, ulong _Pos)
     {
         return (std.UintVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Seals.Seal* InitNodeIterator(std.Seals.Seal* a, std.UintVector3D* _This)
+    public static unsafe std.Seals.Seal* InitIterator(std.Seals.Seal* a, std.UintVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseNodes(std.UintVector3D* a)
+    public static unsafe void ReleaseUintVector3D(std.UintVector3D* a)
     {
-        Module1.dnn(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.IntVector2D* GetItemAt(std.IntVector3D* a, ulong _Pos)
+    public static unsafe std.IntVector2D* GetIntVector2DAt(std.IntVector3D* a, ulong _Pos)
     {
         return (std.IntVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Markers.Marker* InitItemIterator(std.Markers.Marker* a, std.IntVector3D* _This)
+    public static unsafe std.Markers.Marker* InitIterator(std.Markers.Marker* a, std.IntVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseItems(std.IntVector3D* a)
+    public static unsafe void ReleaseIntVector3D(std.IntVector3D* a)
     {
-        Module1.dnq(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.DoubleVector2D* GetSlotAt(std.DoubleVector3D* a, ulong _Pos)
+    public static unsafe std.DoubleVector2D* GetDoubleVector2DAt(std.DoubleVector3D* a, ulong _Pos)
     {
         return (std.DoubleVector2D*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tags.Tag* InitSlotIterator(std.Tags.Tag* a, std.DoubleVector3D* _This)
+    public static unsafe std.Tags.Tag* InitIterator(std.Tags.Tag* a, std.DoubleVector3D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseSlots(std.DoubleVector3D* a)
+    public static unsafe void ReleaseDoubleVector3D(std.DoubleVector3D* a)
     {
-        Module1.dnt(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.ByteVector* GetBlockAt(std.DyElement* a, ulong _Pos)
+    public static unsafe std.ByteVector* GetByteVectorAt(std.DyElement* a, ulong _Pos)
     {
         return (std.ByteVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Handles.Handle* InitBlockIterator(std.Handles.Handle* a, std.DyElement* _This)
+    public static unsafe std.Handles.Handle* InitIterator(std.Handles.Handle* a, std.DyElement* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignBlock(std.DyElement* a, std.ByteVector* _Val)
+    public static unsafe void AppendByteVector(std.DyElement* a, std.ByteVector* _Val)
     {
-        Module1.dho(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
     public static unsafe void ReleaseBlockStorage(std.DyElement* a)
     {
-        Module1.dow(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.UintVector* GetChunkAt(std.UintVector2D* a, ulong _Pos)
+    public static unsafe std.UintVector* GetUintVectorAt(std.UintVector2D* a, ulong _Pos)
     {
         return (std.UintVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Cookies.Cookie* InitChunkIterator(std.Cookies.Cookie* a, std.UintVector2D* _This)
+    public static unsafe std.Cookies.Cookie* InitIterator(std.Cookies.Cookie* a, std.UintVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseChunks(std.UintVector2D* a)
+    public static unsafe void ReleaseUintVector2D(std.UintVector2D* a)
     {
-        Module1.dpb(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe uint* GetWordAt(std.UintVector* a, ulong _Pos)
+    public static unsafe uint* GetUintAt(std.UintVector* a, ulong _Pos)
     {
         return (uint*)((long)(_Pos * 4) + *(long*)a);
     }
 
-    public static unsafe std.UintVectorRef* InitWordIterator(std.UintVectorRef* a, std.UintVector* _This)
+    public static unsafe std.UintVectorRef* InitIterator(std.UintVectorRef* a, std.UintVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe std.IntVector* GetPairAt(std.IntVector2D* a, ulong _Pos)
+    public static unsafe std.IntVector* GetIntVectorAt(std.IntVector2D* a, ulong _Pos)
     {
         return (std.IntVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tokens.Token* InitPairIterator(std.Tokens.Token* a, std.IntVector2D* _This)
+    public static unsafe std.Tokens.Token* InitIterator(std.Tokens.Token* a, std.IntVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleasePairs(std.IntVector2D* a)
+    public static unsafe void ReleaseIntVector2D(std.IntVector2D* a)
     {
-        Module1.dpf(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.CompXVector* GetTokenAt(std.CompXVector2D* a, ulong _Pos)
+    public static unsafe std.CompXVector* GetCompXVectorAt(std.CompXVector2D* a, ulong _Pos)
     {
         return (std.CompXVector*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Badges.Badge* InitTokenIterator(std.Badges.Badge* a, std.CompXVector2D* _This)
+    public static unsafe std.Badges.Badge* InitIterator(std.Badges.Badge* a, std.CompXVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void ReleaseTokens(std.CompXVector2D* a)
+    public static unsafe void ReleaseCompXVector2D(std.CompXVector2D* a)
     {
-        Module1.dpi(a);
+        Module1.Tidy(a);
     }
 
     public static unsafe byte* GetBytePointerAt(std.ByteVector* a, ulong _Pos)
@@ -1015,13 +1015,13 @@ internal unsafe partial class Module1
         return (byte*)(*(long*)a + (long)_Pos);
     }
 
-    public static unsafe std.ByteIterator* CopyStreamPosition(std.ByteVector* a, std.ByteIterator* b)
+    public static unsafe std.ByteIterator* CopyBytePosition(std.ByteVector* a, std.ByteIterator* b)
     {
         *(long*)b = *(long*)a;
         return b;
     }
 
-    public static unsafe std.ByteVectorRef* InitBytePointerIterator(std.ByteVectorRef* a, std.ByteVector* _This)
+    public static unsafe std.ByteVectorRef* InitIterator(std.ByteVectorRef* a, std.ByteVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
@@ -1029,26 +1029,26 @@ internal unsafe partial class Module1
 
     public static unsafe std.ByteIterator* InsertByteAt(std.ByteVector* a, std.ByteIterator* b, std.ByteConstIterator _Where, byte* _Val)
     {
-        Module1.ecu(a, b, _Where, _Val);
+        Module1.Insert(a, b, _Where, _Val);
         return b;
     }
 
-    public static unsafe void AssignByteValue(std.ByteVector* a, byte* _Val)
+    public static unsafe void AppendByte(std.ByteVector* a, byte* _Val)
     {
-        Module1.dje(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
-    public static unsafe void AssignByteValueFast(std.ByteVector* a, byte* _Val)
+    public static unsafe void AppendByteForward(std.ByteVector* a, byte* _Val)
     {
-        Module1.djg(a, _Val);
+        Module1.EmplaceBack(a, _Val);
     }
 
     public static unsafe void ClearByteStorage(std.ByteVector* a)
     {
-        Module1.dqp(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.ByteAllocator* IdentityGcPointer(std.ByteAllocator* a)
+    public static unsafe std.ByteAllocator* ReturnSelf(std.ByteAllocator* a)
     {
         return a;
     }
@@ -1064,54 +1064,54 @@ internal unsafe partial class Module1
         return b;
     }
 
-    public static unsafe std.IntVectorRef* InitIntPointerIterator(std.IntVectorRef* a, std.IntVector* _This)
+    public static unsafe std.IntVectorRef* InitIterator(std.IntVectorRef* a, std.IntVector* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignIntValue(std.IntVector* a, int* _Val)
+    public static unsafe void AppendInt(std.IntVector* a, int* _Val)
     {
-        Module1.dju(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
-    public static unsafe void AssignIntValueFast(std.IntVector* a, int* _Val)
+    public static unsafe void AppendIntForward(std.IntVector* a, int* _Val)
     {
-        Module1.djw(a, _Val);
+        Module1.EmplaceBack(a, _Val);
     }
 
     public static unsafe void ReleaseIntStorage(std.IntVector* a)
     {
-        Module1.dqx(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe std.IntAllocator* IdentityGdPointer(std.IntAllocator* a)
+    public static unsafe std.IntAllocator* ReturnSelf(std.IntAllocator* a)
     {
         return a;
     }
 
-    public static unsafe std.DsElement* GetRangeAt(std.DoubleVector2D* a, ulong _Pos)
+    public static unsafe std.DsElement* GetDsElementAt(std.DoubleVector2D* a, ulong _Pos)
     {
         return (std.DsElement*)((long)(_Pos * 24) + *(long*)a);
     }
 
-    public static unsafe std.Tickets.Ticket* InitRangeIterator(std.Tickets.Ticket* a, std.DoubleVector2D* _This)
+    public static unsafe std.Tickets.Ticket* InitIterator(std.Tickets.Ticket* a, std.DoubleVector2D* _This)
     {
         *(long*)a = (long)_This;
         return a;
     }
 
-    public static unsafe void AssignRange(std.DoubleVector2D* a, std.DsElement* _Val)
+    public static unsafe void AppendDsElement(std.DoubleVector2D* a, std.DsElement* _Val)
     {
-        Module1.dkj(a, _Val);
+        Module1.PushBack(a, _Val);
     }
 
-    public static unsafe void ReleaseRanges(std.DoubleVector2D* a)
+    public static unsafe void ReleaseDoubleVector2D(std.DoubleVector2D* a)
     {
-        Module1.drg(a);
+        Module1.Tidy(a);
     }
 
-    public static unsafe double* GetDoubleRangeAt(std.DsElement* a, ulong _Pos)
+    public static unsafe double* GetDoublePointerAt(std.DsElement* a, ulong _Pos)
     {
         return (double*)((long)(_Pos * 8) + *(long*)a);
     }

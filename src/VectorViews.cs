@@ -9,22 +9,22 @@ partial class Module1
         *(long*)(b) = *(long*)(a);
         return b;
     }
-    unsafe internal static std.DoubleVectorRef* SetPointerTarget(std.DoubleVectorRef* a, DsElement* _This)
+    unsafe internal static std.DoubleVectorRef* InitIterator(std.DoubleVectorRef* a, DsElement* _This)
     {
         *(DsElement**)(a) = _This;
         return a;
     }
     unsafe internal static void StoreDouble(DsElement* a, double* _Val)
     {
-        dkv(a, _Val);
+        PushBack(a, _Val);
     }
     unsafe internal static void StoreDoubleForward(DsElement* a, double* _Val)
     {
-        dkx(a, _Val);
+        EmplaceBack(a, _Val);
     }
     unsafe internal static void ReleaseBuffer(DsElement* a)
     {
-        drm(a);
+        Tidy(a);
     }
     unsafe internal static DoubleAllocator* ReturnSelf(DoubleAllocator* a)
     {
@@ -41,219 +41,219 @@ partial class Module1
     }
     unsafe internal static void FreeStorage(CompXVector* a)
     {
-        drt(a);
+        Tidy(a);
     }
-    unsafe internal static CompXAllocator* ReturnSelfGf(CompXAllocator* a)
+    unsafe internal static CompXAllocator* ReturnSelf(CompXAllocator* a)
     {
         return a;
     }
-    unsafe internal static void ResetQueueHead(IntDequeIterator* a)
+    unsafe internal static void Reset(IntDequeIterator* a)
     { }
-    unsafe internal static void ResetListNode(CharString* a)
+    unsafe internal static void Reset(CharString* a)
     { }
-    unsafe internal static void ResetTreeNode(IntDequeConstIterator* a)
+    unsafe internal static void Reset(IntDequeConstIterator* a)
     { }
-    unsafe internal static void ResetIterBase(CharStringPair* a)
+    unsafe internal static void Reset(CharStringPair* a)
     { }
-    unsafe internal static void ResetStringBuffer(CharStringVal* a)
+    unsafe internal static void Reset(CharStringVal* a)
     { }
-    unsafe internal static int* FindNodeCount(IntDequeIterator* a)
+    unsafe internal static int* Dereference(IntDequeIterator* a)
     {
-        return dsm((IntDequeConstIterator*)(a));
+        return Dereference((IntDequeConstIterator*)(a));
     }
-    unsafe internal static IntAllocator* AsDequeMap(IntDeque* a)
+    unsafe internal static IntAllocator* GetAllocator(IntDeque* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void ResetDequeMap(IntDeque* a)
+    unsafe internal static void Reset(IntDeque* a)
     { }
-    unsafe internal static void ReleaseDequeMap(IntDeque* a)
+    unsafe internal static void ReleaseProxy(IntDeque* a)
     {
-        FreeDequeMap(a);
+        FreeProxy(a);
     }
-    unsafe internal static SbytePtrAllocator* AsDequeIterator(SbyteRawAllocator* a)
+    unsafe internal static SbytePtrAllocator* GetAllocator(SbyteRawAllocator* a)
     {
         return ((SbytePtrAllocator*)(a));
     }
     unsafe internal static void NoOpRange(SbytePtrVector* a, sbyte** A_0, sbyte** A_1)
     { }
-    unsafe internal static CompXVector2D** AsVectorPointers(CompXVector3DBase* a)
+    unsafe internal static CompXVector2D** GetFirstPointer(CompXVector3DBase* a)
     {
         return (CompXVector2D**)(a);
     }
-    unsafe internal static CompXVector2D** AsVectorPointersAlt(CompXVector3DBase* a)
+    unsafe internal static CompXVector2D** GetFirstPointerConst(CompXVector3DBase* a)
     {
         return (CompXVector2D**)(a);
     }
-    unsafe internal static DvVectorBase24* AsVectorBase(CompXVector3DBase* a)
+    unsafe internal static DvVectorBase24* GetAllocator(CompXVector3DBase* a)
     {
         return ((DvVectorBase24*)(a));
     }
-    unsafe internal static DoubleVector2D** AsListPointers(DoubleVector3DBase* a)
+    unsafe internal static DoubleVector2D** GetFirstPointer(DoubleVector3DBase* a)
     {
         return (DoubleVector2D**)(a);
     }
-    unsafe internal static DoubleVector2D** AsListPointersAlt(DoubleVector3DBase* a)
+    unsafe internal static DoubleVector2D** GetFirstPointerConst(DoubleVector3DBase* a)
     {
         return (DoubleVector2D**)(a);
     }
-    unsafe internal static DoubleVector2DAllocator* AsListBase(DoubleVector3DBase* a)
+    unsafe internal static DoubleVector2DAllocator* GetAllocator(DoubleVector3DBase* a)
     {
         return ((DoubleVector2DAllocator*)(a));
     }
-    unsafe internal static UintVector2D** AsSetPointers(UintVector3DBase* a)
+    unsafe internal static UintVector2D** GetFirstPointer(UintVector3DBase* a)
     {
         return (UintVector2D**)(a);
     }
-    unsafe internal static UintVector2D** AsSetPointersAlt(UintVector3DBase* a)
+    unsafe internal static UintVector2D** GetFirstPointerConst(UintVector3DBase* a)
     {
         return (UintVector2D**)(a);
     }
-    unsafe internal static UintVector2DAllocator* AsSetBase(UintVector3DBase* a)
+    unsafe internal static UintVector2DAllocator* GetAllocator(UintVector3DBase* a)
     {
         return ((UintVector2DAllocator*)(a));
     }
-    unsafe internal static IntVector2D** AsMapPointers(IntVector3DBase* a)
+    unsafe internal static IntVector2D** GetFirstPointer(IntVector3DBase* a)
     {
         return (IntVector2D**)(a);
     }
-    unsafe internal static IntVector2D** AsMapPointersAlt(IntVector3DBase* a)
+    unsafe internal static IntVector2D** GetFirstPointerConst(IntVector3DBase* a)
     {
         return (IntVector2D**)(a);
     }
-    unsafe internal static IntVector2DAllocator* AsMapBase(IntVector3DBase* a)
+    unsafe internal static IntVector2DAllocator* GetAllocator(IntVector3DBase* a)
     {
         return ((IntVector2DAllocator*)(a));
     }
-    unsafe internal static DyElement** AsMultisetPointers(ByteVector3DBase* a)
+    unsafe internal static DyElement** GetFirstPointer(ByteVector3DBase* a)
     {
         return (DyElement**)(a);
     }
-    unsafe internal static DyElement** AsMultisetPointersAlt(ByteVector3DBase* a)
+    unsafe internal static DyElement** GetFirstPointerConst(ByteVector3DBase* a)
     {
         return (DyElement**)(a);
     }
-    unsafe internal static DyVectorBase* AsMultisetBase(ByteVector3DBase* a)
+    unsafe internal static DyVectorBase* GetAllocator(ByteVector3DBase* a)
     {
         return ((DyVectorBase*)(a));
     }
-    unsafe internal static void NoOpIntRange(ByteVector3D* a, DyElement* A_0, DyElement* A_1)
+    unsafe internal static void NoOpDyElementRange(ByteVector3D* a, DyElement* A_0, DyElement* A_1)
     { }
-    unsafe internal static uint** AsHashPointers(UintVectorBase* a)
+    unsafe internal static uint** GetFirstPointer(UintVectorBase* a)
     {
         return (uint**)(a);
     }
-    unsafe internal static uint** AsHashPointersAlt(UintVectorBase* a)
+    unsafe internal static uint** GetFirstPointerConst(UintVectorBase* a)
     {
         return (uint**)(a);
     }
-    unsafe internal static UintVector** AsHashBucketPointers(UintVector2DBase* a)
+    unsafe internal static UintVector** GetFirstPointer(UintVector2DBase* a)
     {
         return (UintVector**)(a);
     }
-    unsafe internal static UintVector** AsHashBucketPointersAlt(UintVector2DBase* a)
+    unsafe internal static UintVector** GetFirstPointerConst(UintVector2DBase* a)
     {
         return (UintVector**)(a);
     }
-    unsafe internal static UintVectorAllocator* AsHashBucketBase(UintVector2DBase* a)
+    unsafe internal static UintVectorAllocator* GetAllocator(UintVector2DBase* a)
     {
         return ((UintVectorAllocator*)(a));
     }
-    unsafe internal static ByteVectorAllocator* ReturnFirstAllocator(ByteVectorAllocator* a, ByteVectorAllocator* _Al)
+    unsafe internal static ByteVectorAllocator* ReturnFirstByteVectorAlloc(ByteVectorAllocator* a, ByteVectorAllocator* _Al)
     {
         return a;
     }
-    unsafe internal static ByteVector** AsTreePointers(ByteVector2DBase* a)
+    unsafe internal static ByteVector** GetFirstPointer(ByteVector2DBase* a)
     {
         return (ByteVector**)(a);
     }
-    unsafe internal static ByteVector** AsTreePointersAlt(ByteVector2DBase* a)
+    unsafe internal static ByteVector** GetFirstPointerConst(ByteVector2DBase* a)
     {
         return (ByteVector**)(a);
     }
-    unsafe internal static ByteVectorAllocator* AsTreeBase(ByteVector2DBase* a)
+    unsafe internal static ByteVectorAllocator* GetAllocator(ByteVector2DBase* a)
     {
         return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static ByteVectorAllocator* AsTreeBaseAlt(ByteVector2DBase* a)
+    unsafe internal static ByteVectorAllocator* GetAllocatorConst(ByteVector2DBase* a)
     {
         return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static IntVector** AsStackPointers(IntVector2DBase* a)
+    unsafe internal static IntVector** GetFirstPointer(IntVector2DBase* a)
     {
         return (IntVector**)(a);
     }
-    unsafe internal static IntVector** AsStackPointersAlt(IntVector2DBase* a)
+    unsafe internal static IntVector** GetFirstPointerConst(IntVector2DBase* a)
     {
         return (IntVector**)(a);
     }
-    unsafe internal static IntVectorAllocator* AsStackBase(IntVector2DBase* a)
+    unsafe internal static IntVectorAllocator* GetAllocator(IntVector2DBase* a)
     {
         return ((IntVectorAllocator*)(a));
     }
-    unsafe internal static DsElement** AsQueuePointers(DoubleVector2DBase* a)
+    unsafe internal static DsElement** GetFirstPointer(DoubleVector2DBase* a)
     {
         return ((DsElement**)(a));
     }
-    unsafe internal static DsElement** AsQueuePointersAlt(DoubleVector2DBase* a)
+    unsafe internal static DsElement** GetFirstPointerConst(DoubleVector2DBase* a)
     {
         return ((DsElement**)(a));
     }
-    unsafe internal static DsVectorBase* AsQueueBase(DoubleVector2DBase* a)
+    unsafe internal static DsVectorBase* GetAllocator(DoubleVector2DBase* a)
     {
         return ((DsVectorBase*)(a));
     }
-    unsafe internal static void ResetQueueBase(DoubleVector2DBase* a)
+    unsafe internal static void ResetBase(DoubleVector2DBase* a)
     { }
-    unsafe internal static CompXVector** AsPriorityPointers(CompXVector2DBase* a)
+    unsafe internal static CompXVector** GetFirstPointer(CompXVector2DBase* a)
     {
         return (CompXVector**)(a);
     }
-    unsafe internal static CompXVector** AsPriorityPointersAlt(CompXVector2DBase* a)
+    unsafe internal static CompXVector** GetFirstPointerConst(CompXVector2DBase* a)
     {
         return (CompXVector**)(a);
     }
-    unsafe internal static CompXVectorAllocator* AsPriorityBase(CompXVector2DBase* a)
+    unsafe internal static CompXVectorAllocator* GetAllocator(CompXVector2DBase* a)
     {
         return ((CompXVectorAllocator*)(a));
     }
-    unsafe internal static void NoOpPointerRange(DyElement* a, ByteVector* A_0, ByteVector* A_1)
+    unsafe internal static void NoOpByteVectorRange(DyElement* a, ByteVector* A_0, ByteVector* A_1)
     { }
-    unsafe internal static ByteIterator* AdvanceStringIter(ByteIterator* a, long _Off)
+    unsafe internal static ByteIterator* AdvanceByteIter(ByteIterator* a, long _Off)
     {
         *(long*)(a) = *(long*)(a) + _Off;
         return a;
     }
-    unsafe internal static ByteIterator* InitStringIter(ByteIterator* a, byte* _Parg, _Container_base0* _Pvector)
+    unsafe internal static ByteIterator* InitByteIter(ByteIterator* a, byte* _Parg, _Container_base0* _Pvector)
     {
         *(byte**)(a) = _Parg;
         return a;
     }
-    unsafe internal static ByteAllocator* ReturnFirstStringAlloc(ByteAllocator* a, ByteAllocator* _Al)
+    unsafe internal static ByteAllocator* ReturnFirstByteAlloc(ByteAllocator* a, ByteAllocator* _Al)
     {
         return a;
     }
-    unsafe internal static byte** AsStringPointers(ByteVectorBase* a)
+    unsafe internal static byte** GetFirstPointer(ByteVectorBase* a)
     {
         return (byte**)(a);
     }
-    unsafe internal static byte** AsStringPointersAlt(ByteVectorBase* a)
+    unsafe internal static byte** GetFirstPointerConst(ByteVectorBase* a)
     {
         return (byte**)(a);
     }
-    unsafe internal static ByteVectorVal* AsStringBase(ByteVectorBase* a)
+    unsafe internal static ByteVectorVal* GetVal(ByteVectorBase* a)
     {
         return ((ByteVectorVal*)(a));
     }
-    unsafe internal static ByteAllocator* AsStringAllocator(ByteVectorBase* a)
+    unsafe internal static ByteAllocator* GetAllocator(ByteVectorBase* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static ByteAllocator* AsStringAllocatorAlt(ByteVectorBase* a)
+    unsafe internal static ByteAllocator* GetAllocatorConst(ByteVectorBase* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static void NoOpStringAllocator(ByteVectorBase* a, ByteAllocator* _Al)
+    unsafe internal static void NoOpAllocator(ByteVectorBase* a, ByteAllocator* _Al)
     { }
     unsafe internal static IntIterator* InitIntIter(IntIterator* a, int* _Parg, _Container_base0* _Pvector)
     {
@@ -264,27 +264,27 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static int** AsIntPointers(IntVectorBase* a)
+    unsafe internal static int** GetFirstPointer(IntVectorBase* a)
     {
         return (int**)(a);
     }
-    unsafe internal static int** AsIntPointersAlt(IntVectorBase* a)
+    unsafe internal static int** GetFirstPointerConst(IntVectorBase* a)
     {
         return (int**)(a);
     }
-    unsafe internal static IntVectorVal* AsIntBase(IntVectorBase* a)
+    unsafe internal static IntVectorVal* GetVal(IntVectorBase* a)
     {
         return ((IntVectorVal*)(a));
     }
-    unsafe internal static IntAllocator* AsIntAllocator(IntVectorBase* a)
+    unsafe internal static IntAllocator* GetAllocator(IntVectorBase* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static IntAllocator* AsIntAllocatorAlt(IntVectorBase* a)
+    unsafe internal static IntAllocator* GetAllocatorConst(IntVectorBase* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void NoOpIntAllocator(IntVectorBase* a, IntAllocator* _Al)
+    unsafe internal static void NoOpAllocator(IntVectorBase* a, IntAllocator* _Al)
     { }
     unsafe internal static DoubleIterator* AdvanceDoubleIter(DoubleIterator* a, long _Off)
     {
@@ -300,37 +300,37 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static double** AsDoublePointers(DoubleVectorBase* a)
+    unsafe internal static double** GetFirstPointer(DoubleVectorBase* a)
     {
         return (double**)(a);
     }
-    unsafe internal static double** AsDoublePointersAlt(DoubleVectorBase* a)
+    unsafe internal static double** GetFirstPointerConst(DoubleVectorBase* a)
     {
         return (double**)(a);
     }
-    unsafe internal static DoubleVectorVal* AsDoubleBase(DoubleVectorBase* a)
+    unsafe internal static DoubleVectorVal* GetVal(DoubleVectorBase* a)
     {
         return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleAllocator(DoubleVectorBase* a)
+    unsafe internal static DoubleAllocator* GetAllocator(DoubleVectorBase* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleAllocatorAlt(DoubleVectorBase* a)
+    unsafe internal static DoubleAllocator* GetAllocatorConst(DoubleVectorBase* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static void NoOpDoubleAllocator(DoubleVectorBase* a, DoubleAllocator* _Al)
+    unsafe internal static void NoOpAllocator(DoubleVectorBase* a, DoubleAllocator* _Al)
     { }
-    unsafe internal static CompX** AsCompXPointers(CompXVectorBase* a)
+    unsafe internal static CompX** GetFirstPointer(CompXVectorBase* a)
     {
         return (CompX**)(a);
     }
-    unsafe internal static CompX** AsCompXPointersAlt(CompXVectorBase* a)
+    unsafe internal static CompX** GetFirstPointerConst(CompXVectorBase* a)
     {
         return (CompX**)(a);
     }
-    unsafe internal static CompXAllocator* AsCompXBase(CompXVectorBase* a)
+    unsafe internal static CompXAllocator* GetAllocator(CompXVectorBase* a)
     {
         return ((CompXAllocator*)(a));
     }
@@ -350,7 +350,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -375,11 +375,11 @@ partial class Module1
         }
         return A_2;
     }
-    unsafe internal static void NoOpPointerPairRange(DoubleVector2D* a, DsElement* A_0, DsElement* A_1)
+    unsafe internal static void NoOpDsElementRange(DoubleVector2D* a, DsElement* A_0, DsElement* A_1)
     { }
-    unsafe internal static void CopyPointerRange(DoubleVector2D* a, DsElement* _First, DsElement* _Last)
+    unsafe internal static void DestroyElements(DoubleVector2D* a, DsElement* _First, DsElement* _Last)
     {
-        egp(_First, _Last, ((DsVectorBase*)(a)));
+        DestroyRange(_First, _Last, ((DsVectorBase*)(a)));
     }
     unsafe internal static void NoOpDoubleRange(DsElement* a, double* A_0, double* A_1)
     { }
@@ -391,19 +391,19 @@ partial class Module1
     {
         return a;
     }
-    unsafe internal static CharStringVal* AsStringBufferBase(CharString* a)
+    unsafe internal static CharStringVal* GetVal(CharString* a)
     {
         return ((CharStringVal*)(a));
     }
-    unsafe internal static CharStringVal* AsStringBufferBaseAlt(CharString* a)
+    unsafe internal static CharStringVal* GetValConst(CharString* a)
     {
         return ((CharStringVal*)(a));
     }
-    unsafe internal static CharAllocator* AsCharAllocator(CharString* a)
+    unsafe internal static CharAllocator* GetAllocator(CharString* a)
     {
         return ((CharAllocator*)(a));
     }
-    unsafe internal static CharAllocator* AsCharAllocatorAlt(CharString* a)
+    unsafe internal static CharAllocator* GetAllocatorConst(CharString* a)
     {
         return ((CharAllocator*)(a));
     }
@@ -418,7 +418,7 @@ partial class Module1
         void* p0;
         if (_Count >= (ulong)(4096))
         {
-            p0 = erv(_Count);
+            p0 = AllocateLargeBlock(_Count);
         }
         else if (_Count != 0)
         {
@@ -430,7 +430,7 @@ partial class Module1
         }
         return ((sbyte*)(p0));
     }
-    unsafe internal static IntAllocator* AsMapIterBase(IntDequePair* a)
+    unsafe internal static IntAllocator* GetAllocator(IntDequePair* a)
     {
         return ((IntAllocator*)(a));
     }
@@ -444,7 +444,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -456,15 +456,15 @@ partial class Module1
         }
         return ((int**)(p0));
     }
-    unsafe internal static IntDequeVal* AsDequeIteratorBase(IntDeque* a)
+    unsafe internal static IntDequeVal* GetVal(IntDeque* a)
     {
         return ((IntDequeVal*)(a));
     }
-    unsafe internal static IntDequeVal* AsDequeIteratorBaseAlt(IntDeque* a)
+    unsafe internal static IntDequeVal* GetValConst(IntDeque* a)
     {
         return ((IntDequeVal*)(a));
     }
-    unsafe internal static void FreeDequeMap(IntDeque* a)
+    unsafe internal static void FreeProxy(IntDeque* a)
     {
         ulong _Nbytes = 16;
         delete(*(void**)(a), _Nbytes);
@@ -474,217 +474,217 @@ partial class Module1
     {
         return 4611686018427387903;
     }
-    unsafe internal static SbytePtrAllocator* AsListIterator(SbytePtrVectorPair* a)
+    unsafe internal static SbytePtrAllocator* GetAllocator(SbytePtrVectorPair* a)
     {
         return ((SbytePtrAllocator*)(a));
     }
-    unsafe internal static SbytePtrVectorVal* AsVectorIterator(SbyteRawAllocator* a)
+    unsafe internal static SbytePtrVectorVal* GetVal(SbyteRawAllocator* a)
     {
         return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static DvVectorBase24* AsVectorBaseRaw(CompXVector3DPair* a)
+    unsafe internal static DvVectorBase24* GetAllocator(CompXVector3DPair* a)
     {
         return ((DvVectorBase24*)(a));
     }
-    unsafe internal static CompXVector3DVal* AsVectorAllocator(CompXVector3DBase* a)
+    unsafe internal static CompXVector3DVal* GetVal(CompXVector3DBase* a)
     {
         return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static CompXVector3DVal* AsVectorAllocatorAlt(CompXVector3DBase* a)
+    unsafe internal static CompXVector3DVal* GetValConst(CompXVector3DBase* a)
     {
         return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static void AssignVectorBase(CompXVector3DBase* a, CompXVector3DBase* _Right)
+    unsafe internal static void AssignBase(CompXVector3DBase* a, CompXVector3DBase* _Right)
     { }
-    unsafe internal static void ResetVectorBase(CompXVector3DBase* a)
+    unsafe internal static void ResetBase(CompXVector3DBase* a)
     { }
-    unsafe internal static DoubleVector2DAllocator* AsSetBaseRaw(DoubleVector3DPair* a)
+    unsafe internal static DoubleVector2DAllocator* GetAllocator(DoubleVector3DPair* a)
     {
         return ((DoubleVector2DAllocator*)(a));
     }
-    unsafe internal static DoubleVector3DVal* AsListAllocator(DoubleVector3DBase* a)
+    unsafe internal static DoubleVector3DVal* GetVal(DoubleVector3DBase* a)
     {
         return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static DoubleVector3DVal* AsListAllocatorAlt(DoubleVector3DBase* a)
+    unsafe internal static DoubleVector3DVal* GetValConst(DoubleVector3DBase* a)
     {
         return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static void AssignListBase(DoubleVector3DBase* a, DoubleVector3DBase* _Right)
+    unsafe internal static void AssignBase(DoubleVector3DBase* a, DoubleVector3DBase* _Right)
     { }
-    unsafe internal static void ResetListBase(DoubleVector3DBase* a)
+    unsafe internal static void ResetBase(DoubleVector3DBase* a)
     { }
-    unsafe internal static UintVector2DAllocator* AsDequeNodeBase(UintVector3DPair* a)
+    unsafe internal static UintVector2DAllocator* GetAllocator(UintVector3DPair* a)
     {
         return ((UintVector2DAllocator*)(a));
     }
-    unsafe internal static UintVector3DVal* AsSetAllocator(UintVector3DBase* a)
+    unsafe internal static UintVector3DVal* GetVal(UintVector3DBase* a)
     {
         return ((UintVector3DVal*)(a));
     }
-    unsafe internal static UintVector3DVal* AsSetAllocatorAlt(UintVector3DBase* a)
+    unsafe internal static UintVector3DVal* GetValConst(UintVector3DBase* a)
     {
         return ((UintVector3DVal*)(a));
     }
-    unsafe internal static void AssignSetBase(UintVector3DBase* a, UintVector3DBase* _Right)
+    unsafe internal static void AssignBase(UintVector3DBase* a, UintVector3DBase* _Right)
     { }
-    unsafe internal static void ResetSetBase(UintVector3DBase* a)
+    unsafe internal static void ResetBase(UintVector3DBase* a)
     { }
-    unsafe internal static IntVector2DAllocator* AsMapNodeBase(IntVector3DPair* a)
+    unsafe internal static IntVector2DAllocator* GetAllocator(IntVector3DPair* a)
     {
         return ((IntVector2DAllocator*)(a));
     }
-    unsafe internal static IntVector3DVal* AsMapAllocator(IntVector3DBase* a)
+    unsafe internal static IntVector3DVal* GetVal(IntVector3DBase* a)
     {
         return ((IntVector3DVal*)(a));
     }
-    unsafe internal static IntVector3DVal* AsMapAllocatorAlt(IntVector3DBase* a)
+    unsafe internal static IntVector3DVal* GetValConst(IntVector3DBase* a)
     {
         return ((IntVector3DVal*)(a));
     }
-    unsafe internal static void AssignMapBase(IntVector3DBase* a, IntVector3DBase* _Right)
+    unsafe internal static void AssignBase(IntVector3DBase* a, IntVector3DBase* _Right)
     { }
-    unsafe internal static void ResetMapBase(IntVector3DBase* a)
+    unsafe internal static void ResetBase(IntVector3DBase* a)
     { }
-    unsafe internal static DyVectorBase* AsMultisetNodeBase(ByteVector3DPair* a)
+    unsafe internal static DyVectorBase* GetAllocator(ByteVector3DPair* a)
     {
         return ((DyVectorBase*)(a));
     }
-    unsafe internal static ByteVector3DVal* AsMultisetAllocator(ByteVector3DBase* a)
+    unsafe internal static ByteVector3DVal* GetVal(ByteVector3DBase* a)
     {
         return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static ByteVector3DVal* AsMultisetAllocatorAlt(ByteVector3DBase* a)
+    unsafe internal static ByteVector3DVal* GetValConst(ByteVector3DBase* a)
     {
         return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static void AssignMultisetBase(ByteVector3DBase* a, ByteVector3DBase* _Right)
+    unsafe internal static void AssignBase(ByteVector3DBase* a, ByteVector3DBase* _Right)
     { }
-    unsafe internal static void ResetMultisetBase(ByteVector3DBase* a)
+    unsafe internal static void ResetBase(ByteVector3DBase* a)
     { }
-    unsafe internal static void CopyVectorRange(DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last)
+    unsafe internal static void DestroyElements(DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last)
     {
-        ehe(_First, _Last, ((DvVectorBase24*)(a)));
+        DestroyRange(_First, _Last, ((DvVectorBase24*)(a)));
     }
-    unsafe internal static void CopyIntRange(ByteVector3D* a, DyElement* _First, DyElement* _Last)
+    unsafe internal static void DestroyElements(ByteVector3D* a, DyElement* _First, DyElement* _Last)
     {
-        ehf(_First, _Last, ((DyVectorBase*)(a)));
+        DestroyRange(_First, _Last, ((DyVectorBase*)(a)));
     }
-    unsafe internal static void CopyListRange(UintVector3D* a, UintVector2D* _First, UintVector2D* _Last)
+    unsafe internal static void DestroyElements(UintVector3D* a, UintVector2D* _First, UintVector2D* _Last)
     {
-        ehg(_First, _Last, ((UintVector2DAllocator*)(a)));
+        DestroyRange(_First, _Last, ((UintVector2DAllocator*)(a)));
     }
-    unsafe internal static void CopySetRange(IntVector3D* a, IntVector2D* _First, IntVector2D* _Last)
+    unsafe internal static void DestroyElements(IntVector3D* a, IntVector2D* _First, IntVector2D* _Last)
     {
-        ehh(_First, _Last, ((IntVector2DAllocator*)(a)));
+        DestroyRange(_First, _Last, ((IntVector2DAllocator*)(a)));
     }
-    unsafe internal static void CopyMapRange(DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last)
+    unsafe internal static void DestroyElements(DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last)
     {
-        ehi(_First, _Last, ((DoubleVector2DAllocator*)(a)));
+        DestroyRange(_First, _Last, ((DoubleVector2DAllocator*)(a)));
     }
-    unsafe internal static UintVectorVal* AsHashAllocator(UintVectorBase* a)
+    unsafe internal static UintVectorVal* GetVal(UintVectorBase* a)
     {
         return ((UintVectorVal*)(a));
     }
-    unsafe internal static UintVectorVal* AsHashAllocatorAlt(UintVectorBase* a)
+    unsafe internal static UintVectorVal* GetValConst(UintVectorBase* a)
     {
         return ((UintVectorVal*)(a));
     }
-    unsafe internal static UintAllocator* AsHashBase(UintVectorBase* a)
+    unsafe internal static UintAllocator* GetAllocator(UintVectorBase* a)
     {
         return ((UintAllocator*)(a));
     }
-    unsafe internal static UintVectorAllocator* AsHashBucketBaseRaw(UintVector2DPair* a)
+    unsafe internal static UintVectorAllocator* GetAllocator(UintVector2DPair* a)
     {
         return ((UintVectorAllocator*)(a));
     }
-    unsafe internal static UintVector2DVal* AsHashBucketAllocator(UintVector2DBase* a)
+    unsafe internal static UintVector2DVal* GetVal(UintVector2DBase* a)
     {
         return ((UintVector2DVal*)(a));
     }
-    unsafe internal static UintVector2DVal* AsHashBucketAllocatorAlt(UintVector2DBase* a)
+    unsafe internal static UintVector2DVal* GetValConst(UintVector2DBase* a)
     {
         return ((UintVector2DVal*)(a));
     }
-    unsafe internal static void AssignHashBucketBase(UintVector2DBase* a, UintVector2DBase* _Right)
+    unsafe internal static void AssignBase(UintVector2DBase* a, UintVector2DBase* _Right)
     { }
-    unsafe internal static void ResetHashBucketBase(UintVector2DBase* a)
+    unsafe internal static void ResetBase(UintVector2DBase* a)
     { }
-    unsafe internal static ByteVectorAllocator* AsTreeNodeBase(ByteVector2DPair* a)
+    unsafe internal static ByteVectorAllocator* GetAllocator(ByteVector2DPair* a)
     {
         return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static ByteVectorAllocator* AsTreeNodeBaseAlt2(ByteVector2DPair* a)
+    unsafe internal static ByteVectorAllocator* GetAllocatorConst(ByteVector2DPair* a)
     {
         return ((ByteVectorAllocator*)(a));
     }
-    unsafe internal static ByteVector2DVal* AsTreeAllocator(ByteVector2DBase* a)
+    unsafe internal static ByteVector2DVal* GetVal(ByteVector2DBase* a)
     {
         return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static ByteVector2DVal* AsTreeAllocatorAlt(ByteVector2DBase* a)
+    unsafe internal static ByteVector2DVal* GetValConst(ByteVector2DBase* a)
     {
         return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static void AssignTreeBase(ByteVector2DBase* a, ByteVector2DBase* _Right)
+    unsafe internal static void AssignBase(ByteVector2DBase* a, ByteVector2DBase* _Right)
     { }
-    unsafe internal static void ResetTreeBase(ByteVector2DBase* a)
+    unsafe internal static void ResetBase(ByteVector2DBase* a)
     { }
-    unsafe internal static IntVectorAllocator* AsStackNodeBase(IntVector2DPair* a)
+    unsafe internal static IntVectorAllocator* GetAllocator(IntVector2DPair* a)
     {
         return ((IntVectorAllocator*)(a));
     }
-    unsafe internal static IntVector2DVal* AsStackAllocator(IntVector2DBase* a)
+    unsafe internal static IntVector2DVal* GetVal(IntVector2DBase* a)
     {
         return ((IntVector2DVal*)(a));
     }
-    unsafe internal static IntVector2DVal* AsStackAllocatorAlt(IntVector2DBase* a)
+    unsafe internal static IntVector2DVal* GetValConst(IntVector2DBase* a)
     {
         return ((IntVector2DVal*)(a));
     }
-    unsafe internal static void AssignStackBase(IntVector2DBase* a, IntVector2DBase* _Right)
+    unsafe internal static void AssignBase(IntVector2DBase* a, IntVector2DBase* _Right)
     { }
-    unsafe internal static void ResetStackBase(IntVector2DBase* a)
+    unsafe internal static void ResetBase(IntVector2DBase* a)
     { }
-    unsafe internal static DsVectorBase* AsQueueNodeBase(DoubleVector2DPair* a)
+    unsafe internal static DsVectorBase* GetAllocator(DoubleVector2DPair* a)
     {
         return ((DsVectorBase*)(a));
     }
-    unsafe internal static DoubleVector2DVal* AsQueueAllocator(DoubleVector2DBase* a)
+    unsafe internal static DoubleVector2DVal* GetVal(DoubleVector2DBase* a)
     {
         return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static DoubleVector2DVal* AsQueueAllocatorAlt(DoubleVector2DBase* a)
+    unsafe internal static DoubleVector2DVal* GetValConst(DoubleVector2DBase* a)
     {
         return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static void AssignQueueBase(DoubleVector2DBase* a, DoubleVector2DBase* _Right)
+    unsafe internal static void AssignBase(DoubleVector2DBase* a, DoubleVector2DBase* _Right)
     { }
-    unsafe internal static CompXVectorAllocator* AsPriorityNodeBase(CompXVector2DPair* a)
+    unsafe internal static CompXVectorAllocator* GetAllocator(CompXVector2DPair* a)
     {
         return ((CompXVectorAllocator*)(a));
     }
-    unsafe internal static CompXVector2DVal* AsPriorityAllocator(CompXVector2DBase* a)
+    unsafe internal static CompXVector2DVal* GetVal(CompXVector2DBase* a)
     {
         return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static CompXVector2DVal* AsPriorityAllocatorAlt(CompXVector2DBase* a)
+    unsafe internal static CompXVector2DVal* GetValConst(CompXVector2DBase* a)
     {
         return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static void AssignPriorityBase(CompXVector2DBase* a, CompXVector2DBase* _Right)
+    unsafe internal static void AssignBase(CompXVector2DBase* a, CompXVector2DBase* _Right)
     { }
-    unsafe internal static void ResetPriorityBase(CompXVector2DBase* a)
+    unsafe internal static void ResetBase(CompXVector2DBase* a)
     { }
-    unsafe internal static void CopyByteRange(DyElement* a, ByteVector* _First, ByteVector* _Last)
+    unsafe internal static void DestroyElements(DyElement* a, ByteVector* _First, ByteVector* _Last)
     {
-        ehj(_First, _Last, ((ByteVectorAllocator*)(a)));
+        DestroyRange(_First, _Last, ((ByteVectorAllocator*)(a)));
     }
-    unsafe internal static ulong MaxSizeOfIntNode(DyElement* a)
+    unsafe internal static ulong MaxSizeByteVectors(DyElement* a)
     {
         return 768614336404564650;
     }
-    unsafe internal static ByteVector* AllocateNodeBlock(ByteVectorAllocator* a, ulong _Count)
+    unsafe internal static ByteVector* AllocateByteVectorBlock(ByteVectorAllocator* a, ulong _Count)
     {
         ulong _Nbytes = _Count * 24;
         if (768614336404564650 < _Count)
@@ -694,7 +694,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -706,120 +706,120 @@ partial class Module1
         }
         return ((ByteVector*)(p0));
     }
-    unsafe internal static void CopyListNodeRange(UintVector2D* a, UintVector* _First, UintVector* _Last)
+    unsafe internal static void DestroyElements(UintVector2D* a, UintVector* _First, UintVector* _Last)
     {
-        ehl(_First, _Last, ((UintVectorAllocator*)(a)));
+        DestroyRange(_First, _Last, ((UintVectorAllocator*)(a)));
     }
-    unsafe internal static void CopySetNodeRange(IntVector2D* a, IntVector* _First, IntVector* _Last)
+    unsafe internal static void DestroyElements(IntVector2D* a, IntVector* _First, IntVector* _Last)
     {
-        ehm(_First, _Last, ((IntVectorAllocator*)(a)));
+        DestroyRange(_First, _Last, ((IntVectorAllocator*)(a)));
     }
-    unsafe internal static void CopyVectorNodeRange(CompXVector2D* a, CompXVector* _First, CompXVector* _Last)
+    unsafe internal static void DestroyElements(CompXVector2D* a, CompXVector* _First, CompXVector* _Last)
     {
-        ehn(_First, _Last, ((CompXVectorAllocator*)(a)));
+        DestroyRange(_First, _Last, ((CompXVectorAllocator*)(a)));
     }
-    unsafe internal static ByteVectorVal* AsTreeIteratorBase(ByteVectorPair* a)
+    unsafe internal static ByteVectorVal* GetVal(ByteVectorPair* a)
     {
         return ((ByteVectorVal*)(a));
     }
-    unsafe internal static ByteAllocator* AsTreeIteratorAllocator(ByteVectorPair* a)
+    unsafe internal static ByteAllocator* GetAllocator(ByteVectorPair* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static ByteAllocator* AsTreeIteratorAllocatorAlt(ByteVectorPair* a)
+    unsafe internal static ByteAllocator* GetAllocatorConst(ByteVectorPair* a)
     {
         return ((ByteAllocator*)(a));
     }
-    unsafe internal static ByteConstIterator* AdvanceCharIter(ByteConstIterator* a, long _Off)
+    unsafe internal static ByteConstIterator* AdvanceByteConstIter(ByteConstIterator* a, long _Off)
     {
         *(long*)(a) = *(long*)(a) + _Off;
         return a;
     }
-    unsafe internal static ByteConstIterator* InitCharIter(ByteConstIterator* a, byte* _Parg, _Container_base0* _Pvector)
+    unsafe internal static ByteConstIterator* InitByteConstIter(ByteConstIterator* a, byte* _Parg, _Container_base0* _Pvector)
     {
         *(byte**)(a) = _Parg;
         return a;
     }
-    unsafe internal static ByteVectorVal* AsStringIteratorBase(ByteVectorBase* a)
+    unsafe internal static ByteVectorVal* GetValConst(ByteVectorBase* a)
     {
         return ((ByteVectorVal*)(a));
     }
-    unsafe internal static void AssignStringBase(ByteVectorBase* a, ByteVectorBase* _Right)
+    unsafe internal static void AssignBase(ByteVectorBase* a, ByteVectorBase* _Right)
     { }
-    unsafe internal static void ResetStringBase(ByteVectorBase* a)
+    unsafe internal static void ResetBase(ByteVectorBase* a)
     { }
-    unsafe internal static IntVectorVal* AsIntIteratorBase(IntVectorPair* a)
+    unsafe internal static IntVectorVal* GetVal(IntVectorPair* a)
     {
         return ((IntVectorVal*)(a));
     }
-    unsafe internal static IntAllocator* AsIntIteratorAllocator(IntVectorPair* a)
+    unsafe internal static IntAllocator* GetAllocator(IntVectorPair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static IntAllocator* AsIntIteratorAllocatorAlt(IntVectorPair* a)
+    unsafe internal static IntAllocator* GetAllocatorConst(IntVectorPair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static IntConstIterator* InitIntIterRaw(IntConstIterator* a, int* _Parg, _Container_base0* _Pvector)
+    unsafe internal static IntConstIterator* InitIntConstIter(IntConstIterator* a, int* _Parg, _Container_base0* _Pvector)
     {
         *(int**)(a) = _Parg;
         return a;
     }
-    unsafe internal static IntVectorVal* AsIntBaseAlt(IntVectorBase* a)
+    unsafe internal static IntVectorVal* GetValConst(IntVectorBase* a)
     {
         return ((IntVectorVal*)(a));
     }
-    unsafe internal static void AssignIntBase(IntVectorBase* a, IntVectorBase* _Right)
+    unsafe internal static void AssignBase(IntVectorBase* a, IntVectorBase* _Right)
     { }
-    unsafe internal static void ResetIntBase(IntVectorBase* a)
+    unsafe internal static void ResetBase(IntVectorBase* a)
     { }
-    unsafe internal static DoubleVectorVal* AsDoubleIteratorBase(DoubleVectorPair* a)
+    unsafe internal static DoubleVectorVal* GetVal(DoubleVectorPair* a)
     {
         return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocator(DoubleVectorPair* a)
+    unsafe internal static DoubleAllocator* GetAllocator(DoubleVectorPair* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static DoubleAllocator* AsDoubleIteratorAllocatorAlt(DoubleVectorPair* a)
+    unsafe internal static DoubleAllocator* GetAllocatorConst(DoubleVectorPair* a)
     {
         return ((DoubleAllocator*)(a));
     }
-    unsafe internal static DoubleConstIterator* AdvanceDoubleIterRaw(DoubleConstIterator* a, long _Off)
+    unsafe internal static DoubleConstIterator* AdvanceDoubleConstIter(DoubleConstIterator* a, long _Off)
     {
         *(double**)(a) = *(double**)(a) + _Off;
         return a;
     }
-    unsafe internal static DoubleConstIterator* InitDoubleIterRaw(DoubleConstIterator* a, double* _Parg, _Container_base0* _Pvector)
+    unsafe internal static DoubleConstIterator* InitDoubleConstIter(DoubleConstIterator* a, double* _Parg, _Container_base0* _Pvector)
     {
         *(double**)(a) = _Parg;
         return a;
     }
-    unsafe internal static DoubleVectorVal* AsDoubleBaseAlt(DoubleVectorBase* a)
+    unsafe internal static DoubleVectorVal* GetValConst(DoubleVectorBase* a)
     {
         return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static void AssignDoubleBase(DoubleVectorBase* a, DoubleVectorBase* _Right)
+    unsafe internal static void AssignBase(DoubleVectorBase* a, DoubleVectorBase* _Right)
     { }
-    unsafe internal static void ResetDoubleBase(DoubleVectorBase* a)
+    unsafe internal static void ResetBase(DoubleVectorBase* a)
     { }
-    unsafe internal static CompXAllocator* AsCompXIteratorBase(CompXVectorPair* a)
+    unsafe internal static CompXAllocator* GetAllocator(CompXVectorPair* a)
     {
         return ((CompXAllocator*)(a));
     }
-    unsafe internal static CompXVectorVal* AsCompXAllocator(CompXVectorBase* a)
+    unsafe internal static CompXVectorVal* GetVal(CompXVectorBase* a)
     {
         return ((CompXVectorVal*)(a));
     }
-    unsafe internal static CompXVectorVal* AsCompXAllocatorAlt(CompXVectorBase* a)
+    unsafe internal static CompXVectorVal* GetValConst(CompXVectorBase* a)
     {
         return ((CompXVectorVal*)(a));
     }
-    unsafe internal static void AssignCompXBase(CompXVectorBase* a, CompXVectorBase* _Right)
+    unsafe internal static void AssignBase(CompXVectorBase* a, CompXVectorBase* _Right)
     { }
-    unsafe internal static void ResetCompXBase(CompXVectorBase* a)
+    unsafe internal static void ResetBase(CompXVectorBase* a)
     { }
-    unsafe internal static ulong MaxSizeOfByteNode(ByteVector* a)
+    unsafe internal static ulong MaxSizeBytes(ByteVector* a)
     {
         return 9223372036854775807;
     }
@@ -828,7 +828,7 @@ partial class Module1
         void* p0;
         if (_Count >= (ulong)(4096))
         {
-            p0 = erv(_Count);
+            p0 = AllocateLargeBlock(_Count);
         }
         else if (_Count != 0)
         {
@@ -840,13 +840,13 @@ partial class Module1
         }
         return ((byte*)(p0));
     }
-    unsafe internal static void NoOpIntNodeRange(IntVector* a, int* _First, int* _Last)
+    unsafe internal static void NoOpIntRange(IntVector* a, int* _First, int* _Last)
     { }
-    unsafe internal static ulong MaxSizeOfIntNodePtr(IntVector* a)
+    unsafe internal static ulong MaxSizeInts(IntVector* a)
     {
         return 4611686018427387903;
     }
-    unsafe internal static ulong MaxSizeOfPointer(DsElement* a)
+    unsafe internal static ulong MaxSizeDoubles(DsElement* a)
     {
         return 2305843009213693951;
     }
@@ -860,7 +860,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -888,7 +888,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -900,19 +900,19 @@ partial class Module1
         }
         return ((CompX*)(p0));
     }
-    unsafe internal static CharStringVal* AsStringBufferIterBase(CharStringPair* a)
+    unsafe internal static CharStringVal* GetVal(CharStringPair* a)
     {
         return ((CharStringVal*)(a));
     }
-    unsafe internal static CharStringVal* AsStringBufferIterBaseAlt(CharStringPair* a)
+    unsafe internal static CharStringVal* GetValConst(CharStringPair* a)
     {
         return ((CharStringVal*)(a));
     }
-    unsafe internal static CharAllocator* AsCharIterBase(CharStringPair* a)
+    unsafe internal static CharAllocator* GetAllocator(CharStringPair* a)
     {
         return ((CharAllocator*)(a));
     }
-    unsafe internal static CharAllocator* AsCharIterBaseAlt(CharStringPair* a)
+    unsafe internal static CharAllocator* GetAllocatorConst(CharStringPair* a)
     {
         return ((CharAllocator*)(a));
     }
@@ -920,137 +920,137 @@ partial class Module1
     {
         return unchecked((ulong)(-1));
     }
-    unsafe internal static IntDequeVal* AsMapIteratorRaw(IntDequePair* a)
+    unsafe internal static IntDequeVal* GetVal(IntDequePair* a)
     {
         return ((IntDequeVal*)(a));
     }
-    unsafe internal static IntDequeVal* AsMapIteratorRawAlt(IntDequePair* a)
+    unsafe internal static IntDequeVal* GetValConst(IntDequePair* a)
     {
         return ((IntDequeVal*)(a));
     }
-    unsafe internal static IntAllocator* AsDequeMapAlt(IntDeque* a)
+    unsafe internal static IntAllocator* GetAllocatorConst(IntDeque* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static _Container_proxy** AsDequeProxyPointers(IntDeque* a)
+    unsafe internal static _Container_proxy** GetProxy(IntDeque* a)
     {
         return ((_Container_proxy**)(a));
     }
-    unsafe internal static SbytePtrVectorVal* AsListIteratorRaw(SbytePtrVectorPair* a)
+    unsafe internal static SbytePtrVectorVal* GetVal(SbytePtrVectorPair* a)
     {
         return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static SbytePtrVectorVal* AsVectorIteratorRaw(SbyteRawAllocator* a)
+    unsafe internal static SbytePtrVectorVal* GetValConst(SbyteRawAllocator* a)
     {
         return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static CompXVector3DVal* AsVectorBaseRawAlt(CompXVector3DPair* a)
+    unsafe internal static CompXVector3DVal* GetVal(CompXVector3DPair* a)
     {
         return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static CompXVector3DVal* AsVectorBaseRawAlt2(CompXVector3DPair* a)
+    unsafe internal static CompXVector3DVal* GetValConst(CompXVector3DPair* a)
     {
         return ((CompXVector3DVal*)(a));
     }
-    unsafe internal static DoubleVector3DVal* AsSetBaseRawAlt(DoubleVector3DPair* a)
+    unsafe internal static DoubleVector3DVal* GetVal(DoubleVector3DPair* a)
     {
         return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static DoubleVector3DVal* AsSetBaseRawAlt2(DoubleVector3DPair* a)
+    unsafe internal static DoubleVector3DVal* GetValConst(DoubleVector3DPair* a)
     {
         return ((DoubleVector3DVal*)(a));
     }
-    unsafe internal static UintVector3DVal* AsDequeNodeBaseAlt(UintVector3DPair* a)
+    unsafe internal static UintVector3DVal* GetVal(UintVector3DPair* a)
     {
         return ((UintVector3DVal*)(a));
     }
-    unsafe internal static UintVector3DVal* AsDequeNodeBaseAlt2(UintVector3DPair* a)
+    unsafe internal static UintVector3DVal* GetValConst(UintVector3DPair* a)
     {
         return ((UintVector3DVal*)(a));
     }
-    unsafe internal static IntVector3DVal* AsMapNodeBaseAlt(IntVector3DPair* a)
+    unsafe internal static IntVector3DVal* GetVal(IntVector3DPair* a)
     {
         return ((IntVector3DVal*)(a));
     }
-    unsafe internal static IntVector3DVal* AsMapNodeBaseAlt2(IntVector3DPair* a)
+    unsafe internal static IntVector3DVal* GetValConst(IntVector3DPair* a)
     {
         return ((IntVector3DVal*)(a));
     }
-    unsafe internal static ByteVector3DVal* AsMultisetNodeBaseAlt(ByteVector3DPair* a)
+    unsafe internal static ByteVector3DVal* GetVal(ByteVector3DPair* a)
     {
         return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static ByteVector3DVal* AsMultisetNodeBaseAlt2(ByteVector3DPair* a)
+    unsafe internal static ByteVector3DVal* GetValConst(ByteVector3DPair* a)
     {
         return ((ByteVector3DVal*)(a));
     }
-    unsafe internal static UintVectorVal* AsHashNodeBase(UintVectorPair* a)
+    unsafe internal static UintVectorVal* GetVal(UintVectorPair* a)
     {
         return ((UintVectorVal*)(a));
     }
-    unsafe internal static UintVectorVal* AsHashNodeBaseAlt(UintVectorPair* a)
+    unsafe internal static UintVectorVal* GetValConst(UintVectorPair* a)
     {
         return ((UintVectorVal*)(a));
     }
-    unsafe internal static UintAllocator* AsHashNodeAllocator(UintVectorPair* a)
+    unsafe internal static UintAllocator* GetAllocator(UintVectorPair* a)
     {
         return ((UintAllocator*)(a));
     }
-    unsafe internal static UintVector2DVal* AsHashBucketBaseAlt(UintVector2DPair* a)
+    unsafe internal static UintVector2DVal* GetVal(UintVector2DPair* a)
     {
         return ((UintVector2DVal*)(a));
     }
-    unsafe internal static UintVector2DVal* AsHashBucketBaseAlt2(UintVector2DPair* a)
+    unsafe internal static UintVector2DVal* GetValConst(UintVector2DPair* a)
     {
         return ((UintVector2DVal*)(a));
     }
-    unsafe internal static ByteVector2DVal* AsTreeNodeBaseAlt(ByteVector2DPair* a)
+    unsafe internal static ByteVector2DVal* GetVal(ByteVector2DPair* a)
     {
         return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static ByteVector2DVal* AsTreeNodeBaseAlt22(ByteVector2DPair* a)
+    unsafe internal static ByteVector2DVal* GetValConst(ByteVector2DPair* a)
     {
         return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static ulong MaxSizeOfNode(ByteVectorAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfByteVector(ByteVectorAllocator* A_0)
     {
         return 768614336404564650;
     }
-    unsafe internal static IntVector2DVal* AsStackNodeBaseAlt(IntVector2DPair* a)
+    unsafe internal static IntVector2DVal* GetVal(IntVector2DPair* a)
     {
         return ((IntVector2DVal*)(a));
     }
-    unsafe internal static IntVector2DVal* AsStackNodeBaseAlt2(IntVector2DPair* a)
+    unsafe internal static IntVector2DVal* GetValConst(IntVector2DPair* a)
     {
         return ((IntVector2DVal*)(a));
     }
-    unsafe internal static DoubleVector2DVal* AsQueueNodeBaseAlt(DoubleVector2DPair* a)
+    unsafe internal static DoubleVector2DVal* GetVal(DoubleVector2DPair* a)
     {
         return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static DoubleVector2DVal* AsQueueNodeBaseAlt2(DoubleVector2DPair* a)
+    unsafe internal static DoubleVector2DVal* GetValConst(DoubleVector2DPair* a)
     {
         return ((DoubleVector2DVal*)(a));
     }
-    unsafe internal static CompXVector2DVal* AsPriorityNodeBaseAlt(CompXVector2DPair* a)
+    unsafe internal static CompXVector2DVal* GetVal(CompXVector2DPair* a)
     {
         return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static CompXVector2DVal* AsPriorityNodeBaseAlt2(CompXVector2DPair* a)
+    unsafe internal static CompXVector2DVal* GetValConst(CompXVector2DPair* a)
     {
         return ((CompXVector2DVal*)(a));
     }
-    unsafe internal static ByteVectorVal* AsTreeIteratorBaseAlt(ByteVectorPair* a)
+    unsafe internal static ByteVectorVal* GetValConst(ByteVectorPair* a)
     {
         return ((ByteVectorVal*)(a));
     }
-    unsafe internal static void NoOpCharIterAdvance(ByteConstIterator* a, long _Off)
+    unsafe internal static void NoOpByteConstIterAdvance(ByteConstIterator* a, long _Off)
     { }
     unsafe internal static ulong MaxSizeOfByte(ByteAllocator* A_0)
     {
         return unchecked((ulong)(-1));
     }
-    unsafe internal static IntVectorVal* AsIntIteratorBaseAlt(IntVectorPair* a)
+    unsafe internal static IntVectorVal* GetValConst(IntVectorPair* a)
     {
         return ((IntVectorVal*)(a));
     }
@@ -1058,21 +1058,21 @@ partial class Module1
     {
         return 4611686018427387903;
     }
-    unsafe internal static DoubleVectorVal* AsDoubleIteratorBaseAlt(DoubleVectorPair* a)
+    unsafe internal static DoubleVectorVal* GetValConst(DoubleVectorPair* a)
     {
         return ((DoubleVectorVal*)(a));
     }
-    unsafe internal static void NoOpDoubleIterAdvance(DoubleConstIterator* a, long _Off)
+    unsafe internal static void NoOpDoubleConstIterAdvance(DoubleConstIterator* a, long _Off)
     { }
     unsafe internal static ulong MaxSizeOfDouble(DoubleAllocator* A_0)
     {
         return 2305843009213693951;
     }
-    unsafe internal static CompXVectorVal* AsCompXIteratorBaseAlt(CompXVectorPair* a)
+    unsafe internal static CompXVectorVal* GetVal(CompXVectorPair* a)
     {
         return ((CompXVectorVal*)(a));
     }
-    unsafe internal static CompXVectorVal* AsCompXIteratorBaseAlt2(CompXVectorPair* a)
+    unsafe internal static CompXVectorVal* GetValConst(CompXVectorPair* a)
     {
         return ((CompXVectorVal*)(a));
     }
@@ -1080,7 +1080,7 @@ partial class Module1
     {
         return 1152921504606846975;
     }
-    unsafe internal static CompXAllocator* AsCompXBaseAlt(CompXVectorBase* a)
+    unsafe internal static CompXAllocator* GetAllocatorConst(CompXVectorBase* a)
     {
         return ((CompXAllocator*)(a));
     }
@@ -1094,7 +1094,7 @@ partial class Module1
         void* p0;
         if (_Nbytes >= 4096)
         {
-            p0 = erv(_Nbytes);
+            p0 = AllocateLargeBlock(_Nbytes);
         }
         else if (_Nbytes != 0)
         {
@@ -1106,29 +1106,29 @@ partial class Module1
         }
         return ((_Container_proxy*)(p0));
     }
-    unsafe internal static IntAllocator* AsMapBaseRaw(IntDequePair* a)
+    unsafe internal static IntAllocator* GetAllocatorConst(IntDequePair* a)
     {
         return ((IntAllocator*)(a));
     }
-    unsafe internal static void AssignTreeFromDeque(IntDequeConstIterator* a, IntDequeVal* _Pdeque)
+    unsafe internal static void AdoptDeque(IntDequeConstIterator* a, IntDequeVal* _Pdeque)
     {
         if (_Pdeque != null)
         {
             *(byte**)(a) = *(byte**)(_Pdeque);
         }
     }
-    unsafe internal static SbytePtrVectorVal* AsListIteratorBaseAlt(SbytePtrVectorPair* a)
+    unsafe internal static SbytePtrVectorVal* GetValConst(SbytePtrVectorPair* a)
     {
         return ((SbytePtrVectorVal*)(a));
     }
-    unsafe internal static CompXAllocator* AsCompXIteratorRaw(CompXVectorPair* a)
+    unsafe internal static CompXAllocator* GetAllocatorConst(CompXVectorPair* a)
     {
         return ((CompXAllocator*)(a));
     }
-    internal static void DestroyIntRange(IntIterator _First, IntIterator _Last)
+    internal static void Sort(IntIterator _First, IntIterator _Last)
     {
         Less _Unguarded = new Less();
-        eoi(_First, _Last, _Unguarded);
+        Sort(_First, _Last, _Unguarded);
     }
     unsafe internal static ulong* MinUlongPointer(ulong* _Left, ulong* _Right)
     {
@@ -1149,59 +1149,59 @@ partial class Module1
         *(int*)(_Left) = *(int*)(_Right);
         *(int*)(_Right) = _Val;
     }
-    unsafe internal static void ResizeGrid2D(IntBufferView* T, int W, int H)
+    unsafe internal static void ResizeGrid(IntBufferView* T, int W, int H)
     {
         Resize(T, W, H);
     }
-    unsafe internal static void ResizeGridAlt2D(DoubleBufferView* T, int W, int H)
+    unsafe internal static void ResizeGrid(DoubleBufferView* T, int W, int H)
     {
         Resize(T, W, H);
     }
-    unsafe internal static void ResizeGridAlt2D2(CompXBuffer* T, int W, int H)
+    unsafe internal static void ResizeGrid(CompXBuffer* T, int W, int H)
     {
         Resize(T, W, H);
     }
-    unsafe internal static void ResizeGridAlt2D3(FileOpenOptionsA* T, int W, int H)
+    unsafe internal static void ResizeGrid(FileOpenOptionsA* T, int W, int H)
     {
         Resize(T, W, H);
     }
-    unsafe internal static void ResizeGrid3D(ShortStream* T, int W, int H, int Z)
-    {
-        eom(T, W, H, Z);
-    }
-    unsafe internal static void ResizeGridAlt3D(IntStream* T, int W, int H, int Z)
-    {
-        dzo(T, W, H, Z);
-    }
-    unsafe internal static void ResizeGridAlt3D2(LongStream* T, int W, int H, int Z)
-    {
-        dzp(T, W, H, Z);
-    }
-    unsafe internal static void ResizeGridAlt3D3(FloatStream* T, int W, int H, int Z)
-    {
-        eon(T, W, H, Z);
-    }
-    unsafe internal static void ResizeGridAlt3D4(ByteStream* T, int W, int H, int Z)
-    {
-        dzn(T, W, H, Z);
-    }
-    unsafe internal static void ResizeGridLong3D(FileOpenOptionsD* T, long W, long H, long Z)
+    unsafe internal static void ResizeGrid(ShortStream* T, int W, int H, int Z)
     {
         Resize(T, W, H, Z);
     }
-    unsafe internal static void ResizeGridLongAlt3D(FileOpenOptionsE* T, long W, long H, long Z)
+    unsafe internal static void ResizeGrid(IntStream* T, int W, int H, int Z)
     {
         Resize(T, W, H, Z);
     }
-    unsafe internal static void ResizeGridLongAlt3D2(DoubleBufferHandle* T, long W, long H, long Z)
+    unsafe internal static void ResizeGrid(LongStream* T, int W, int H, int Z)
     {
         Resize(T, W, H, Z);
     }
-    unsafe internal static void ResizeGridLongAlt3D3(CompXBufferHandle* T, long W, long H, long Z)
+    unsafe internal static void ResizeGrid(FloatStream* T, int W, int H, int Z)
     {
         Resize(T, W, H, Z);
     }
-    unsafe internal static void ResizeGridLongAlt3D4(ByteBufferHandle* T, long W, long H, long Z)
+    unsafe internal static void ResizeGrid(ByteStream* T, int W, int H, int Z)
+    {
+        Resize(T, W, H, Z);
+    }
+    unsafe internal static void ResizeGrid(FileOpenOptionsD* T, long W, long H, long Z)
+    {
+        Resize(T, W, H, Z);
+    }
+    unsafe internal static void ResizeGrid(FileOpenOptionsE* T, long W, long H, long Z)
+    {
+        Resize(T, W, H, Z);
+    }
+    unsafe internal static void ResizeGrid(DoubleBufferHandle* T, long W, long H, long Z)
+    {
+        Resize(T, W, H, Z);
+    }
+    unsafe internal static void ResizeGrid(CompXBufferHandle* T, long W, long H, long Z)
+    {
+        Resize(T, W, H, Z);
+    }
+    unsafe internal static void ResizeGrid(ByteBufferHandle* T, long W, long H, long Z)
     {
         Resize(T, W, H, Z);
     }
@@ -1210,7 +1210,7 @@ partial class Module1
     {
         try
         {
-            return eop(fn, R);
+            return LoadRaw(fn, R);
         }
         catch (Exception)
         {
@@ -1218,11 +1218,11 @@ partial class Module1
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool TrySaveImage(string fn, IntBufferView* R)
+    unsafe internal static bool TryLoadImage(string fn, IntBufferView* R)
     {
         try
         {
-            return eoq(fn, R);
+            return LoadRaw(fn, R);
         }
         catch (Exception)
         {

@@ -78,7 +78,7 @@ public unsafe class BitmapTests
         DyElement m = default, r = default, g = default, b = default;
         Assert.True(Module1.BmpToV2UC(Drawn(), &m, &r, &g, &b));
         Assert.Equal(2, ((ByteVector**)&r)[1] - *(ByteVector**)&r);
-        Assert.Equal(200, *Module1.GetBytePointerAt(Module1.GetBlockAt(&r, 1), 2));
+        Assert.Equal(200, *Module1.GetBytePointerAt(Module1.GetByteVectorAt(&r, 1), 2));
         Assert.True(Module1.V2UCToBmp(&r, &g, &b, fn));
         using (Bitmap back = new Bitmap(fn))
         {

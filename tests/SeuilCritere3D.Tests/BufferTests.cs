@@ -15,18 +15,18 @@ public unsafe class BufferTests
     public void ResizedBuffersAreZeroedAndAddressedByIndex()
     {
         IntBufferView img = default;
-        Module1.ResizeGrid2D(&img, 3, 2);
+        Module1.ResizeGrid(&img, 3, 2);
         Assert.Equal(0, *Module1.GetIntAtIndex(&img, 5));
         *Module1.GetIntAtIndex(&img, 2 + 3 * 1) = 42;
         Assert.Equal(42, ((int*)*(IntPtr*)&img)[5]);
         Assert.Equal(3, ((int*)&img)[2]);
         Assert.Equal(2, ((int*)&img)[3]);
-        Module1.ResizeGrid2D(&img, 4, 4);
+        Module1.ResizeGrid(&img, 4, 4);
         Assert.Equal(0, *Module1.GetIntAtIndex(&img, 15));
-        Module1.FreeIntBufferHandle(&img);
+        Module1.FreeIntBufferView(&img);
 
         DoubleBufferHandle vol = default;
-        Module1.ResizeGridLongAlt3D2(&vol, 4, 3, 2);
+        Module1.ResizeGrid(&vol, 4, 3, 2);
         Assert.Equal(new long[] { 4, 3, 2 }, new[] { ((long*)&vol)[1], ((long*)&vol)[2], ((long*)&vol)[3] });
         *Module1.GetDoubleAt(&vol, 1 + 4 * (2 + 3 * 1)) = 0.5;
         Assert.Equal(0.5, ((double*)*(IntPtr*)&vol)[21]);
@@ -44,7 +44,7 @@ public unsafe class BufferTests
     public void BlockVolumeAndItsPositionDecoding()
     {
         ShortStream vol = default;
-        Module1.ResizeGrid3D(&vol, 5, 4, 3);
+        Module1.ResizeGrid(&vol, 5, 4, 3);
         ByteStream* s = (ByteStream*)&vol;
         Assert.Equal(new[] { 5, 4, 3 }, new[] { s->W, s->H, s->Z });
         short* block = (short*)s->blocks[0];
@@ -58,7 +58,7 @@ public unsafe class BufferTests
         Module1.returnpossuperF3DT((3L << 28) + 11, &pos, &u);
         Assert.Equal(3, pos);
         Assert.Equal(11, u);
-        Module1.ResizeGrid3D(&vol, 2, 2, 2);
+        Module1.ResizeGrid(&vol, 2, 2, 2);
         Assert.Equal(0, ((short*)s->blocks[0])[7]);
     }
 
@@ -110,7 +110,7 @@ public unsafe class BufferTests
         string fn = Path.Combine(d, "ints-2-2-1.raw");
         File.WriteAllBytes(fn, new byte[] { 1, 0, 0, 0, 2, 0, 0, 0, 0, 1, 0, 0, 255, 255, 255, 255 });
         IntBufferView img = default;
-        Assert.True(Module1.TrySaveImage(fn, &img));
+        Assert.True(Module1.TryLoadImage(fn, &img));
         Assert.Equal(256, *Module1.GetIntAtIndex(&img, 2));
         Assert.Equal(-1, *Module1.GetIntAtIndex(&img, 3));
 

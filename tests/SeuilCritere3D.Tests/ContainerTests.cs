@@ -15,7 +15,7 @@ public unsafe class ContainerTests
         }
         for (ulong i = 0; i < 100; i++)
         {
-            Assert.Equal(i * 1.5, *Module1.GetDoubleRangeAt(&v, i));
+            Assert.Equal(i * 1.5, *Module1.GetDoublePointerAt(&v, i));
         }
         Module1.ReleaseBuffer(&v);
     }
@@ -30,20 +30,20 @@ public unsafe class ContainerTests
             for (byte x = 0; x < 5; x++)
             {
                 byte b = (byte)(10 * r + x);
-                Module1.AssignByteValue(&row, &b);
+                Module1.AppendByte(&row, &b);
             }
-            Module1.AssignBlock(&rows, &row);
+            Module1.AppendByteVector(&rows, &row);
             Module1.ClearByteStorage(&row);
         }
         DyElement copy = default;
         Module1.ConstructDyElement(null, &copy, &rows);
-        *Module1.GetBytePointerAt(Module1.GetBlockAt(&copy, 1), 2) = 99;
+        *Module1.GetBytePointerAt(Module1.GetByteVectorAt(&copy, 1), 2) = 99;
         byte extra = 7;
-        Module1.AssignByteValue(Module1.GetBlockAt(&copy, 2), &extra);
+        Module1.AppendByte(Module1.GetByteVectorAt(&copy, 2), &extra);
 
-        Assert.Equal(12, *Module1.GetBytePointerAt(Module1.GetBlockAt(&rows, 1), 2));
-        Assert.Equal(99, *Module1.GetBytePointerAt(Module1.GetBlockAt(&copy, 1), 2));
-        ByteVector* row2 = Module1.GetBlockAt(&rows, 2);
+        Assert.Equal(12, *Module1.GetBytePointerAt(Module1.GetByteVectorAt(&rows, 1), 2));
+        Assert.Equal(99, *Module1.GetBytePointerAt(Module1.GetByteVectorAt(&copy, 1), 2));
+        ByteVector* row2 = Module1.GetByteVectorAt(&rows, 2);
         Assert.Equal(5, ((byte**)row2)[1] - *(byte**)row2);
 
         Module1.ReleaseBlockStorage(&copy);
@@ -60,11 +60,11 @@ public unsafe class ContainerTests
         Module1.StoreDouble(&v, &d);
         for (int i = 0; i < 4; i++)
         {
-            Module1.AssignRange(&ranges, &v);
+            Module1.AppendDsElement(&ranges, &v);
         }
-        *Module1.GetDoubleRangeAt(&v, 0) = 8;
-        Assert.Equal(2.5, *Module1.GetDoubleRangeAt(Module1.GetRangeAt(&ranges, 3), 0));
-        Module1.ReleaseRanges(&ranges);
+        *Module1.GetDoublePointerAt(&v, 0) = 8;
+        Assert.Equal(2.5, *Module1.GetDoublePointerAt(Module1.GetDsElementAt(&ranges, 3), 0));
+        Module1.ReleaseDoubleVector2D(&ranges);
         Module1.ReleaseBuffer(&v);
     }
 
@@ -82,7 +82,7 @@ public unsafe class ContainerTests
         foreach (byte b in new byte[] { 1, 2, 3 })
         {
             byte c = b;
-            Module1.AssignByteValue(&v, &c);
+            Module1.AppendByte(&v, &c);
         }
         ByteIterator result;
         ByteConstIterator where;
@@ -107,12 +107,12 @@ public unsafe class ContainerTests
         foreach (int i in new[] { 5, -2, 9, 0, 5, 3 })
         {
             int c = i;
-            Module1.AssignIntValue(&v, &c);
+            Module1.AppendInt(&v, &c);
         }
         IntIterator first, last;
         *(int**)&first = *(int**)&v;
         *(int**)&last = ((int**)&v)[1];
-        Module1.DestroyIntRange(first, last);
+        Module1.Sort(first, last);
         int[] sorted = new int[6];
         for (int i = 0; i < 6; i++) sorted[i] = *Module1.GetIntPointerAt(&v, (ulong)i);
         Assert.Equal(new[] { -2, 0, 3, 5, 5, 9 }, sorted);
@@ -135,8 +135,8 @@ public unsafe class ContainerTests
         IntDequeConstIterator it = default;
         it._Myproxy = &proxy;
         it._Myoff = 5;
-        Assert.Equal(5, *Module1.FindNodeCount((IntDequeIterator*)&it));
+        Assert.Equal(5, *Module1.Dereference((IntDequeIterator*)&it));
         it._Myoff = 9;
-        Assert.Equal(1, *Module1.FindNodeCount((IntDequeIterator*)&it));
+        Assert.Equal(1, *Module1.Dereference((IntDequeIterator*)&it));
     }
 }
