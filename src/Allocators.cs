@@ -6,85 +6,71 @@ internal partial class Module1 {
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadOptionsA (string fn, FileOpenOptionsA* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadDoubleView (string fn, DoubleBufferView* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadByteBuffer (string fn, ByteBufferHandle* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadOptionsD (string fn, FileOpenOptionsD* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadOptionsE (string fn, FileOpenOptionsE* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadDoubleBuffer (string fn, DoubleBufferHandle* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryReadCompXBuffer (string fn, CompXBufferHandle* R)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.LoadRaw (fn, R));
+			return Module1.LoadRaw (fn, R);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	internal unsafe static void ResizeBuffer (BufferHandle* T, int W)
@@ -95,13 +81,11 @@ internal partial class Module1 {
 	[return : MarshalAs (UnmanagedType.U1)]
 	internal unsafe static bool TryWriteFloatBuffer (FloatBuffer* R, string fn)
 	{
-		bool flag;
 		try {
-			flag = Convert.ToBoolean (Module1.SaveRaw (R, fn));
+			return Module1.SaveRaw (R, fn);
 		} catch (Exception) {
-			flag = false;
+			return false;
 		}
-		return flag;
 	}
 
 	internal unsafe static int* AddressOfInt (int* _Ptr)
@@ -504,15 +488,10 @@ internal partial class Module1 {
 
 	internal static ulong ComputeIntArrayBytes (ulong _Count)
 	{
-		ulong num = _Count * 4uL;
-		
-		ulong result;
 		if (4611686018427387903uL >= _Count) {
-			result = num;
-		} else {
-			result = 18446744073709551615uL;
+			return _Count * 4uL;
 		}
-		return result;
+		return ulong.MaxValue;
 	}
 
 	internal unsafe static void* AllocateBytes (ulong _Bytes)
@@ -548,15 +527,10 @@ internal partial class Module1 {
 
 	internal static ulong ComputePointerArrayBytes (ulong _Count)
 	{
-		ulong num = _Count * 8uL;
-		
-		ulong result;
 		if (2305843009213693951uL >= _Count) {
-			result = num;
-		} else {
-			result = 18446744073709551615uL;
+			return _Count * 8uL;
 		}
-		return result;
+		return ulong.MaxValue;
 	}
 
 	internal unsafe static ProxyAllocator* RebindProxyAllocator (ProxyAllocator* A_0, IntAllocator* A_1)
@@ -580,15 +554,10 @@ internal partial class Module1 {
 
 	internal static ulong ComputeTripleArrayBytes (ulong _Count)
 	{
-		ulong num = _Count * 24uL;
-		
-		ulong result;
 		if (768614336404564650uL >= _Count) {
-			result = num;
-		} else {
-			result = 18446744073709551615uL;
+			return _Count * 24uL;
 		}
-		return result;
+		return ulong.MaxValue;
 	}
 
 	internal unsafe static void DestroyIntRange (int* _First, int* _Last, IntAllocator* _Al)
@@ -601,15 +570,10 @@ internal partial class Module1 {
 
 	internal static ulong ComputeCompXArrayBytes (ulong _Count)
 	{
-		ulong num = _Count * 16uL;
-		
-		ulong result;
 		if (1152921504606846975uL >= _Count) {
-			result = num;
-		} else {
-			result = 18446744073709551615uL;
+			return _Count * 16uL;
 		}
-		return result;
+		return ulong.MaxValue;
 	}
 
 	internal unsafe static sbyte*** FirstSbytePtrSlot (SbyteRawAllocator* A_0)
@@ -639,9 +603,8 @@ internal partial class Module1 {
 	internal unsafe static sbyte** AllocateSbytePtrs (SbytePtrAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 8uL;
-		
 		if (2305843009213693951uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -671,9 +634,8 @@ internal partial class Module1 {
 	internal unsafe static CompXVector2D* AllocateCompXVector2Ds (DvVectorBase24* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -709,9 +671,8 @@ internal partial class Module1 {
 	internal unsafe static DyElement* AllocateDyElements (DyVectorBase* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -746,9 +707,8 @@ internal partial class Module1 {
 	internal unsafe static UintVector2D* AllocateUintVector2Ds (UintVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -783,9 +743,8 @@ internal partial class Module1 {
 	internal unsafe static IntVector2D* AllocateIntVector2Ds (IntVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -820,9 +779,8 @@ internal partial class Module1 {
 	internal unsafe static DoubleVector2D* AllocateDoubleVector2Ds (DoubleVector2DAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -872,9 +830,8 @@ internal partial class Module1 {
 	internal unsafe static UintVector* AllocateUintVectors (UintVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -913,9 +870,8 @@ internal partial class Module1 {
 	internal unsafe static uint* AllocateUints (UintAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 4uL;
-		
 		if (4611686018427387903uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -945,9 +901,8 @@ internal partial class Module1 {
 	internal unsafe static IntVector* AllocateIntVectors (IntVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -982,9 +937,8 @@ internal partial class Module1 {
 	internal unsafe static CompXVector* AllocateCompXVectors (CompXVectorAllocator* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {
@@ -1046,9 +1000,8 @@ internal partial class Module1 {
 	internal unsafe static DsElement* AllocateDsElements (DsVectorBase* A_0, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
-		
 		if (768614336404564650uL < _Count) {
-			num = 18446744073709551615uL;
+			num = ulong.MaxValue;
 		}
 		void* ptr;
 		if (num >= 4096uL) {

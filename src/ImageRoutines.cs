@@ -208,13 +208,13 @@ internal unsafe partial class Module1
         double R;
         double R2;
         double R3;
-        R = ((double)IR * 256.0 - a) / b;
+        R = (IR * 256.0 - a) / b;
         *FR = R;
         if (R < 0) *FR = 0;
-        R2 = ((double)IG * 256.0 - a) / b;
+        R2 = (IG * 256.0 - a) / b;
         *FG = R2;
         if (R2 < 0) *FG = 0;
-        R3 = ((double)IB * 256.0 - a) / b;
+        R3 = (IB * 256.0 - a) / b;
         *FB = R3;
         if (R3 < 0) *FB = 0;
         return true;
@@ -223,7 +223,7 @@ internal unsafe partial class Module1
     public static void NVGRGBConvert(byte L, double FR, double FG, double FB, byte* IR, byte* IG, byte* IB)
     {
         int i, j, k;
-        double l = (double)L;
+        double l = L;
         double m;
         m = l * l / 256.0;
 
@@ -272,7 +272,7 @@ internal unsafe partial class Module1
     }
     public static bool ComputeLutColor(ColorLut* a, int ind, byte* icr, byte* icg, byte* icb)
     {
-        double x = (ind - 0.0) / 255.0;
+        double x = ind / 255.0;
         double R = 0, G = 0, B = 0;
         if (x <= .1)
         {
@@ -306,22 +306,9 @@ internal unsafe partial class Module1
             G = 0;
             R = 0;
         }
-        byte RR, RB, RG;
-        RB = (byte)(B * 255);
-        unchecked
-        {
-            *icr = (byte)(RB <= 255 ? RB : 255);
-        }
-        RR = (byte)(R * 255);
-        unchecked
-        {
-            *icb = (byte)(RR <= 255 ? RR : 255);
-        }
-        RG = (byte)(G * 255);
-        unchecked
-        {
-            *icg = (byte)(RG <= 255 ? RG : 255);
-        }
+        *icr = (byte)(B * 255);
+        *icb = (byte)(R * 255);
+        *icg = (byte)(G * 255);
         return true;
     }
     public static bool ComputeLutGradient(ColorLut* a, int ind, byte* icr, byte* icg, byte* icb)
@@ -337,7 +324,7 @@ internal unsafe partial class Module1
         }
         if (ind < 150)
         {
-            *icr = unchecked((byte)(225));
+            *icr = 225;
             *icg = unchecked((byte)(ind * 225 / 150));
             *icb = unchecked((byte)(ind / 2));
             return true;
@@ -480,9 +467,7 @@ internal unsafe partial class Module1
         int a = 0;
         do
         {
-            Color i;
-            i = Color.FromArgb(255, a, a, a);
-            pal.Entries[a] = i;
+            pal.Entries[a] = Color.FromArgb(255, a, a, a);
         }
         while (++a < 256);
         return pal;
@@ -495,7 +480,6 @@ internal unsafe partial class Module1
         {
             Bitmap NewBmp;
             NewBmp = F2UCToBmp(TR, TG, TB);
-            fs = null;
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
             fs.Close();
@@ -515,7 +499,6 @@ internal unsafe partial class Module1
         {
             Bitmap NewBmp;
             NewBmp = F2UCToBmp(TR, TG, TB);
-            fs = null;
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
             fs.Close();
@@ -535,7 +518,6 @@ internal unsafe partial class Module1
         {
             Bitmap NewBmp;
             NewBmp = F2UCToBmp(TR, TG, TB);
-            fs = null;
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Tiff);
             fs.Close();
@@ -557,7 +539,6 @@ internal unsafe partial class Module1
         {
             Bitmap NewBmp;
             NewBmp = F2UCToBmp(TR);
-            fs = null;
             fs = new FileStream(fn, FileMode.Create);
             NewBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
             fs.Close();
@@ -643,12 +624,10 @@ internal unsafe partial class Module1
     public static ValueType GetFileDate(string fn)
     {
         System.IO.FileInfo fi;
-        ValueType t;
         fi = new FileInfo(fn);
         try
         {
-            t = fi.LastWriteTime;
-            return t;
+            return fi.LastWriteTime;
         }
         catch (Exception e)
         {
@@ -657,186 +636,176 @@ internal unsafe partial class Module1
     }
     public static unsafe CompX* GetCompXAt(CompXBufferHandle* a, long index)
     {
-        return (CompX*)((index * 16) + *(long*)a);
+        return *(CompX**)a + index;
     }
 
     public static unsafe double* GetDoubleAt(DoubleBufferHandle* a, long index)
     {
-        return (double*)((index * 8) + *(long*)a);
+        return *(double**)a + index;
     }
 
     public static unsafe void FreeDoubleBlock(DoubleBufferHandle* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            Module1.delete((void*)num2, 0x8L);
+            delete(data, 8);
         }
     }
 
     public static unsafe float* GetFloatAt(FileOpenOptionsE* a, long index)
     {
-        return (float*)((index * 4) + *(long*)a);
+        return *(float**)a + index;
     }
 
     public static unsafe int* GetIntAt(FileOpenOptionsD* a, long index)
     {
-        return (int*)((index * 4) + *(long*)a);
+        return *(int**)a + index;
     }
 
     public static unsafe void FreeIntBlock(FileOpenOptionsD* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            Module1.delete((void*)num2, 0x4L);
+            delete(data, 4);
         }
     }
 
     public static unsafe byte* GetByteAt(ByteBufferHandle* a, long index)
     {
-        return (byte*)((index) + *(long*)a);
+        return *(byte**)a + index;
     }
 
     public static unsafe void FreeByteBlock(ByteBufferHandle* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            Module1.delete((void*)num2, 0x1L);
+            delete(data, 1);
         }
     }
 
     public static unsafe CompX* GetCompXAtIndex(CompXBuffer* a, int index)
     {
-        return (CompX*)((index * 16L) + *(long*)a);
+        return *(CompX**)a + index;
     }
 
     public static unsafe double* GetDoubleAtIndex(DoubleBufferView* a, int index)
     {
-        return (double*)((index * 8L) + *(long*)a);
+        return *(double**)a + index;
     }
 
     public static unsafe void FreeDoubleBufferView(DoubleBufferView* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe float* GetFloatAtIndex(FileOpenOptionsA* a, int index)
     {
-        return (float*)((index * 4L) + *(long*)a);
+        return *(float**)a + index;
     }
 
     public static unsafe int* GetIntAtIndex(IntBufferView* a, int index)
     {
-        return (int*)((index * 4L) + *(long*)a);
+        return *(int**)a + index;
     }
 
     public static unsafe void FreeIntBufferView(IntBufferView* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe byte* GetByteAtIndex(FloatBuffer* a, int index)
     {
-        return (byte*)((index) + *(long*)a);
+        return *(byte**)a + index;
     }
 
     public static unsafe void FreeFloatBuffer(FloatBuffer* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe RecordItem* GetRecordAt(BufferHandle* a, int index)
     {
-        return (RecordItem*)((index * 12L) + *(long*)a);
+        return *(RecordItem**)a + index;
     }
 
     public static unsafe void FreeRecordBuffer(BufferHandle* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe double* GetDoubleAtRow(DoubleBuffer* a, int index)
     {
-        return (double*)((index * 8L) + *(long*)a);
+        return *(double**)a + index;
     }
 
     public static unsafe double* GetDoubleAtColumn(DoubleBuffer* a, int index)
     {
-        return (double*)((index * 8L) + *(long*)a);
+        return *(double**)a + index;
     }
 
     public static unsafe void FreeDoubleBuffer(DoubleBuffer* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe int* GetIntAtRow(IntBuffer* a, int index)
     {
-        return (int*)((index * 4L) + *(long*)a);
+        return *(int**)a + index;
     }
 
     public static unsafe int* GetIntAtColumn(IntBuffer* a, int index)
     {
-        return (int*)((index * 4L) + *(long*)a);
+        return *(int**)a + index;
     }
 
     public static unsafe void FreeIntBuffer(IntBuffer* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
     public static unsafe byte* GetByteAtRow(ByteBuffer* a, int index)
     {
-        return (byte*)((index) + *(long*)a);
+        return *(byte**)a + index;
     }
 
     public static unsafe byte* GetByteAtColumn(ByteBuffer* a, int index)
     {
-        return (byte*)((index) + *(long*)a);
+        return *(byte**)a + index;
     }
 
     public static unsafe void FreeByteBuffer(ByteBuffer* a)
     {
-        ulong num1 = (ulong)*(long*)a;
-        ulong num2 = num1;
-        if (num2 != 0)
+        void* data = *(void**)a;
+        if (data != null)
         {
-            ReleaseBlockSized((void*)num2);
+            ReleaseBlockSized(data);
         }
     }
 
@@ -847,7 +816,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.CompXVector2D* GetCompXVector2DAt(std.DvVectorBase* a, ulong _Pos)
     {
-        return (std.CompXVector2D*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.CompXVector2D**)a + _Pos;
     }
 
     public static unsafe std.Keys.Key* InitIterator(std.Keys.Key* a, std.DvVectorBase* _This)
@@ -863,7 +832,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.DyElement* GetDyElementAt(std.ByteVector3D* a, ulong _Pos)
     {
-        return (std.DyElement*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.DyElement**)a + _Pos;
     }
 
     public static unsafe std.Stamps.Stamp* InitIterator(std.Stamps.Stamp* a, std.ByteVector3D* _This)
@@ -884,7 +853,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.UintVector2D* GetUintVector2DAt(std.UintVector3D* a, ulong _Pos)
     {
-        return (std.UintVector2D*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.UintVector2D**)a + _Pos;
     }
 
     public static unsafe std.Seals.Seal* InitIterator(std.Seals.Seal* a, std.UintVector3D* _This)
@@ -900,7 +869,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.IntVector2D* GetIntVector2DAt(std.IntVector3D* a, ulong _Pos)
     {
-        return (std.IntVector2D*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.IntVector2D**)a + _Pos;
     }
 
     public static unsafe std.Markers.Marker* InitIterator(std.Markers.Marker* a, std.IntVector3D* _This)
@@ -916,7 +885,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.DoubleVector2D* GetDoubleVector2DAt(std.DoubleVector3D* a, ulong _Pos)
     {
-        return (std.DoubleVector2D*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.DoubleVector2D**)a + _Pos;
     }
 
     public static unsafe std.Tags.Tag* InitIterator(std.Tags.Tag* a, std.DoubleVector3D* _This)
@@ -932,7 +901,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.ByteVector* GetByteVectorAt(std.DyElement* a, ulong _Pos)
     {
-        return (std.ByteVector*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.ByteVector**)a + _Pos;
     }
 
     public static unsafe std.Handles.Handle* InitIterator(std.Handles.Handle* a, std.DyElement* _This)
@@ -953,7 +922,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.UintVector* GetUintVectorAt(std.UintVector2D* a, ulong _Pos)
     {
-        return (std.UintVector*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.UintVector**)a + _Pos;
     }
 
     public static unsafe std.Cookies.Cookie* InitIterator(std.Cookies.Cookie* a, std.UintVector2D* _This)
@@ -969,7 +938,7 @@ internal unsafe partial class Module1
 
     public static unsafe uint* GetUintAt(std.UintVector* a, ulong _Pos)
     {
-        return (uint*)((long)(_Pos * 4) + *(long*)a);
+        return *(uint**)a + _Pos;
     }
 
     public static unsafe std.UintVectorRef* InitIterator(std.UintVectorRef* a, std.UintVector* _This)
@@ -980,7 +949,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.IntVector* GetIntVectorAt(std.IntVector2D* a, ulong _Pos)
     {
-        return (std.IntVector*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.IntVector**)a + _Pos;
     }
 
     public static unsafe std.Tokens.Token* InitIterator(std.Tokens.Token* a, std.IntVector2D* _This)
@@ -996,7 +965,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.CompXVector* GetCompXVectorAt(std.CompXVector2D* a, ulong _Pos)
     {
-        return (std.CompXVector*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.CompXVector**)a + _Pos;
     }
 
     public static unsafe std.Badges.Badge* InitIterator(std.Badges.Badge* a, std.CompXVector2D* _This)
@@ -1012,7 +981,7 @@ internal unsafe partial class Module1
 
     public static unsafe byte* GetBytePointerAt(std.ByteVector* a, ulong _Pos)
     {
-        return (byte*)(*(long*)a + (long)_Pos);
+        return *(byte**)a + _Pos;
     }
 
     public static unsafe std.ByteIterator* CopyBytePosition(std.ByteVector* a, std.ByteIterator* b)
@@ -1055,7 +1024,7 @@ internal unsafe partial class Module1
 
     public static unsafe int* GetIntPointerAt(std.IntVector* a, ulong _Pos)
     {
-        return (int*)((long)(_Pos * 4) + *(long*)a);
+        return *(int**)a + _Pos;
     }
 
     public static unsafe std.IntIterator* CopyIntPosition(std.IntVector* a, std.IntIterator* b)
@@ -1092,7 +1061,7 @@ internal unsafe partial class Module1
 
     public static unsafe std.DsElement* GetDsElementAt(std.DoubleVector2D* a, ulong _Pos)
     {
-        return (std.DsElement*)((long)(_Pos * 24) + *(long*)a);
+        return *(std.DsElement**)a + _Pos;
     }
 
     public static unsafe std.Tickets.Ticket* InitIterator(std.Tickets.Ticket* a, std.DoubleVector2D* _This)
@@ -1113,6 +1082,6 @@ internal unsafe partial class Module1
 
     public static unsafe double* GetDoublePointerAt(std.DsElement* a, ulong _Pos)
     {
-        return (double*)((long)(_Pos * 8) + *(long*)a);
+        return *(double**)a + _Pos;
     }
 }

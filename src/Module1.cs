@@ -70,7 +70,7 @@ internal partial class Module1
         {
             return _Xx * _Xx;
         }
-        return Math.Pow(_Xx, (double)_Yx);
+        return Math.Pow(_Xx, _Yx);
     }
 
     internal static double sqrt(double _Xx)

@@ -288,7 +288,7 @@ partial class Module1
     { }
     unsafe internal static DoubleIterator* AdvanceDoubleIter(DoubleIterator* a, long _Off)
     {
-        *(long*)(a) = *(long*)(a) + _Off * (long)(8);
+        *(long*)(a) = *(long*)(a) + _Off * sizeof(double);
         return a;
     }
     unsafe internal static DoubleIterator* InitDoubleIter(DoubleIterator* a, double* _Parg, _Container_base0* _Pvector)
@@ -345,7 +345,7 @@ partial class Module1
         ulong _Nbytes = _Count * 4;
         if (4611686018427387903 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -364,16 +364,11 @@ partial class Module1
     }
     unsafe internal static ulong* MaxUlongPointer(ulong* _Left, ulong* _Right)
     {
-        ulong* A_2;
-        if (*(ulong*)(_Left) >= *(ulong*)(_Right))
+        if (*_Left >= *_Right)
         {
-            A_2 = _Left;
+            return _Left;
         }
-        else
-        {
-            A_2 = _Right;
-        }
-        return A_2;
+        return _Right;
     }
     unsafe internal static void NoOpDsElementRange(DoubleVector2D* a, DsElement* A_0, DsElement* A_1)
     { }
@@ -411,12 +406,12 @@ partial class Module1
     { }
     unsafe internal static ulong MaxSizeOfChar(LongLimits* a)
     {
-        return 9223372036854775807;
+        return long.MaxValue;
     }
     unsafe internal static sbyte* AllocateCharBlock(CharAllocator* a, ulong _Count)
     {
         void* p0;
-        if (_Count >= (ulong)(4096))
+        if (_Count >= 4096)
         {
             p0 = AllocateLargeBlock(_Count);
         }
@@ -439,7 +434,7 @@ partial class Module1
         ulong _Nbytes = _Count * 8;
         if (2305843009213693951 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -466,8 +461,7 @@ partial class Module1
     }
     unsafe internal static void FreeProxy(IntDeque* a)
     {
-        ulong _Nbytes = 16;
-        delete(*(void**)(a), _Nbytes);
+        delete(*(void**)(a), 16);
         *(byte**)(a) = null;
     }
     unsafe internal static ulong MaxSizeOfDequeMap(IntAllocatorTraits* a)
@@ -689,7 +683,7 @@ partial class Module1
         ulong _Nbytes = _Count * 24;
         if (768614336404564650 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -821,12 +815,12 @@ partial class Module1
     { }
     unsafe internal static ulong MaxSizeBytes(ByteVector* a)
     {
-        return 9223372036854775807;
+        return long.MaxValue;
     }
     unsafe internal static byte* AllocateByteBlock(ByteAllocator* a, ulong _Count)
     {
         void* p0;
-        if (_Count >= (ulong)(4096))
+        if (_Count >= 4096)
         {
             p0 = AllocateLargeBlock(_Count);
         }
@@ -855,7 +849,7 @@ partial class Module1
         ulong _Nbytes = _Count * 8;
         if (2305843009213693951 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -883,7 +877,7 @@ partial class Module1
         ulong _Nbytes = _Count * 16;
         if (1152921504606846975 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -918,7 +912,7 @@ partial class Module1
     }
     unsafe internal static ulong MaxSizeOfCharAlloc(CharAllocator* A_0)
     {
-        return unchecked((ulong)(-1));
+        return ulong.MaxValue;
     }
     unsafe internal static IntDequeVal* GetVal(IntDequePair* a)
     {
@@ -1048,7 +1042,7 @@ partial class Module1
     { }
     unsafe internal static ulong MaxSizeOfByte(ByteAllocator* A_0)
     {
-        return unchecked((ulong)(-1));
+        return ulong.MaxValue;
     }
     unsafe internal static IntVectorVal* GetValConst(IntVectorPair* a)
     {
@@ -1089,7 +1083,7 @@ partial class Module1
         ulong _Nbytes = _Count * 16;
         if (1152921504606846975 < _Count)
         {
-            _Nbytes = unchecked((ulong)(-1));
+            _Nbytes = ulong.MaxValue;
         }
         void* p0;
         if (_Nbytes >= 4096)
@@ -1127,27 +1121,21 @@ partial class Module1
     }
     internal static void Sort(IntIterator _First, IntIterator _Last)
     {
-        Less _Unguarded = new Less();
-        Sort(_First, _Last, _Unguarded);
+        Sort(_First, _Last, new Less());
     }
     unsafe internal static ulong* MinUlongPointer(ulong* _Left, ulong* _Right)
     {
-        ulong* A_2;
-        if (*(ulong*)(_Right) >= *(ulong*)(_Left))
+        if (*_Right >= *_Left)
         {
-            A_2 = _Left;
+            return _Left;
         }
-        else
-        {
-            A_2 = _Right;
-        }
-        return A_2;
+        return _Right;
     }
     unsafe internal static void SwapInts(int* _Left, int* _Right)
     {
-        int _Val = *(int*)(_Left);
-        *(int*)(_Left) = *(int*)(_Right);
-        *(int*)(_Right) = _Val;
+        int _Val = *_Left;
+        *_Left = *_Right;
+        *_Right = _Val;
     }
     unsafe internal static void ResizeGrid(IntBufferView* T, int W, int H)
     {
