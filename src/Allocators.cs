@@ -93,7 +93,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void DestroyInt (IntAllocator* A_0, int* _Ptr)
+	internal unsafe static void DestroyInt (IntAllocator* _Al, int* _Ptr)
 	{
 	}
 
@@ -102,7 +102,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructInt (IntAllocator* A_0, int* _Ptr, int* a)
+	internal unsafe static void ConstructInt (IntAllocator* _Al, int* _Ptr, int* a)
 	{
 		*_Ptr = *a;
 	}
@@ -122,7 +122,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructSbytePtr (SbytePtrAllocator* A_0, sbyte** _Ptr, sbyte** a)
+	internal unsafe static void ConstructSbytePtr (SbytePtrAllocator* _Al, sbyte** _Ptr, sbyte** a)
 	{
 		*_Ptr = *a;
 	}
@@ -147,7 +147,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructDyElement (DyVectorBase* A_0, DyElement* _Ptr, DyElement* a)
+	internal unsafe static void ConstructDyElement (DyVectorBase* _Al, DyElement* _Ptr, DyElement* a)
 	{
 		Module1.CopyConstruct (_Ptr, a);
 	}
@@ -202,7 +202,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructByteVector (ByteVectorAllocator* A_0, ByteVector* _Ptr, ByteVector* a)
+	internal unsafe static void ConstructByteVector (ByteVectorAllocator* _Al, ByteVector* _Ptr, ByteVector* a)
 	{
 		Module1.CopyConstruct (_Ptr, a);
 	}
@@ -272,7 +272,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructByte (ByteAllocator* A_0, byte* _Ptr, byte* a)
+	internal unsafe static void ConstructByte (ByteAllocator* _Al, byte* _Ptr, byte* a)
 	{
 		*_Ptr = *a;
 	}
@@ -282,7 +282,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructByteCopy (ByteAllocator* A_0, byte* _Ptr, byte* a)
+	internal unsafe static void ConstructByteCopy (ByteAllocator* _Al, byte* _Ptr, byte* a)
 	{
 		*_Ptr = *a;
 	}
@@ -322,7 +322,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructIntCopy (IntAllocator* A_0, int* _Ptr, int* a)
+	internal unsafe static void ConstructIntCopy (IntAllocator* _Al, int* _Ptr, int* a)
 	{
 		*_Ptr = *a;
 	}
@@ -357,7 +357,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructDsElement (DsVectorBase* A_0, DsElement* _Ptr, DsElement* a)
+	internal unsafe static void ConstructDsElement (DsVectorBase* _Al, DsElement* _Ptr, DsElement* a)
 	{
 		Module1.CopyConstruct (_Ptr, a);
 	}
@@ -392,7 +392,7 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static void ConstructDouble (DoubleAllocator* A_0, double* _Ptr, double* a)
+	internal unsafe static void ConstructDouble (DoubleAllocator* _Al, double* _Ptr, double* a)
 	{
 		*_Ptr = *a;
 	}
@@ -402,7 +402,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructDoubleCopy (DoubleAllocator* A_0, double* _Ptr, double* a)
+	internal unsafe static void ConstructDoubleCopy (DoubleAllocator* _Al, double* _Ptr, double* a)
 	{
 		*_Ptr = *a;
 	}
@@ -442,9 +442,9 @@ internal partial class Module1 {
 		return _Ptr;
 	}
 
-	internal unsafe static IntPtrAllocator* RebindIntPtrAllocator (IntPtrAllocator* A_0, IntAllocator* A_1)
+	internal unsafe static IntPtrAllocator* RebindIntPtrAllocator (IntPtrAllocator* a, IntAllocator* _Other)
 	{
-		return A_0;
+		return a;
 	}
 
 	internal unsafe static int** AddressOfIntPtr (int** _Val)
@@ -452,7 +452,7 @@ internal partial class Module1 {
 		return _Val;
 	}
 
-	internal unsafe static void DestroyIntPtr (IntPtrAllocator* A_0, int** _Ptr)
+	internal unsafe static void DestroyIntPtr (IntPtrAllocator* _Al, int** _Ptr)
 	{
 	}
 
@@ -470,15 +470,15 @@ internal partial class Module1 {
 		return _Val;
 	}
 
-	internal unsafe static void PropagateByteAllocator (ByteAllocator* A_0, ByteAllocator* A_1)
+	internal unsafe static void PropagateByteAllocator (ByteAllocator* a, ByteAllocator* _Other)
 	{
 	}
 
-	internal unsafe static void PropagateIntAllocator (IntAllocator* A_0, IntAllocator* A_1)
+	internal unsafe static void PropagateIntAllocator (IntAllocator* a, IntAllocator* _Other)
 	{
 	}
 
-	internal unsafe static void PropagateDoubleAllocator (DoubleAllocator* A_0, DoubleAllocator* A_1)
+	internal unsafe static void PropagateDoubleAllocator (DoubleAllocator* a, DoubleAllocator* _Other)
 	{
 	}
 
@@ -516,11 +516,11 @@ internal partial class Module1 {
 		return _Val;
 	}
 
-	internal unsafe static void DestroySbytePtr (CharAllocator* A_0, sbyte** _Ptr)
+	internal unsafe static void DestroySbytePtr (CharAllocator* _Al, sbyte** _Ptr)
 	{
 	}
 
-	internal unsafe static void ConstructSbytePtrCopy (CharAllocator* A_0, sbyte** _Ptr, sbyte** a)
+	internal unsafe static void ConstructSbytePtrCopy (CharAllocator* _Al, sbyte** _Ptr, sbyte** a)
 	{
 		*_Ptr = *a;
 	}
@@ -533,16 +533,16 @@ internal partial class Module1 {
 		return ulong.MaxValue;
 	}
 
-	internal unsafe static ProxyAllocator* RebindProxyAllocator (ProxyAllocator* A_0, IntAllocator* A_1)
+	internal unsafe static ProxyAllocator* RebindProxyAllocator (ProxyAllocator* a, IntAllocator* _Other)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void DestroyContainerProxy (ProxyAllocator* A_0, _Container_proxy* _Ptr)
+	internal unsafe static void DestroyContainerProxy (ProxyAllocator* _Al, _Container_proxy* _Ptr)
 	{
 	}
 
-	internal unsafe static void DeallocateContainerProxy (ProxyAllocator* A_0, _Container_proxy* _Ptr)
+	internal unsafe static void DeallocateContainerProxy (ProxyAllocator* _Al, _Container_proxy* _Ptr)
 	{
 		Module1.delete (_Ptr, 16uL);
 	}
@@ -576,9 +576,9 @@ internal partial class Module1 {
 		return ulong.MaxValue;
 	}
 
-	internal unsafe static sbyte*** FirstSbytePtrSlot (SbyteRawAllocator* A_0)
+	internal unsafe static sbyte*** FirstSbytePtrSlot (SbyteRawAllocator* a)
 	{
-		return (sbyte***)A_0;
+		return (sbyte***)a;
 	}
 
 	internal unsafe static void DestroySbytePtrRange (SbytePtrVector* a, sbyte** _First, sbyte** _Last)
@@ -595,12 +595,12 @@ internal partial class Module1 {
 		return Module1.UninitializedMove (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeSbytePtrs (SbytePtrVector* A_0)
+	internal unsafe static ulong MaxSizeSbytePtrs (SbytePtrVector* a)
 	{
 		return 2305843009213693951uL;
 	}
 
-	internal unsafe static sbyte** AllocateSbytePtrs (SbytePtrAllocator* A_0, ulong _Count)
+	internal unsafe static sbyte** AllocateSbytePtrs (SbytePtrAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 8uL;
 		if (2305843009213693951uL < _Count) {
@@ -617,7 +617,7 @@ internal partial class Module1 {
 		return (sbyte**)ptr;
 	}
 
-	internal unsafe static void NoOpCompXVector2DRange (DvVectorBase* A_0, CompXVector2D* A_1, CompXVector2D* A_2)
+	internal unsafe static void NoOpCompXVector2DRange (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last)
 	{
 	}
 
@@ -626,12 +626,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
 
-	internal unsafe static ulong MaxSizeCompXVector2Ds (DvVectorBase* A_0)
+	internal unsafe static ulong MaxSizeCompXVector2Ds (DvVectorBase* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVector2D* AllocateCompXVector2Ds (DvVectorBase24* A_0, ulong _Count)
+	internal unsafe static CompXVector2D* AllocateCompXVector2Ds (DvVectorBase24* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -648,9 +648,9 @@ internal partial class Module1 {
 		return (CompXVector2D*)ptr;
 	}
 
-	internal unsafe static DvVectorBase24* RebindDvVectorBase24 (DvVectorBase24* A_0)
+	internal unsafe static DvVectorBase24* RebindDvVectorBase24 (DvVectorBase24* a)
 	{
-		return A_0;
+		return a;
 	}
 
 	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest)
@@ -663,12 +663,12 @@ internal partial class Module1 {
 		return Module1.UninitializedMove (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDyElements (ByteVector3D* A_0)
+	internal unsafe static ulong MaxSizeDyElements (ByteVector3D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DyElement* AllocateDyElements (DyVectorBase* A_0, ulong _Count)
+	internal unsafe static DyElement* AllocateDyElements (DyVectorBase* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -685,12 +685,12 @@ internal partial class Module1 {
 		return (DyElement*)ptr;
 	}
 
-	internal unsafe static DyVectorBase* RebindDyVectorBase (DyVectorBase* A_0)
+	internal unsafe static DyVectorBase* RebindDyVectorBase (DyVectorBase* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void NoOpUintVector2DRange (UintVector3D* A_0, UintVector2D* A_1, UintVector2D* A_2)
+	internal unsafe static void NoOpUintVector2DRange (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last)
 	{
 	}
 
@@ -699,12 +699,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeUintVector2Ds (UintVector3D* A_0)
+	internal unsafe static ulong MaxSizeUintVector2Ds (UintVector3D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector2D* AllocateUintVector2Ds (UintVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static UintVector2D* AllocateUintVector2Ds (UintVector2DAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -721,12 +721,12 @@ internal partial class Module1 {
 		return (UintVector2D*)ptr;
 	}
 
-	internal unsafe static UintVector2DAllocator* RebindUintVector2DAllocator (UintVector2DAllocator* A_0)
+	internal unsafe static UintVector2DAllocator* RebindUintVector2DAllocator (UintVector2DAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void NoOpIntVector2DRange (IntVector3D* A_0, IntVector2D* A_1, IntVector2D* A_2)
+	internal unsafe static void NoOpIntVector2DRange (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last)
 	{
 	}
 
@@ -735,12 +735,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeIntVector2Ds (IntVector3D* A_0)
+	internal unsafe static ulong MaxSizeIntVector2Ds (IntVector3D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVector2D* AllocateIntVector2Ds (IntVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static IntVector2D* AllocateIntVector2Ds (IntVector2DAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -757,12 +757,12 @@ internal partial class Module1 {
 		return (IntVector2D*)ptr;
 	}
 
-	internal unsafe static IntVector2DAllocator* RebindIntVector2DAllocator (IntVector2DAllocator* A_0)
+	internal unsafe static IntVector2DAllocator* RebindIntVector2DAllocator (IntVector2DAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void NoOpDoubleVector2DRange (DoubleVector3D* A_0, DoubleVector2D* A_1, DoubleVector2D* A_2)
+	internal unsafe static void NoOpDoubleVector2DRange (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last)
 	{
 	}
 
@@ -771,12 +771,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDoubleVector2Ds (DoubleVector3D* A_0)
+	internal unsafe static ulong MaxSizeDoubleVector2Ds (DoubleVector3D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DoubleVector2D* AllocateDoubleVector2Ds (DoubleVector2DAllocator* A_0, ulong _Count)
+	internal unsafe static DoubleVector2D* AllocateDoubleVector2Ds (DoubleVector2DAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -793,9 +793,9 @@ internal partial class Module1 {
 		return (DoubleVector2D*)ptr;
 	}
 
-	internal unsafe static DoubleVector2DAllocator* RebindDoubleVector2DAllocator (DoubleVector2DAllocator* A_0)
+	internal unsafe static DoubleVector2DAllocator* RebindDoubleVector2DAllocator (DoubleVector2DAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
 	internal unsafe static void RelocateByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest)
@@ -808,12 +808,12 @@ internal partial class Module1 {
 		return Module1.UninitializedMove (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static ByteVectorAllocator* RebindByteVectorAllocator (ByteVectorAllocator* A_0)
+	internal unsafe static ByteVectorAllocator* RebindByteVectorAllocator (ByteVectorAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void NoOpUintVectorRange (UintVector2D* A_0, UintVector* A_1, UintVector* A_2)
+	internal unsafe static void NoOpUintVectorRange (UintVector2D* a, UintVector* _First, UintVector* _Last)
 	{
 	}
 
@@ -822,12 +822,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeUintVectors (UintVector2D* A_0)
+	internal unsafe static ulong MaxSizeUintVectors (UintVector2D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector* AllocateUintVectors (UintVectorAllocator* A_0, ulong _Count)
+	internal unsafe static UintVector* AllocateUintVectors (UintVectorAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -844,16 +844,16 @@ internal partial class Module1 {
 		return (UintVector*)ptr;
 	}
 
-	internal unsafe static UintVectorAllocator* RebindUintVectorAllocator (UintVectorAllocator* A_0)
+	internal unsafe static UintVectorAllocator* RebindUintVectorAllocator (UintVectorAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void DestroyUintRange (UintVector* A_0, uint* A_1, uint* A_2)
+	internal unsafe static void DestroyUintRange (UintVector* a, uint* _First, uint* _Last)
 	{
 	}
 
-	internal unsafe static void TidyUintRange (UintVector* A_0, uint* A_1, uint* A_2)
+	internal unsafe static void TidyUintRange (UintVector* a, uint* _First, uint* _Last)
 	{
 	}
 
@@ -862,12 +862,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeUints (UintVector* A_0)
+	internal unsafe static ulong MaxSizeUints (UintVector* a)
 	{
 		return 4611686018427387903uL;
 	}
 
-	internal unsafe static uint* AllocateUints (UintAllocator* A_0, ulong _Count)
+	internal unsafe static uint* AllocateUints (UintAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 4uL;
 		if (4611686018427387903uL < _Count) {
@@ -884,7 +884,7 @@ internal partial class Module1 {
 		return (uint*)ptr;
 	}
 
-	internal unsafe static void NoOpIntVectorRange (IntVector2D* A_0, IntVector* A_1, IntVector* A_2)
+	internal unsafe static void NoOpIntVectorRange (IntVector2D* a, IntVector* _First, IntVector* _Last)
 	{
 	}
 
@@ -893,12 +893,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeIntVectors (IntVector2D* A_0)
+	internal unsafe static ulong MaxSizeIntVectors (IntVector2D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVector* AllocateIntVectors (IntVectorAllocator* A_0, ulong _Count)
+	internal unsafe static IntVector* AllocateIntVectors (IntVectorAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -915,12 +915,12 @@ internal partial class Module1 {
 		return (IntVector*)ptr;
 	}
 
-	internal unsafe static IntVectorAllocator* RebindIntVectorAllocator (IntVectorAllocator* A_0)
+	internal unsafe static IntVectorAllocator* RebindIntVectorAllocator (IntVectorAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
-	internal unsafe static void NoOpCompXVectorRange (CompXVector2D* A_0, CompXVector* A_1, CompXVector* A_2)
+	internal unsafe static void NoOpCompXVectorRange (CompXVector2D* a, CompXVector* _First, CompXVector* _Last)
 	{
 	}
 
@@ -929,12 +929,12 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
-	internal unsafe static ulong MaxSizeCompXVectors (CompXVector2D* A_0)
+	internal unsafe static ulong MaxSizeCompXVectors (CompXVector2D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVector* AllocateCompXVectors (CompXVectorAllocator* A_0, ulong _Count)
+	internal unsafe static CompXVector* AllocateCompXVectors (CompXVectorAllocator* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -951,9 +951,9 @@ internal partial class Module1 {
 		return (CompXVector*)ptr;
 	}
 
-	internal unsafe static CompXVectorAllocator* RebindCompXVectorAllocator (CompXVectorAllocator* A_0)
+	internal unsafe static CompXVectorAllocator* RebindCompXVectorAllocator (CompXVectorAllocator* a)
 	{
-		return A_0;
+		return a;
 	}
 
 	internal unsafe static ByteIterator* SetIteratorPointer (ByteVectorBase* a, ByteIterator* b, byte* _Ptr)
@@ -992,12 +992,12 @@ internal partial class Module1 {
 		return Module1.UninitializedMove (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
-	internal unsafe static ulong MaxSizeDsElements (DoubleVector2D* A_0)
+	internal unsafe static ulong MaxSizeDsElements (DoubleVector2D* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DsElement* AllocateDsElements (DsVectorBase* A_0, ulong _Count)
+	internal unsafe static DsElement* AllocateDsElements (DsVectorBase* _Al, ulong _Count)
 	{
 		ulong num = _Count * 24uL;
 		if (768614336404564650uL < _Count) {
@@ -1014,9 +1014,9 @@ internal partial class Module1 {
 		return (DsElement*)ptr;
 	}
 
-	internal unsafe static DsVectorBase* RebindDsVectorBase (DsVectorBase* A_0)
+	internal unsafe static DsVectorBase* RebindDsVectorBase (DsVectorBase* a)
 	{
-		return A_0;
+		return a;
 	}
 
 	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest)
@@ -1029,7 +1029,7 @@ internal partial class Module1 {
 		return Module1.UninitializedMove (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}
 
-	internal unsafe static void DestroyCompXElements (CompXVector* A_0, CompX* A_1, CompX* A_2)
+	internal unsafe static void DestroyCompXElements (CompXVector* a, CompX* _First, CompX* _Last)
 	{
 	}
 
@@ -1038,200 +1038,200 @@ internal partial class Module1 {
 		Module1.UninitializedMove (_First, _Last, _Dest, (CompXAllocator*)a);
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeSbytePtrs (SbytePtrAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeSbytePtrs (SbytePtrAllocator* a)
 	{
 		return 2305843009213693951uL;
 	}
 
-	internal unsafe static sbyte*** SbytePtrSlots (SbyteRawAllocator* A_0)
+	internal unsafe static sbyte*** SbytePtrSlots (SbyteRawAllocator* a)
 	{
-		return (sbyte***)A_0;
+		return (sbyte***)a;
 	}
 
-	internal unsafe static SbytePtrAllocator* GetSbytePtrAllocator (SbyteRawAllocator* A_0)
+	internal unsafe static SbytePtrAllocator* GetSbytePtrAllocator (SbyteRawAllocator* a)
 	{
-		return (SbytePtrAllocator*)A_0;
+		return (SbytePtrAllocator*)a;
 	}
 
-	internal unsafe static void DisposeSbyteRawAllocator (SbyteRawAllocator* A_0)
+	internal unsafe static void DisposeSbyteRawAllocator (SbyteRawAllocator* a)
 	{
 	}
 
-	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest, MoveTag A_4)
+	internal unsafe static void RelocateSbytePtrs (SbytePtrVector* a, sbyte** _First, sbyte** _Last, sbyte** _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (SbytePtrAllocator*)a);
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeCompXVector2Ds (DvVectorBase24* A_0)
+	internal unsafe static ulong AllocatorMaxSizeCompXVector2Ds (DvVectorBase24* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DvVectorBase24* GetCompXVector2DAllocator (CompXVector3DBase* A_0)
+	internal unsafe static DvVectorBase24* GetCompXVector2DAllocator (CompXVector3DBase* a)
 	{
-		return (DvVectorBase24*)A_0;
+		return (DvVectorBase24*)a;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDoubleVector2Ds (DoubleVector2DAllocator* A_0)
-	{
-		return 768614336404564650uL;
-	}
-
-	internal unsafe static DoubleVector2DAllocator* GetDoubleVector2DAllocator (DoubleVector3DBase* A_0)
-	{
-		return (DoubleVector2DAllocator*)A_0;
-	}
-
-	internal unsafe static ulong AllocatorMaxSizeUintVector2Ds (UintVector2DAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeDoubleVector2Ds (DoubleVector2DAllocator* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static UintVector2DAllocator* GetUintVector2DAllocator (UintVector3DBase* A_0)
+	internal unsafe static DoubleVector2DAllocator* GetDoubleVector2DAllocator (DoubleVector3DBase* a)
 	{
-		return (UintVector2DAllocator*)A_0;
+		return (DoubleVector2DAllocator*)a;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeIntVector2Ds (IntVector2DAllocator* A_0)
-	{
-		return 768614336404564650uL;
-	}
-
-	internal unsafe static IntVector2DAllocator* GetIntVector2DAllocator (IntVector3DBase* A_0)
-	{
-		return (IntVector2DAllocator*)A_0;
-	}
-
-	internal unsafe static ulong AllocatorMaxSizeDyElements (DyVectorBase* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUintVector2Ds (UintVector2DAllocator* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static DyVectorBase* GetDyElementAllocator (ByteVector3DBase* A_0)
+	internal unsafe static UintVector2DAllocator* GetUintVector2DAllocator (UintVector3DBase* a)
 	{
-		return (DyVectorBase*)A_0;
+		return (UintVector2DAllocator*)a;
 	}
 
-	internal unsafe static void RelocateCompXVector2Ds (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, MoveTag A_4)
+	internal unsafe static ulong AllocatorMaxSizeIntVector2Ds (IntVector2DAllocator* a)
+	{
+		return 768614336404564650uL;
+	}
+
+	internal unsafe static IntVector2DAllocator* GetIntVector2DAllocator (IntVector3DBase* a)
+	{
+		return (IntVector2DAllocator*)a;
+	}
+
+	internal unsafe static ulong AllocatorMaxSizeDyElements (DyVectorBase* a)
+	{
+		return 768614336404564650uL;
+	}
+
+	internal unsafe static DyVectorBase* GetDyElementAllocator (ByteVector3DBase* a)
+	{
+		return (DyVectorBase*)a;
+	}
+
+	internal unsafe static void RelocateCompXVector2Ds (DvVectorBase* a, CompXVector2D* _First, CompXVector2D* _Last, CompXVector2D* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (DvVectorBase24*)a);
 	}
 
-	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateDyElements (ByteVector3D* a, DyElement* _First, DyElement* _Last, DyElement* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (DyVectorBase*)a);
 	}
 
-	internal unsafe static void RelocateUintVector2Ds (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateUintVector2Ds (UintVector3D* a, UintVector2D* _First, UintVector2D* _Last, UintVector2D* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateIntVector2Ds (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateIntVector2Ds (IntVector3D* a, IntVector2D* _First, IntVector2D* _Last, IntVector2D* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (IntVector2DAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDoubleVector2Ds (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateDoubleVector2Ds (DoubleVector3D* a, DoubleVector2D* _First, DoubleVector2D* _Last, DoubleVector2D* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleVector2DAllocator*)a);
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeUints (UintAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUints (UintAllocator* a)
 	{
 		return 4611686018427387903uL;
 	}
 
-	internal unsafe static UintAllocator* GetUintAllocator (UintVectorBase* A_0)
+	internal unsafe static UintAllocator* GetUintAllocator (UintVectorBase* a)
 	{
-		return (UintAllocator*)A_0;
+		return (UintAllocator*)a;
 	}
 
-	internal unsafe static void DisposeUintAllocatorPair (UintVectorBase* A_0)
+	internal unsafe static void DisposeUintAllocatorPair (UintVectorBase* a)
 	{
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeUintVectors (UintVectorAllocator* A_0)
-	{
-		return 768614336404564650uL;
-	}
-
-	internal unsafe static UintVectorAllocator* GetUintVectorAllocator (UintVector2DBase* A_0)
-	{
-		return (UintVectorAllocator*)A_0;
-	}
-
-	internal unsafe static ulong AllocatorMaxSizeIntVectors (IntVectorAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeUintVectors (UintVectorAllocator* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static IntVectorAllocator* GetIntVectorAllocator (IntVector2DBase* A_0)
+	internal unsafe static UintVectorAllocator* GetUintVectorAllocator (UintVector2DBase* a)
 	{
-		return (IntVectorAllocator*)A_0;
+		return (UintVectorAllocator*)a;
 	}
 
-	internal unsafe static ulong AllocatorMaxSizeDsElements (DsVectorBase* A_0)
-	{
-		return 768614336404564650uL;
-	}
-
-	internal unsafe static DsVectorBase* GetDsElementAllocator (DoubleVector2DBase* A_0)
-	{
-		return (DsVectorBase*)A_0;
-	}
-
-	internal unsafe static ulong AllocatorMaxSizeCompXVectors (CompXVectorAllocator* A_0)
+	internal unsafe static ulong AllocatorMaxSizeIntVectors (IntVectorAllocator* a)
 	{
 		return 768614336404564650uL;
 	}
 
-	internal unsafe static CompXVectorAllocator* GetCompXVectorAllocator (CompXVector2DBase* A_0)
+	internal unsafe static IntVectorAllocator* GetIntVectorAllocator (IntVector2DBase* a)
 	{
-		return (CompXVectorAllocator*)A_0;
+		return (IntVectorAllocator*)a;
 	}
 
-	internal unsafe static void RelocateByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, MoveTag A_4)
+	internal unsafe static ulong AllocatorMaxSizeDsElements (DsVectorBase* a)
+	{
+		return 768614336404564650uL;
+	}
+
+	internal unsafe static DsVectorBase* GetDsElementAllocator (DoubleVector2DBase* a)
+	{
+		return (DsVectorBase*)a;
+	}
+
+	internal unsafe static ulong AllocatorMaxSizeCompXVectors (CompXVectorAllocator* a)
+	{
+		return 768614336404564650uL;
+	}
+
+	internal unsafe static CompXVectorAllocator* GetCompXVectorAllocator (CompXVector2DBase* a)
+	{
+		return (CompXVectorAllocator*)a;
+	}
+
+	internal unsafe static void RelocateByteVectors (DyElement* a, ByteVector* _First, ByteVector* _Last, ByteVector* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (ByteVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateUintVectors (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateUintVectors (UintVector2D* a, UintVector* _First, UintVector* _Last, UintVector* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateUints (UintVector* a, uint* _First, uint* _Last, uint* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (UintAllocator*)a);
 	}
 
-	internal unsafe static void RelocateIntVectors (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateIntVectors (IntVector2D* a, IntVector* _First, IntVector* _Last, IntVector* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (IntVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateCompXVectors (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateCompXVectors (CompXVector2D* a, CompXVector* _First, CompXVector* _Last, CompXVector* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (CompXVectorAllocator*)a);
 	}
 
-	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateBytes (ByteVector* a, byte* _First, byte* _Last, byte* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (ByteAllocator*)a);
 	}
 
-	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateInts (IntVector* a, int* _First, int* _Last, int* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (IntAllocator*)a);
 	}
 
-	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateDsElements (DoubleVector2D* a, DsElement* _First, DsElement* _Last, DsElement* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (DsVectorBase*)a);
 	}
 
-	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest, MoveTag A_4)
+	internal unsafe static void RelocateDoubles (DsElement* a, double* _First, double* _Last, double* _Dest, MoveTag _Tag)
 	{
 		Module1.UninitializedMove (_First, _Last, _Dest, (DoubleAllocator*)a);
 	}

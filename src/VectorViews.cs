@@ -75,7 +75,7 @@ partial class Module1
     {
         return ((SbytePtrAllocator*)(a));
     }
-    unsafe internal static void NoOpRange(SbytePtrVector* a, sbyte** A_0, sbyte** A_1)
+    unsafe internal static void NoOpRange(SbytePtrVector* a, sbyte** _First, sbyte** _Last)
     { }
     unsafe internal static CompXVector2D** GetFirstPointer(CompXVector3DBase* a)
     {
@@ -137,7 +137,7 @@ partial class Module1
     {
         return ((DyVectorBase*)(a));
     }
-    unsafe internal static void NoOpDyElementRange(ByteVector3D* a, DyElement* A_0, DyElement* A_1)
+    unsafe internal static void NoOpDyElementRange(ByteVector3D* a, DyElement* _First, DyElement* _Last)
     { }
     unsafe internal static uint** GetFirstPointer(UintVectorBase* a)
     {
@@ -217,7 +217,7 @@ partial class Module1
     {
         return ((CompXVectorAllocator*)(a));
     }
-    unsafe internal static void NoOpByteVectorRange(DyElement* a, ByteVector* A_0, ByteVector* A_1)
+    unsafe internal static void NoOpByteVectorRange(DyElement* a, ByteVector* _First, ByteVector* _Last)
     { }
     unsafe internal static ByteIterator* AdvanceByteIter(ByteIterator* a, long _Off)
     {
@@ -334,11 +334,11 @@ partial class Module1
     {
         return ((CompXAllocator*)(a));
     }
-    unsafe internal static void NoOpByteRange(ByteVector* a, byte* A_0, byte* A_1)
+    unsafe internal static void NoOpByteRange(ByteVector* a, byte* _First, byte* _Last)
     { }
     unsafe internal static void NoOpByteFirstLast(ByteVector* a, byte* _First, byte* _Last)
     { }
-    unsafe internal static void NoOpIntFirstLast(IntVector* a, int* A_0, int* A_1)
+    unsafe internal static void NoOpIntFirstLast(IntVector* a, int* _First, int* _Last)
     { }
     unsafe internal static int* AllocateIntBlock(IntAllocator* a, ulong _Count)
     {
@@ -370,13 +370,13 @@ partial class Module1
         }
         return _Right;
     }
-    unsafe internal static void NoOpDsElementRange(DoubleVector2D* a, DsElement* A_0, DsElement* A_1)
+    unsafe internal static void NoOpDsElementRange(DoubleVector2D* a, DsElement* _First, DsElement* _Last)
     { }
     unsafe internal static void DestroyElements(DoubleVector2D* a, DsElement* _First, DsElement* _Last)
     {
         DestroyRange(_First, _Last, ((DsVectorBase*)(a)));
     }
-    unsafe internal static void NoOpDoubleRange(DsElement* a, double* A_0, double* A_1)
+    unsafe internal static void NoOpDoubleRange(DsElement* a, double* _First, double* _Last)
     { }
     unsafe internal static void NoOpDoubleFirstLast(DsElement* a, double* _First, double* _Last)
     { }
@@ -910,7 +910,7 @@ partial class Module1
     {
         return ((CharAllocator*)(a));
     }
-    unsafe internal static ulong MaxSizeOfCharAlloc(CharAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfCharAlloc(CharAllocator* a)
     {
         return ulong.MaxValue;
     }
@@ -1006,7 +1006,7 @@ partial class Module1
     {
         return ((ByteVector2DVal*)(a));
     }
-    unsafe internal static ulong MaxSizeOfByteVector(ByteVectorAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfByteVector(ByteVectorAllocator* a)
     {
         return 768614336404564650;
     }
@@ -1040,7 +1040,7 @@ partial class Module1
     }
     unsafe internal static void NoOpByteConstIterAdvance(ByteConstIterator* a, long _Off)
     { }
-    unsafe internal static ulong MaxSizeOfByte(ByteAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfByte(ByteAllocator* a)
     {
         return ulong.MaxValue;
     }
@@ -1048,7 +1048,7 @@ partial class Module1
     {
         return ((IntVectorVal*)(a));
     }
-    unsafe internal static ulong MaxSizeOfInt(IntAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfInt(IntAllocator* a)
     {
         return 4611686018427387903;
     }
@@ -1058,7 +1058,7 @@ partial class Module1
     }
     unsafe internal static void NoOpDoubleConstIterAdvance(DoubleConstIterator* a, long _Off)
     { }
-    unsafe internal static ulong MaxSizeOfDouble(DoubleAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfDouble(DoubleAllocator* a)
     {
         return 2305843009213693951;
     }
@@ -1070,7 +1070,7 @@ partial class Module1
     {
         return ((CompXVectorVal*)(a));
     }
-    unsafe internal static ulong MaxSizeOfCompX(CompXAllocator* A_0)
+    unsafe internal static ulong MaxSizeOfCompX(CompXAllocator* a)
     {
         return 1152921504606846975;
     }
