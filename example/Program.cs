@@ -44,14 +44,14 @@ internal static class Program
             }
             total += sum;
             double row = y, mean = sum / grey.W;
-            Module1.StoreDouble(&rows, &row);
-            Module1.StoreDouble(&means, &mean);
+            Module1.AppendDouble(&rows, &row);
+            Module1.AppendDouble(&means, &mean);
         }
         string cur = Path.Combine(args[1], name + ".CUR");
         Module1.SauvegardeCUR(cur, "Mean grey level of each row: " + name, false);
         Module1.SauvegardeCUR(cur, &rows, &means, true);
-        Module1.ReleaseBuffer(&rows);
-        Module1.ReleaseBuffer(&means);
+        Module1.ReleaseDsElement(&rows);
+        Module1.ReleaseDsElement(&means);
 
         Console.WriteLine("size: " + grey.W + " x " + grey.H);
         Console.WriteLine("mean grey level: " + (total / ((double)grey.W * grey.H)).ToString("0.00"));

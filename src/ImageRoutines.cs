@@ -915,7 +915,7 @@ internal unsafe partial class Module1
         Module1.PushBack(a, _Val);
     }
 
-    public static unsafe void ReleaseBlockStorage(std.DyElement* a)
+    public static unsafe void ReleaseDyElement(std.DyElement* a)
     {
         Module1.Tidy(a);
     }
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
         Module1.EmplaceBack(a, _Val);
     }
 
-    public static unsafe void ClearByteStorage(std.ByteVector* a)
+    public static unsafe void ReleaseByteVector(std.ByteVector* a)
     {
         Module1.Tidy(a);
     }
@@ -1049,7 +1049,7 @@ internal unsafe partial class Module1
         Module1.EmplaceBack(a, _Val);
     }
 
-    public static unsafe void ReleaseIntStorage(std.IntVector* a)
+    public static unsafe void ReleaseIntVector(std.IntVector* a)
     {
         Module1.Tidy(a);
     }

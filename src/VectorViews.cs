@@ -14,15 +14,15 @@ partial class Module1
         *(DsElement**)(a) = _This;
         return a;
     }
-    unsafe internal static void StoreDouble(DsElement* a, double* _Val)
+    unsafe internal static void AppendDouble(DsElement* a, double* _Val)
     {
         PushBack(a, _Val);
     }
-    unsafe internal static void StoreDoubleForward(DsElement* a, double* _Val)
+    unsafe internal static void AppendDoubleForward(DsElement* a, double* _Val)
     {
         EmplaceBack(a, _Val);
     }
-    unsafe internal static void ReleaseBuffer(DsElement* a)
+    unsafe internal static void ReleaseDsElement(DsElement* a)
     {
         Tidy(a);
     }
@@ -39,7 +39,7 @@ partial class Module1
         *(CompXVector**)(a) = _This;
         return a;
     }
-    unsafe internal static void FreeStorage(CompXVector* a)
+    unsafe internal static void ReleaseCompXVector(CompXVector* a)
     {
         Tidy(a);
     }

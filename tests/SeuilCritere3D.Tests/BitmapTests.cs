@@ -86,7 +86,7 @@ public unsafe class BitmapTests
             Assert.Equal(Color.FromArgb(200, 60, 33).ToArgb(), back.GetPixel(2, 1).ToArgb());
         }
         Assert.Equal(Color.FromArgb(97, 97, 97).ToArgb(), Module1.V2UCToBmp(&m).GetPixel(2, 1).ToArgb());
-        Module1.ReleaseBlockStorage(&m);
+        Module1.ReleaseDyElement(&m);
         File.Delete(fn);
     }
 

@@ -11,13 +11,13 @@ public unsafe class ContainerTests
         for (int i = 0; i < 100; i++)
         {
             double d = i * 1.5;
-            Module1.StoreDouble(&v, &d);
+            Module1.AppendDouble(&v, &d);
         }
         for (ulong i = 0; i < 100; i++)
         {
             Assert.Equal(i * 1.5, *Module1.GetDoublePointerAt(&v, i));
         }
-        Module1.ReleaseBuffer(&v);
+        Module1.ReleaseDsElement(&v);
     }
 
     [Fact]
@@ -33,7 +33,7 @@ public unsafe class ContainerTests
                 Module1.AppendByte(&row, &b);
             }
             Module1.AppendByteVector(&rows, &row);
-            Module1.ClearByteStorage(&row);
+            Module1.ReleaseByteVector(&row);
         }
         DyElement copy = default;
         Module1.ConstructDyElement(null, &copy, &rows);
@@ -46,9 +46,9 @@ public unsafe class ContainerTests
         ByteVector* row2 = Module1.GetByteVectorAt(&rows, 2);
         Assert.Equal(5, ((byte**)row2)[1] - *(byte**)row2);
 
-        Module1.ReleaseBlockStorage(&copy);
+        Module1.ReleaseDyElement(&copy);
         Assert.True(((IntPtr*)&copy)[0] == IntPtr.Zero && ((IntPtr*)&copy)[1] == IntPtr.Zero && ((IntPtr*)&copy)[2] == IntPtr.Zero);
-        Module1.ReleaseBlockStorage(&rows);
+        Module1.ReleaseDyElement(&rows);
     }
 
     [Fact]
@@ -57,7 +57,7 @@ public unsafe class ContainerTests
         DoubleVector2D ranges = default;
         DsElement v = default;
         double d = 2.5;
-        Module1.StoreDouble(&v, &d);
+        Module1.AppendDouble(&v, &d);
         for (int i = 0; i < 4; i++)
         {
             Module1.AppendDsElement(&ranges, &v);
@@ -65,7 +65,7 @@ public unsafe class ContainerTests
         *Module1.GetDoublePointerAt(&v, 0) = 8;
         Assert.Equal(2.5, *Module1.GetDoublePointerAt(Module1.GetDsElementAt(&ranges, 3), 0));
         Module1.ReleaseDoubleVector2D(&ranges);
-        Module1.ReleaseBuffer(&v);
+        Module1.ReleaseDsElement(&v);
     }
 
     static byte[] Bytes(ByteVector* v)
@@ -97,7 +97,7 @@ public unsafe class ContainerTests
         Module1.InsertByteAt(&v, &result, where, &val);
         Assert.Equal(new byte[] { 1, 9, 2, 3, 4 }, Bytes(&v));
         Assert.True(*(byte**)&result == *(byte**)&v + 4);
-        Module1.ClearByteStorage(&v);
+        Module1.ReleaseByteVector(&v);
     }
 
     [Fact]
@@ -116,7 +116,7 @@ public unsafe class ContainerTests
         int[] sorted = new int[6];
         for (int i = 0; i < 6; i++) sorted[i] = *Module1.GetIntPointerAt(&v, (ulong)i);
         Assert.Equal(new[] { -2, 0, 3, 5, 5, 9 }, sorted);
-        Module1.ReleaseIntStorage(&v);
+        Module1.ReleaseIntVector(&v);
     }
 
     [Fact]

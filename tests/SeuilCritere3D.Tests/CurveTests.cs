@@ -13,7 +13,7 @@ public unsafe class CurveTests
         foreach (double d in values)
         {
             double c = d;
-            Module1.StoreDouble(&v, &c);
+            Module1.AppendDouble(&v, &c);
         }
         return v;
     }
