@@ -4,7 +4,7 @@ using std;
 
 partial class Module1
 {
-    unsafe internal static DoubleIterator* AssignPointer(DsElement* a, DoubleIterator* b)
+    unsafe internal static DoubleIterator* CopyDoublePosition(DsElement* a, DoubleIterator* b)
     {
         *(long*)(b) = *(long*)(a);
         return b;
